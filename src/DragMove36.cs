@@ -302,7 +302,7 @@ public class DragMove36 : MonoBehaviour
 						this.tempLayerValue = 7;
 						this.gm.activateCommonobjectsUW[35].depth = this.tempLayerValue;
 						this.gm.editMenuLayerLabel.text = "レベル  : " + this.tempLayerValue;
-						this.gm.tempmovableLY[35] = (float)this.tempLayerValue;
+						this.gm.tempmovableLY[35] = this.tempLayerValue;
 					}
 				}
 				if (this.gm.activateCommonobjects[35].transform.localPosition.y > 60f)
@@ -312,7 +312,7 @@ public class DragMove36 : MonoBehaviour
 						this.tempLayerValue = 10;
 						this.gm.activateCommonobjectsUW[35].depth = this.tempLayerValue;
 						this.gm.editMenuLayerLabel.text = "レベル  : " + this.tempLayerValue;
-						this.gm.tempmovableLY[35] = (float)this.tempLayerValue;
+						this.gm.tempmovableLY[35] = this.tempLayerValue;
 					}
 				}
 				if (this.gm.activateCommonobjects[35].transform.localPosition.y > 350f)
@@ -322,7 +322,7 @@ public class DragMove36 : MonoBehaviour
 						this.tempLayerValue = 15;
 						this.gm.activateCommonobjectsUW[35].depth = this.tempLayerValue;
 						this.gm.editMenuLayerLabel.text = "レベル  : " + this.tempLayerValue;
-						this.gm.tempmovableLY[35] = (float)this.tempLayerValue;
+						this.gm.tempmovableLY[35] = this.tempLayerValue;
 					}
 				}
 				if (this.gm.activateCommonobjects[35].transform.localPosition.y > 640f)
@@ -332,7 +332,7 @@ public class DragMove36 : MonoBehaviour
 						this.tempLayerValue = 22;
 						this.gm.activateCommonobjectsUW[35].depth = this.tempLayerValue;
 						this.gm.editMenuLayerLabel.text = "レベル  : " + this.tempLayerValue;
-						this.gm.tempmovableLY[35] = (float)this.tempLayerValue;
+						this.gm.tempmovableLY[35] = this.tempLayerValue;
 					}
 				}
 				if (this.gm.activateCommonobjects[35].transform.localPosition.y > 935f)
@@ -342,7 +342,7 @@ public class DragMove36 : MonoBehaviour
 						this.tempLayerValue = 28;
 						this.gm.activateCommonobjectsUW[35].depth = this.tempLayerValue;
 						this.gm.editMenuLayerLabel.text = "レベル  : " + this.tempLayerValue;
-						this.gm.tempmovableLY[35] = (float)this.tempLayerValue;
+						this.gm.tempmovableLY[35] = this.tempLayerValue;
 					}
 				}
 				if (this.gm.activateCommonobjects[35].transform.localPosition.y > 1225f)
@@ -352,7 +352,7 @@ public class DragMove36 : MonoBehaviour
 						this.tempLayerValue = 29;
 						this.gm.activateCommonobjectsUW[35].depth = this.tempLayerValue;
 						this.gm.editMenuLayerLabel.text = "レベル  : " + this.tempLayerValue;
-						this.gm.tempmovableLY[35] = (float)this.tempLayerValue;
+						this.gm.tempmovableLY[35] = this.tempLayerValue;
 					}
 				}
 			}

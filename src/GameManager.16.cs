@@ -274,7 +274,7 @@ public partial class GameManager : MonoBehaviour
                         
                         autoclickerPopUpAuto.SetActive(true);
                         PlayerPrefs.SetInt("magicautoclickActive", 1);
-                        cdt5.counterValue = (float)86400;
+                        cdt5.counterValue = 86400;
                         cdt5.activatetimer = true;
                         // The start time is saved as DateTime.ToBinary text together with the
                         // duration in seconds. This lets the remaining time be worked out from the
@@ -335,9 +335,9 @@ public partial class GameManager : MonoBehaviour
                     {
                         PlayerPrefs.SetInt("magicmoneyterrotries", 1);
                         PlayerPrefs.SetInt("magicmoneyterrotriestwohours", 1);
-                        cdt6.counterValue = (float)86400;
+                        cdt6.counterValue = 86400;
                         cdt6.activatetimer = true;
-                        cdt8.counterValue = (float)7200;
+                        cdt8.counterValue = 7200;
                         cdt8.activatetimer = true;
                         commonlabelterritoryvalues();
                         PlayerPrefs.SetString("sysStringmagicmoneyterrotries", DateTime.Now.ToBinary().ToString());
@@ -371,9 +371,9 @@ public partial class GameManager : MonoBehaviour
                     {
                         PlayerPrefs.SetInt("magicmoneyperclick", 1);
                         PlayerPrefs.SetInt("magicmoneyperclicktwohours", 1);
-                        cdt7.counterValue = (float)86400;
+                        cdt7.counterValue = 86400;
                         cdt7.activatetimer = true;
-                        cdt9.counterValue = (float)7200;
+                        cdt9.counterValue = 7200;
                         cdt9.activatetimer = true;
                         commonlabelterrotriesvalues();
                         // This key is set to 0 and then overwritten with 7200 a few lines later,
@@ -423,7 +423,7 @@ public partial class GameManager : MonoBehaviour
                             gameScoreLabel.text = "$ " + Calculations(PlayerPrefs.GetString("gamescore"));
                         }
                         PlayerPrefs.SetInt("magicdoublebalanceAd", 1);
-                        cdt10.counterValue = (float)86400;
+                        cdt10.counterValue = 86400;
                         cdt10.activatetimer = true;
                         PlayerPrefs.SetString("sysStringmagicdoublebalance", DateTime.Now.ToBinary().ToString());
                         PlayerPrefs.SetInt("magicdoublebalance", (int)86400);
@@ -535,7 +535,7 @@ public partial class GameManager : MonoBehaviour
                 // magicballshowadbuffer.
                 if (PlayerPrefs.GetInt("magicautoclick") >= 8)
                 {
-                    cdt3.counterValue = (float)300;
+                    cdt3.counterValue = 300;
                     cdt3.activatetimer = true;
                     
                     PlayerPrefs.SetInt("magicballshow", 1);
@@ -546,7 +546,7 @@ public partial class GameManager : MonoBehaviour
                 }
                 else
                 {
-                    cdt1.counterValue = (float)300;
+                    cdt1.counterValue = 300;
                     cdt1.activatetimer = true;
                     PlayerPrefs.SetString("sysStringwatchadbuffer", DateTime.Now.ToBinary().ToString());
                     PlayerPrefs.SetInt("watchadtimerbuffer", (int)300);

@@ -13,67 +13,6 @@ public partial class GameManager : MonoBehaviour
 {
 
 	#region Var
-	public GameObject Reputation;
-	public GameObject Territory;
-	public GameObject Operations;
-	public GameObject customization;
-	public GameObject store;
-	public GameObject inlinewebView;
-	public GameObject ClaimGift;
-	public GameObject fbi;
-	public GameObject farm;
-	public GameObject commonPopUp;
-	public GameObject MagicBallPopUp;
-	public GameObject autoclickerPopUp;
-	public GameObject farmUnlockpopup;
-	public GameObject fbiGreen;
-	public GameObject fbiRed;
-	public GameObject fbiclaimReward;
-	public GameObject farmNotification;
-	public GameObject tutorial;
-	public GameObject tutorial1;
-	public GameObject tutorial2;
-	public GameObject tutorial3;
-	public GameObject QuitApplication;
-	public GameObject bongPrestiage;
-	public GameObject presstigePopUP;
-	public GameObject storePopUp;
-	public GameObject resetgamepopUp;
-	public GameObject resetgameCheatdeathpopUp;
-	public GameObject restartGameYesNoPopUp;
-	public GameObject specialDealPopup;
-	public GameObject customizePopup;
-	public GameObject ChannelnamePopUp;
-	public GameObject languagePopUp;
-	public GameObject autoclickerPopUpAuto;
-	public GameObject watchAdpopup;
-	public GameObject noAdPopUp;
-	public GameObject mileBonusPopup;
-	public GameObject bongmenupopup;
-	public GameObject storeNofificationIconPopup;
-	public GameObject luckySpinBonusPopup;
-	public GameObject spinObjectBonusPopup;
-	public GameObject moreGamesPopup;
-	public GameObject selectGenderPopUp;
-	public GameObject luckySpinPopup;
-	public GameObject noAdPopUpCust;
-	public GameObject watchAnAdFarm;
-	BigInteger collectFarmmynumber3 = 0;
-	int gamescore = 0;
-	int adBufferTimer = 0;
-
-	public UI2DSprite farmindicator;
-	public UILabel gameScoreLabel;
-	public UILabel watchAdpopupLabel;
-	bool magicBallVideoFarmbool = false;
-
-	public GameObject[] reputationInfo;
-	public UILabel[] reputationLevel, reputationPrice, reputationBenifit;
-	public UISprite[] reputationTransperntBox, reputationLock;
-	private CountDownTimer cdt;
-	private BigInteger tempindicateearth = 0;
-
-	private BigInteger tempmynumberfarm = 0;
 	#endregion
 
 	public void customizePopupClose()

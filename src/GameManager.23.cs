@@ -6,23 +6,6 @@ using System.Numerics;
 
 public partial class GameManager : MonoBehaviour {
 
-	public GameObject storePopUp;
-	public GameObject ReputationScrollViewSetValues;
-
-	int gamescore;
-
-
-	// reputaion Panel
-	public UILabel gameScoreLabel;
-
-	public UIPanel ReputationScrollViewSetValuesUP;
-
-	public GameObject[] AllGameCharacters;
-	public GameObject[] reputationInfo;
-	public UILabel[] reputationLevel;
-	public UILabel[] reputationPrice,reputationBenifit;
-	public UISprite[] reputationTransperntBox;
-	public UISprite[] reputationLock;
 
 	//earth
 	public void StreetCornerSalesmanClick()

@@ -6,29 +6,6 @@ using System.Numerics;
 
 public partial class GameManager : MonoBehaviour {
 
-	public GameObject storePopUp;
-	
-	public GameObject ReputationScrollViewSetValues;
-	
-	int gamescore;
-	
-	public UILabel gameScoreLabel;
-	
-	public UIPanel ReputationScrollViewSetValuesUP;
-	
-	public GameObject[] AllGameCharacters;
-	
-	public GameObject[] reputationInfo;
-	
-	public UILabel[] reputationLevel;
-	
-	public UILabel[] reputationPrice;
-	
-	public UILabel[] reputationBenifit;
-	
-	public UISprite[] reputationTransperntBox;
-	
-	public UISprite[] reputationLock;
 	
 		/// <summary>
 		/// Buys the next level of upgrade slot 14. The step is kept in the "SmallTimeGrowerClick"
@@ -294,7 +271,7 @@ public partial class GameManager : MonoBehaviour {
 						// "reputationPrice14" would throw. Step 3 keeps this handler from parsing
 						// it again.
 						PlayerPrefs.SetString("reputationPrice14" , "-");
-						reputationPrice[14].text =  PlayerPrefs.GetString("reputationPrice14");
+						this.reputationPrice[14].text =  PlayerPrefs.GetString("reputationPrice14");
 			
 						PlayerPrefs.SetString("reputationBenifit14" , "コンプリート");
 			

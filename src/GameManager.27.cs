@@ -12,51 +12,6 @@ using UnityEngine.Analytics;
 public partial class GameManager : MonoBehaviour
 {
     /// <summary>
-    /// StorePopUp
-    /// </summary>
-    public GameObject storePopUp;
-    /// <summary>
-    /// Reputation Scroll View SetValues
-    /// </summary>
-    public GameObject ReputationScrollViewSetValues;
-    int gamescore;
-    /// <summary>
-    /// GameScoreLabel
-    /// </summary>
-    public UILabel gameScoreLabel;
-    /// <summary>
-    /// Reputation ScrollView Set Values UIPanel
-    /// </summary>
-    public UIPanel ReputationScrollViewSetValuesUP;
-    /// <summary>
-    /// All GameCharacters
-    /// </summary>
-    public GameObject[] AllGameCharacters;
-    /// <summary>
-    /// Reputation game objects
-    /// </summary>
-    public GameObject[] reputationInfo;
-    /// <summary>
-    /// ReputationLevelLabels
-    /// </summary>
-    public UILabel[] reputationLevel;
-    /// <summary>
-    /// Reputation priceLabels
-    /// </summary>
-    public UILabel[] reputationPrice;
-    /// <summary>
-    /// Reputation benifits Labels
-    /// </summary>
-    public UILabel[] reputationBenifit;
-    /// <summary>
-    /// Reputation transperent sprites
-    /// </summary>
-    public UISprite[] reputationTransperntBox;
-    /// <summary>
-    /// Reputation locks
-    /// </summary>
-    public UISprite[] reputationLock;
-    /// <summary>
     /// Enter price Rising Function
     /// </summary>
     public void EnterprenurClick()

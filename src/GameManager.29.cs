@@ -6,23 +6,6 @@ using UnityEngine.Analytics;
 public partial class GameManager : MonoBehaviour {
  
 	
-	public GameObject storePopUp;
-	public GameObject ReputationScrollViewSetValues;
-	private int gamescore;
-	public UILabel gameScoreLabel;
-	public UIPanel ReputationScrollViewSetValuesUP;
-	public GameObject[] AllGameCharacters;
-
-
-	#region charactersFeatures
-	public GameObject[] reputationInfo;
-
-	public UILabel[] reputationLevel;
-	public UILabel[] reputationPrice;
-	public UILabel[] reputationBenifit;
-	public UISprite[] reputationTransperntBox;
-	public UISprite[] reputationLock;
-	#endregion
 
 	/// <summary>
 	/// Buys the next level of upgrade 20. The saved "HighRollerClick" value (0, 1 or 2) selects the

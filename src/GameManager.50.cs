@@ -2,12 +2,6 @@ using UnityEngine;
 
 public partial class GameManager : MonoBehaviour
 {
-	/// <summary>
-	/// One flag per city, matched by position: index 0 is checked against the MoscowRussia keys and
-	/// index 28 against the MogadishuSomalia keys. Reordering cities here means reordering the
-	/// branches in commentLike10Click to match.
-	/// </summary>
-	public bool[] commentsBool;
 
 	/// <summary>
 	/// Handles a like on comment slot 10 for the first city whose flag is set and which has a

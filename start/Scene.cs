@@ -1,0 +1,61 @@
+// The scene, built by hand from the game's own classes: only what a job needs to reach its result.
+// Every other field of the scripts gets a blank placeholder from the player when the game starts.
+using System.Collections.Generic;
+using UnityEngine;
+
+public static class Scene
+{
+    /// <summary>Lays out a new scene on an empty player and hands back its GameManager.</summary>
+    public static GameManager Build()
+    {
+        Player.Reset();
+        var gm = new GameObject("GameManager").AddComponent<GameManager>();
+        foreach (var timer in new[] { typeof(CountDownTimer), typeof(CountDownTimer1), typeof(CountDownTimer3), typeof(CountDownTimer4),
+            typeof(CountDownTimer5), typeof(CountDownTimer6), typeof(CountDownTimer7), typeof(CountDownTimer8), typeof(CountDownTimer9),
+            typeof(CountDownTimer10), typeof(CountDownTimerRoom2), typeof(CountDownTimerComment) })
+            new GameObject(timer.Name).AddComponent(timer);
+        new GameObject("Grid").AddComponent<UICenterOnChild>();
+
+        gm.weedpacket = new GameObject("WeedPacket");
+        gm.weedpacket.AddComponent<BoxCollider>();
+
+        // The 81 layout items, movable1..movable81, each with its DragMoveN and a collider, linked
+        // where GameManager expects them: activateCommonobjects0..80, activateCommonobjects[i] and
+        // activateCommonobjectsBC[i].
+        gm.activateCommonobjects = new GameObject[Player.ArraySize];
+        gm.activateCommonobjectsBC = new BoxCollider[Player.ArraySize];
+        for (int i = 0; i < Player.ArraySize; i++)
+        {
+            var item = new GameObject("movable" + (i + 1));
+            gm.activateCommonobjectsBC[i] = item.AddComponent<BoxCollider>();
+            var drag = item.AddComponent(typeof(GameManager).Assembly.GetType("DragMove" + (i + 1)));
+            typeof(GameManager).GetField("activateCommonobjects" + i).SetValue(gm, drag);
+            gm.activateCommonobjects[i] = item;
+        }
+
+        // Popups that carry a script of their own: the script runs while its popup is shown.
+        gm.luckySpinPopup = Hidden("luckySpinPopup");
+        var wheel = gm.luckySpinPopup.AddComponent<SpinWheel>();
+        wheel.prize = new List<int> { 10, 90, 80, 70, 60, 50, 40, 30, 20 };
+        wheel.animationCurves = new List<AnimationCurve> { new AnimationCurve(new Keyframe(0, 0), new Keyframe(1, 1)) };
+        gm.luckySpinBonusPopup = Hidden("luckySpinBonusPopup");
+        var bonusWheel = gm.luckySpinBonusPopup.AddComponent<SpinWheelSubBonus>();
+        bonusWheel.prize = new List<int> { 10, 90, 80, 70, 60, 50, 40, 30, 20 };
+        bonusWheel.animationCurves = wheel.animationCurves;
+        gm.newGamePopup = Hidden("newGamePopup");
+        gm.newGamePopup.AddComponent<NewGamePopUpScript>();
+        gm.storewaitPopUp = Hidden("storewaitPopUp");
+        gm.storewaitPopUp.AddComponent<DotAnimation>();
+        gm.pegionObject = Hidden("pegionObject");
+        gm.pegionObject.AddComponent<birdArrival>();
+
+        return gm;
+    }
+
+    static GameObject Hidden(string name)
+    {
+        var go = new GameObject(name);
+        go.SetActive(false);
+        return go;
+    }
+}

@@ -1,0 +1,37 @@
+using System.Numerics;
+using UnityEngine;
+using Xunit;
+
+public class StartTests
+{
+    [Fact]
+    public void AFreshGameSeedsItsTablesAndShowsTheStartingMoney()
+    {
+        using var game = new Game();
+        var launch = game.Start();
+        Assert.Contains("gameScoreLabel = $ 200000", launch);
+        Assert.Equal("200000", PlayerPrefs.GetString("gamescore"));
+        for (int i = 0; i < 29; i++)
+        {
+            Assert.True(BigInteger.Parse(PlayerPrefs.GetString("territoriesPrice" + i)) > 0);
+            Assert.True(BigInteger.Parse(PlayerPrefs.GetString("reputationPrice" + i)) > 0);
+            Assert.True(BigInteger.Parse(PlayerPrefs.GetString("operationsPrice" + i)) > 0);
+            Assert.NotEqual("", PlayerPrefs.GetString("reputationBenifit" + i));
+            Assert.Equal("0", PlayerPrefs.GetString("territoriesLevel" + i));
+        }
+        Assert.Equal("1", PlayerPrefs.GetString("reputationLevel0"));
+    }
+
+    [Fact]
+    public void AnUnknownButtonOrObjectSaysSoAndChangesNothing()
+    {
+        using var game = new Game();
+        game.Start();
+        var money = PlayerPrefs.GetString("gamescore");
+        var frame = Time.frameCount;
+        Assert.Equal("no script has a button method NoSuchButton\n", game.Do("click NoSuchButton"));
+        Assert.Equal("no object NoSuchObject\n", game.Do("tap NoSuchObject"));
+        Assert.Equal(frame, Time.frameCount);
+        Assert.Equal(money, PlayerPrefs.GetString("gamescore"));
+    }
+}
