@@ -28,6 +28,18 @@ public sealed class Game : IDisposable
         return Player.Changes();
     }
 
+    /// <summary>
+    /// A game past its first launch: a fresh start with the tutorial marked finished, started again,
+    /// and the one-time gender popup closed.
+    /// </summary>
+    public void StartPlaying()
+    {
+        Start();
+        PlayerPrefs.SetInt("didtutorialfinish", 1);
+        Restart();
+        Do("click selectGenderPopUpClose");
+    }
+
     /// <summary>Quits and starts again on the same save.</summary>
     public string Restart()
     {
