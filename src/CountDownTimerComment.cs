@@ -1,9 +1,10 @@
 using UnityEngine;
 
 /// <summary>
-/// Hold switch for the cities' comment countdowns, found by the GameManager at start. A city's
-/// first upgrade by a new player raises newGamePopupNoValueComment beside CountDownTimer's
-/// newGamePopupNoValue while the new-game popup is open; finishing the popup lowers it again.
+/// Found by the GameManager at start. A city's first upgrade by a new player raises
+/// newGamePopupNoValueComment beside CountDownTimer's newGamePopupNoValue while the new-game popup
+/// is open, and finishing the popup (newGamePopupNextClick on its last page) lowers both again.
+/// The cities' comment countdowns themselves hold on newGamePopupBool.
 /// </summary>
 public class CountDownTimerComment : MonoBehaviour
 {

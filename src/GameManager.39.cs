@@ -615,7 +615,7 @@ public partial class GameManager : MonoBehaviour{
 			commonLikeDislike ();
 
 			ymax = 0;
-			for (int i = 0; i < PlayerPrefs.GetInt ("CaracasVenezuelTotalCount"); i++) {
+			for (int i = 0; i < PlayerPrefs.GetInt ("CaracasVenezuelaTotalCount"); i++) {
 				if(PlayerPrefs.GetInt("commentClicked"+i)==0){
 					CommentPopUpactiveTabs [i].SetActive (false);
 					CommentPopUpactiveTabs [i].SetActive (true);

@@ -92,6 +92,41 @@ public partial class GameManager : MonoBehaviour {
 	
 
 	/// <summary>
+	/// Next button of the new-game popup: shows the page after the one in view. On the last page
+	/// (4, the icons) the game is made: the icon picked and the title typed, if any, become the
+	/// city's game (newgameiconnames/newgameiconlabelnames, as the territory rows show them), the
+	/// holds set with the popup are lifted so the city's comment timer counts and offline income
+	/// is credited again, and the popup gives way to createNewGamePopUp.
+	/// </summary>
+	public void newGamePopupNextClick()
+	{
+		int page = System.Array.FindIndex(newGamePopupPages, p => p.activeSelf);
+		if (page < 4)
+		{
+			newGamePopupPages[page].SetActive(false);
+			newGamePopupPages[page + 1].SetActive(true);
+			return;
+		}
+		int city = System.Array.IndexOf(newGamePopupBool, true);
+		if (tempNewGameName != null)
+		{
+			PlayerPrefs.SetString("newgameiconnames" + city, tempNewGameName);
+		}
+		if (newGamePopupTitleLabelUIn[0].value != string.Empty)
+		{
+			PlayerPrefs.SetString("newgameiconlabelnames" + city, newGamePopupTitleLabelUIn[0].value);
+		}
+		for (int i = 0; i < newGamePopupBool.Length; i++)
+		{
+			newGamePopupBool[i] = false;
+		}
+		cdt.newGamePopupNoValue = false;
+		cdtc.newGamePopupNoValueComment = false;
+		newGamePopup.SetActive(false);
+		createNewGamePopUp.SetActive(true);
+	}
+
+	/// <summary>
 	/// Shows the active next button at index 4 when any of entries 0 to 57 is active, and the
 	/// inactive one otherwise. Both branches leave exactly one of the pair active.
 	/// </summary>

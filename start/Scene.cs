@@ -42,8 +42,8 @@ public static class Scene
         var bonusWheel = gm.luckySpinBonusPopup.AddComponent<SpinWheelSubBonus>();
         bonusWheel.prize = new List<int> { 10, 90, 80, 70, 60, 50, 40, 30, 20 };
         bonusWheel.animationCurves = wheel.animationCurves;
-        gm.newGamePopup = Hidden("newGamePopup");
-        gm.newGamePopup.AddComponent<NewGamePopUpScript>();
+        gm.createNewGamePopUp = Hidden("createNewGamePopUp");
+        gm.createNewGamePopUp.AddComponent<NewGamePopUpScript>();
         gm.storewaitPopUp = Hidden("storewaitPopUp");
         gm.storewaitPopUp.AddComponent<DotAnimation>();
         gm.pegionObject = Hidden("pegionObject");
