@@ -51,8 +51,9 @@ public partial class GameManager : MonoBehaviour
 		"CaracasVenezuela", "TunisTunisia", "MogadishuSomalia" };
 
 	/// <summary>
-	/// Shared step of a like: shows the open city's saved comments (name, text and stars of each
-	/// slot) in the comment view, and once the city has no comment left to like, hides its notice.
+	/// Shared step of a like and of opening the comment view: shows the open city's saved comments
+	/// (name, text and stars of each slot) in the comment view, and once the city has no comment
+	/// left to like, hides its notice.
 	/// The open city is the first one whose commentsBool flag is set; with none set nothing changes.
 	/// </summary>
 	void commonLikeDislike()
