@@ -283,6 +283,34 @@ public partial class GameManager : MonoBehaviour
         calimGiftOnce = true;
     }
 
+    public void tutorialClose()
+    {
+        tutorial.SetActive(false);
+    }
+
+    public void tutorial1Close()
+    {
+        tutorial1.SetActive(false);
+        PlayerPrefs.SetInt("didtutorialfinish", 1);
+        bottom.SetActive(true);
+    }
+
+    public void tutorial3Close()
+    {
+        tutorial3.SetActive(false);
+    }
+
+    public void QuitApplicationYesClick()
+    {
+        QuitApplication.SetActive(false);
+        Application.Quit();
+    }
+
+    public void QuitApplicationNoClick()
+    {
+        QuitApplication.SetActive(false);
+    }
+
     public void bonusCollectClick()
     {
         bonus.SetActive(false);

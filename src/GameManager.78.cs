@@ -83,6 +83,11 @@ public partial class GameManager : MonoBehaviour {
 			PlayerPrefs.SetInt("firsttimechannel",1);
 		}
 	}
+	public void ChannelnamePopUpClose()
+	{
+		ChannelnamePopUp.SetActive(false);
+		PlayerPrefs.SetString("playername", playerNameLabel.GetComponent<UIInput>().value);
+	}
 	public void languagePopUpPopUPClose()
 	{
 		languagePopUpPopUP.SetActive(false);

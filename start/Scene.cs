@@ -48,6 +48,14 @@ public static class Scene
         gm.storewaitPopUp.AddComponent<DotAnimation>();
         gm.pegionObject = Hidden("pegionObject");
         gm.pegionObject.AddComponent<birdArrival>();
+        gm.pegionNormal = new GameObject("pegionNormal");
+        gm.pegionNormal.transform.parent = gm.pegionObject.transform;
+
+        // Shown at launch: the bottom bar (Awake hides it until the tutorial ends), the first
+        // tutorial step and its hand pointing at the packet.
+        gm.bottom = new GameObject("bottom");
+        gm.tutorial = new GameObject("tutorial");
+        gm.tutorialHand = new GameObject("tutorialHand");
 
         return gm;
     }

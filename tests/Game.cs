@@ -29,13 +29,14 @@ public sealed class Game : IDisposable
     }
 
     /// <summary>
-    /// A game past its first launch: a fresh start with the tutorial marked finished, started again,
+    /// A game past its first launch: a fresh start with the tutorial (and its tap step) marked finished, started again,
     /// and the one-time gender popup closed.
     /// </summary>
     public void StartPlaying()
     {
         Start();
         PlayerPrefs.SetInt("didtutorialfinish", 1);
+        PlayerPrefs.SetInt("tutorialHand", 1);
         Restart();
         Do("click selectGenderPopUpClose");
     }
