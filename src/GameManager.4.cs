@@ -2468,6 +2468,7 @@ public partial class GameManager : MonoBehaviour {
         // AppLovin starts last, after the other ad and analytics SDKs.
         AppLovin.SetSdkKey("YOUR_APPLOVIN_SDK_KEY"); 
         AppLovin.InitializeSdk();
+        AppLovin.SetUnityAdListener("GameManager");
     }
 
 }

@@ -150,6 +150,9 @@ public partial class GameManager : MonoBehaviour
 
 
 
+	BigInteger tempmynumbertemptemp1;
+	BigInteger tempmynumbertemptemp2;
+
 	void timerFun(){
 		timer++;
 		// Bong bar level 1-4 adds 5/10/15/20% of territory income on top of the base. Any other
@@ -159,32 +162,40 @@ public partial class GameManager : MonoBehaviour
 			tempmynumbertemp1 =(BigInteger.Parse(PlayerPrefs.GetString ("territorytotal"))*20);
 			tempmynumbertemp2 = (tempmynumbertemp1 / 100);
 
-			// tempmynumbertemp3 is base plus bonus, and line 183 adds base again. Example:
-			// territorytotal 100 at level 4 gives 120 here and 220 per tick in total.
-			tempmynumbertemp3 = BigInteger.Parse (PlayerPrefs.GetString ("territorytotal")) + tempmynumbertemp2;
+			// tempmynumbertemp3 is the bonus alone; the base is added once below. Example:
+			// territorytotal 100 at level 4 gives 20 here and 120 per tick in total.
+			tempmynumbertemp3 = tempmynumbertemp2;
 
 		} else if (PlayerPrefs.GetInt ("bongBarValue3") == 3) {
 
 			tempmynumbertemp1 =(BigInteger.Parse(PlayerPrefs.GetString ("territorytotal"))*15);
 			tempmynumbertemp2 = (tempmynumbertemp1 / 100);
 
-			tempmynumbertemp3 = BigInteger.Parse (PlayerPrefs.GetString ("territorytotal")) + tempmynumbertemp2;
+			tempmynumbertemp3 = tempmynumbertemp2;
 
 		} else if (PlayerPrefs.GetInt ("bongBarValue3") == 2) {
 
 			tempmynumbertemp1 =(BigInteger.Parse(PlayerPrefs.GetString ("territorytotal"))*10);
 			tempmynumbertemp2 = (tempmynumbertemp1 / 100);
 
-			tempmynumbertemp3 = BigInteger.Parse (PlayerPrefs.GetString ("territorytotal")) + tempmynumbertemp2;
+			tempmynumbertemp3 = tempmynumbertemp2;
 
 		} else if (PlayerPrefs.GetInt ("bongBarValue3") == 1) {
 
 			tempmynumbertemp1 =(BigInteger.Parse(PlayerPrefs.GetString ("territorytotal"))*5);
 			tempmynumbertemp2 = (tempmynumbertemp1 / 100);
 
-			tempmynumbertemp3 = BigInteger.Parse (PlayerPrefs.GetString ("territorytotal")) + tempmynumbertemp2;
+			tempmynumbertemp3 = tempmynumbertemp2;
 		}
 
+
+		// The two-hour magic ball boost adds 25% of territory income, as its per-tap twin does.
+		if (PlayerPrefs.GetInt ("magicmoneyterrotriestwohours") == 1) {
+			tempmynumbertemptemp1 = (BigInteger.Parse(PlayerPrefs.GetString ("territorytotal"))*25);
+			tempmynumbertemptemp2 = (tempmynumbertemptemp1 / 100);
+		} else {
+			tempmynumbertemptemp2 = 0;
+		}
 
 		// Any one of these perk flags enables the boost; the percentage itself comes from
 		// moneypersecondvalue. Example: 100 income at value 30 adds 30.
@@ -200,10 +211,10 @@ public partial class GameManager : MonoBehaviour
 
 		// Cash, FBI score and level progress all take the same per-tick increment, so they grow in
 		// step from their own stored starting values.
-		totaltempindicategamescore= BigInteger.Parse(PlayerPrefs.GetString ("gamescore"))+BigInteger.Parse(PlayerPrefs.GetString ("territorytotal"))+tempmynumbertemp3+tempmynumber62; 
+		totaltempindicategamescore= BigInteger.Parse(PlayerPrefs.GetString ("gamescore"))+BigInteger.Parse(PlayerPrefs.GetString ("territorytotal"))+tempmynumbertemp3+tempmynumber62+tempmynumbertemptemp2; 
 		PlayerPrefs.SetString ("gamescore", totaltempindicategamescore.ToString ());
 
-		totaltempindicategamescoreFBI= BigInteger.Parse(PlayerPrefs.GetString ("FBIscore"))+BigInteger.Parse(PlayerPrefs.GetString ("territorytotal"))+tempmynumbertemp3+tempmynumber62; 
+		totaltempindicategamescoreFBI= BigInteger.Parse(PlayerPrefs.GetString ("FBIscore"))+BigInteger.Parse(PlayerPrefs.GetString ("territorytotal"))+tempmynumbertemp3+tempmynumber62+tempmynumbertemptemp2; 
 		PlayerPrefs.SetString ("FBIscore", totaltempindicategamescoreFBI.ToString ());
 
 		// Up to six digits are shown raw; longer values go through Calculations for a short form.
@@ -223,7 +234,7 @@ public partial class GameManager : MonoBehaviour
 			totalterritoryLabel.text = Calculations(PlayerPrefs.GetString ("totalterritoryLabel"));
 		}
 
-		tempindicatefun= BigInteger.Parse(PlayerPrefs.GetString ("territorytotal"))+BigInteger.Parse(PlayerPrefs.GetString ("levelindicate"))+tempmynumbertemp3+tempmynumber62; 
+		tempindicatefun= BigInteger.Parse(PlayerPrefs.GetString ("territorytotal"))+BigInteger.Parse(PlayerPrefs.GetString ("levelindicate"))+tempmynumbertemp3+tempmynumber62+tempmynumbertemptemp2; 
 		PlayerPrefs.SetString ("levelindicate", tempindicatefun.ToString ());
 
 		// Level recalculation is only scheduled while territory income is zero. The flag keeps a
