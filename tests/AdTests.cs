@@ -1,0 +1,160 @@
+using System;
+using System.IO;
+using System.Numerics;
+using UnityEngine;
+using Xunit;
+
+public class AdTests
+{
+    static BigInteger Money() => BigInteger.Parse(PlayerPrefs.GetString("gamescore"));
+
+    /// <summary>A game past its first launch with the money given and the magic ball's next reward the one given (1-8).</summary>
+    static Game Playing(string money, int nextReward)
+    {
+        var game = new Game();
+        game.StartPlaying();
+        PlayerPrefs.SetInt("tutorialHand", 1);
+        PlayerPrefs.SetString("gamescore", money);
+        PlayerPrefs.SetInt("magicautoclickonce", nextReward - 1);
+        PlayerPrefs.SetInt("magicautoclick", nextReward - 1);
+        return game;
+    }
+
+    /// <summary>Runs the commands and hands back what they printed (the ads shown) along with the screen changes.</summary>
+    static string Watching(Game game, params string[] commands)
+    {
+        var printed = new StringWriter();
+        var stdout = Console.Out;
+        Console.SetOut(printed);
+        try { return game.Do(commands) + printed; }
+        finally { Console.SetOut(stdout); }
+    }
+
+    static T Timer<T>() where T : Component => Player.Find(typeof(T).Name).GetComponent<T>();
+
+    [Fact]
+    public void AdsPayThroughAppLovinAndThroughUnityAdsWhileNoneIsPreloaded()
+    {
+        using var game = Playing("100000", 5);
+        var first = Watching(game, "click MagicBallClick", "click magicBallVideoClick");
+        Assert.Contains("ad shown: AppLovin interstitial", first);
+        Assert.Contains("gameScoreLabel = $ 130000", first);
+        Assert.Contains("watchAdpopupLabel = 稼いだ金額 30K", first);
+
+        // The farm's ad comes at once, before AppLovin has the next one: Unity Ads plays it.
+        PlayerPrefs.SetString("earnedvalue", "500");
+        var farm = Watching(game, "click watchAdpopupClose", "click magicBallVideoFarmClick");
+        Assert.Contains("ad shown: doublefarm", farm);
+        Assert.Contains("gameScoreLabel = $ 131000", farm);
+        Assert.Equal("0", PlayerPrefs.GetString("earnedvalue"));
+
+        // Thirty seconds on AppLovin has one again, for the customize ad.
+        game.Do("click watchAdpopupClose", "wait 30");
+        var customize = Watching(game, "click CustomizeVideoClick");
+        Assert.Contains("ad shown: AppLovin interstitial", customize);
+        Assert.Contains("+ customizePopup", customize);
+        Assert.Equal(1, PlayerPrefs.GetInt("tempCustBtn0"));
+        Assert.Equal(3600, PlayerPrefs.GetInt("customizewatchadtimer"));
+    }
+
+    [Fact]
+    public void TheBufferAndTheLockAfterTheEighthAdRefuseTheNextAd()
+    {
+        using var game = Playing("100000", 6);
+        game.Do("click MagicBallClick", "click magicBallVideoClick", "click watchAdpopupClose");
+        Assert.Equal("110000", PlayerPrefs.GetString("gamescore"));
+        Assert.False(game.Shown("magicBallIcon"));
+        Assert.DoesNotContain("+ MagicBallPopUp", game.Do("click MagicBallClick"));
+
+        var ended = game.Do("wait 320");   // the 300 ticks, each a second and a frame
+        Assert.Contains("+ magicBallIcon", ended);
+        Assert.Contains("+ MagicBallPopUp", game.Do("click MagicBallClick"));
+
+        // The eighth reward pays 40 % and starts the lock, and a new round begins at the first.
+        PlayerPrefs.SetInt("magicautoclickonce", 7);
+        PlayerPrefs.SetInt("magicautoclick", 7);
+        game.Do("wait 30", "click magicBallVideoClick", "click watchAdpopupClose");
+        Assert.Equal("154000", PlayerPrefs.GetString("gamescore"));
+        Assert.Equal(1, PlayerPrefs.GetInt("magicballshow"));
+        Assert.Equal(0, PlayerPrefs.GetInt("magicautoclickonce"));
+        var refused = Watching(game, "click magicBallVideoClick");
+        Assert.DoesNotContain("ad shown", refused);
+        Assert.Equal("154000", PlayerPrefs.GetString("gamescore"));
+    }
+
+    [Fact]
+    public void ThePerSecondBoostEndsWhenItsTimerRunsOut()
+    {
+        using var game = Playing("100000", 2);
+        PlayerPrefs.SetString("territorytotal", "1000");
+        var reward = game.Do("click MagicBallClick", "click magicBallVideoClick");
+        Assert.Contains("territoryLabel = $ 1K / 秒 + 25%", reward);
+
+        BigInteger TenSeconds()
+        {
+            var before = Money();
+            game.Do("wait 10");
+            return Money() - before;
+        }
+        Assert.Equal(12500, TenSeconds());
+
+        Timer<CountDownTimer8>().counterValue = 1;
+        game.Do("wait 3");
+        Assert.Equal(0, PlayerPrefs.GetInt("magicmoneyterrotriestwohours"));
+        Assert.Equal(1, PlayerPrefs.GetInt("magicmoneyterrotries"));
+        Assert.Equal(10000, TenSeconds());
+    }
+
+    [Fact]
+    public void ABoostTimerResumedAfterTimeAwayIsShortenedByIt()
+    {
+        using var game = Playing("100000", 3);
+        var reward = game.Do("click MagicBallClick", "click magicBallVideoClick");
+        Assert.Contains("terrotoryLabel = $ 1 + 25%", reward);
+
+        game.Do("pause");
+        PlayerPrefs.SetString("sysStringmagicmoneyperclicktwohours", DateTime.Now.AddSeconds(-7198).ToBinary().ToString());
+        game.Do("resume");
+        Assert.InRange(PlayerPrefs.GetInt("magicperclicktwohoursmoney"), 0, 2);
+        Assert.InRange(PlayerPrefs.GetInt("magicperclickmoney"), 86390, 86400);
+
+        Assert.Contains("terrotoryLabel = $ 1", game.Do("wait 4"));
+        Assert.Equal(0, PlayerPrefs.GetInt("magicmoneyperclicktwohours"));
+        Assert.Equal(1, PlayerPrefs.GetInt("magicmoneyperclick"));
+    }
+
+    [Fact]
+    public void TheMagicBallAutoClickerTapsForItsThirtySecondsAndStops()
+    {
+        using var game = Playing("100000", 1);
+        Assert.Contains("+ autoclickerPopUpAuto", game.Do("click MagicBallClick", "click magicBallVideoClick"));
+        Assert.Contains("+ autoclickertime", game.Do("click autoclickerOkayAutoClick"));
+
+        var start = Money();
+        game.Do("wait 10");
+        var tenSeconds = Money() - start;
+        Assert.InRange(tenSeconds, 100, 300);   // ten taps a second of 1 to 3 times the per-tap money (1)
+
+        Assert.Contains("- autoclickertime", game.Do("wait 25"));
+        Assert.Equal(0, PlayerPrefs.GetInt("autoclickerauto"));
+        var stopped = Money();
+        game.Do("wait 5");
+        Assert.Equal(stopped, Money());
+    }
+
+    [Fact]
+    public void TheLifetimeAutoClickerTapsWhileSwitchedOn()
+    {
+        using var game = Playing("100000", 1);
+        PlayerPrefs.SetInt("autoclickerlifeonce", 1);
+        Assert.Contains("+ autoClickLifeOn", game.Do("click autoClickerOffClick"));
+        var start = Money();
+        game.Do("wait 5");
+        Assert.True(Money() - start >= 50);
+
+        Assert.Contains("+ autoClickLifeOff", game.Do("click autoClickerOnClick"));
+        var stopped = Money();
+        game.Do("wait 5");
+        Assert.Equal(stopped, Money());
+    }
+}
