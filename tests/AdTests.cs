@@ -73,7 +73,7 @@ public class AdTests
         // The eighth reward pays 40 % and starts the lock, and a new round begins at the first.
         PlayerPrefs.SetInt("magicautoclickonce", 7);
         PlayerPrefs.SetInt("magicautoclick", 7);
-        game.Do("wait 30", "click magicBallVideoClick", "click watchAdpopupClose");
+        game.Do("click magicBallVideoClick", "click watchAdpopupClose");
         Assert.Equal("154000", PlayerPrefs.GetString("gamescore"));
         Assert.Equal(1, PlayerPrefs.GetInt("magicballshow"));
         Assert.Equal(0, PlayerPrefs.GetInt("magicautoclickonce"));
