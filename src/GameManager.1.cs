@@ -117,30 +117,32 @@ public partial class GameManager : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Prestige perk 6: every staff tier still for sale costs bongPercentageValue5 percent less. The
-	/// cut is taken from the tier's price before any cut (kept in reputationPriceBong), so a higher
-	/// perk level replaces the earlier cut instead of stacking on it; a completed tier's "-" stays.
+	/// Prestige perk 6: every staff tier still for sale costs bongPercentageValue5 percent less.
+	/// As the territory and operations loops do, each price is rebuilt from its base in
+	/// "reputationPriceBong" + k: (base - base * pct / 100), then the steps the tier's handler has
+	/// taken: times 2 after the first, times 25 over 10 after the second. A finished tier's "-"
+	/// stays. Tier 0 starts at level 1, the others at 0.
 	/// </summary>
 	void reputationPlayerperfs()
 	{
 		for (int k = 0; k < 29; k++)
 		{
-			BigInteger price;
-			if (!BigInteger.TryParse(PlayerPrefs.GetString("reputationPrice" + k), out price))
+			if (PlayerPrefs.GetString("reputationPrice" + k) == "-")
 			{
 				continue;
 			}
-			BigInteger before;
-			if (!BigInteger.TryParse(PlayerPrefs.GetString("reputationPriceBong" + k), out before)
-				|| PlayerPrefs.GetString("reputationPriceCut" + k) != PlayerPrefs.GetString("reputationPrice" + k))
+			BigInteger price = BigInteger.Parse(PlayerPrefs.GetString("reputationPriceBong" + k)) - BigInteger.Divide(BigInteger.Parse(PlayerPrefs.GetString("reputationPriceBong" + k)) * PlayerPrefs.GetInt("bongPercentageValue5"), 100);
+			int steps = int.Parse(PlayerPrefs.GetString("reputationLevel" + k)) - (k == 0 ? 1 : 0);
+			if (steps >= 1)
 			{
-				before = price;
-				PlayerPrefs.SetString("reputationPriceBong" + k, before.ToString());
+				price *= 2;
 			}
-			BigInteger cut = before - BigInteger.Divide(before * PlayerPrefs.GetInt("bongPercentageValue5"), 100);
-			PlayerPrefs.SetString("reputationPrice" + k, cut.ToString());
-			PlayerPrefs.SetString("reputationPriceCut" + k, cut.ToString());
-			reputationPrice[k].text = Calculations(cut.ToString());
+			if (steps >= 2)
+			{
+				price = BigInteger.Divide(price * 25, 10);
+			}
+			PlayerPrefs.SetString("reputationPrice" + k, price.ToString());
+			reputationPrice[k].text = Calculations(PlayerPrefs.GetString("reputationPrice" + k));
 		}
 	}
 

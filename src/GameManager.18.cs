@@ -302,7 +302,7 @@ public partial class GameManager : MonoBehaviour
 				{
 					// The stored benefit here is "5", so this Contains test cannot match at this
 					// point.
-					if (PlayerPrefs.GetString("reputationBenifit0").Contains("Completed"))
+					if (PlayerPrefs.GetString("reputationBenifit0").Contains("コンプリート"))
 					{
 						reputationBenifit[0].text = "コンプリート";
 					}
@@ -313,7 +313,7 @@ public partial class GameManager : MonoBehaviour
 				}
 				else if (PlayerPrefs.GetInt("bongBarValue0") == 3)
 				{
-					if (PlayerPrefs.GetString("reputationBenifit0").Contains("Completed"))
+					if (PlayerPrefs.GetString("reputationBenifit0").Contains("コンプリート"))
 					{
 						reputationBenifit[0].text = "コンプリート";
 					}
@@ -324,7 +324,7 @@ public partial class GameManager : MonoBehaviour
 				}
 				else if (PlayerPrefs.GetInt("bongBarValue0") == 2)
 				{
-					if (PlayerPrefs.GetString("reputationBenifit0").Contains("Completed"))
+					if (PlayerPrefs.GetString("reputationBenifit0").Contains("コンプリート"))
 					{
 						reputationBenifit[0].text = "コンプリート";
 					}
@@ -335,7 +335,7 @@ public partial class GameManager : MonoBehaviour
 				}
 				else if (PlayerPrefs.GetInt("bongBarValue0") == 1)
 				{
-					if (PlayerPrefs.GetString("reputationBenifit0").Contains("Completed"))
+					if (PlayerPrefs.GetString("reputationBenifit0").Contains("コンプリート"))
 					{
 						reputationBenifit[0].text = "コンプリート";
 					}
@@ -402,7 +402,7 @@ public partial class GameManager : MonoBehaviour
 
 				if (PlayerPrefs.GetInt("bongBarValue0") == 4)
 				{
-					if (PlayerPrefs.GetString("reputationBenifit0").Contains("Completed"))
+					if (PlayerPrefs.GetString("reputationBenifit0").Contains("コンプリート"))
 					{
 						reputationBenifit[0].text = "コンプリート";
 					}
@@ -413,7 +413,7 @@ public partial class GameManager : MonoBehaviour
 				}
 				else if (PlayerPrefs.GetInt("bongBarValue0") == 3)
 				{
-					if (PlayerPrefs.GetString("reputationBenifit0").Contains("Completed"))
+					if (PlayerPrefs.GetString("reputationBenifit0").Contains("コンプリート"))
 					{
 						reputationBenifit[0].text = "コンプリート";
 					}
@@ -424,7 +424,7 @@ public partial class GameManager : MonoBehaviour
 				}
 				else if (PlayerPrefs.GetInt("bongBarValue0") == 2)
 				{
-					if (PlayerPrefs.GetString("reputationBenifit0").Contains("Completed"))
+					if (PlayerPrefs.GetString("reputationBenifit0").Contains("コンプリート"))
 					{
 						reputationBenifit[0].text = "コンプリート";
 					}
@@ -435,7 +435,7 @@ public partial class GameManager : MonoBehaviour
 				}
 				else if (PlayerPrefs.GetInt("bongBarValue0") == 1)
 				{
-					if (PlayerPrefs.GetString("reputationBenifit0").Contains("Completed"))
+					if (PlayerPrefs.GetString("reputationBenifit0").Contains("コンプリート"))
 					{
 						reputationBenifit[0].text = "コンプリート";
 					}
@@ -473,7 +473,7 @@ public partial class GameManager : MonoBehaviour
 				// Slot 1's suffix is also chosen from bongBarValue0, the same bar as slot 0.
 				if (PlayerPrefs.GetInt("bongBarValue0") == 4)
 				{
-					if (PlayerPrefs.GetString("reputationBenifit1").Contains("Completed"))
+					if (PlayerPrefs.GetString("reputationBenifit1").Contains("コンプリート"))
 					{
 						reputationBenifit[1].text = "コンプリート";
 					}
@@ -484,7 +484,7 @@ public partial class GameManager : MonoBehaviour
 				}
 				else if (PlayerPrefs.GetInt("bongBarValue0") == 3)
 				{
-					if (PlayerPrefs.GetString("reputationBenifit1").Contains("Completed"))
+					if (PlayerPrefs.GetString("reputationBenifit1").Contains("コンプリート"))
 					{
 						reputationBenifit[1].text = "コンプリート";
 					}
@@ -495,7 +495,7 @@ public partial class GameManager : MonoBehaviour
 				}
 				else if (PlayerPrefs.GetInt("bongBarValue0") == 2)
 				{
-					if (PlayerPrefs.GetString("reputationBenifit1").Contains("Completed"))
+					if (PlayerPrefs.GetString("reputationBenifit1").Contains("コンプリート"))
 					{
 						reputationBenifit[1].text = "コンプリート";
 					}
@@ -506,7 +506,7 @@ public partial class GameManager : MonoBehaviour
 				}
 				else if (PlayerPrefs.GetInt("bongBarValue0") == 1)
 				{
-					if (PlayerPrefs.GetString("reputationBenifit1").Contains("Completed"))
+					if (PlayerPrefs.GetString("reputationBenifit1").Contains("コンプリート"))
 					{
 						reputationBenifit[1].text = "コンプリート";
 					}

@@ -68,7 +68,7 @@ public partial class GameManager : MonoBehaviour
                     // purchase below.
                     if(PlayerPrefs.GetInt("bongBarValue0") == 4)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit1").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit1").Contains("コンプリート"))
                         {
                             reputationBenifit[1].text ="コンプリート";
                         }
@@ -79,7 +79,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 3)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit1").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit1").Contains("コンプリート"))
                         {
                             reputationBenifit[1].text = "コンプリート";
                         }
@@ -90,7 +90,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 2)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit1").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit1").Contains("コンプリート"))
                         {
                             reputationBenifit[1].text = "コンプリート";
                         }
@@ -101,7 +101,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 1)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit1").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit1").Contains("コンプリート"))
                         {
                             reputationBenifit[1].text = "コンプリート";
                         }
@@ -176,7 +176,7 @@ public partial class GameManager : MonoBehaviour
                     PlayerPrefs.SetString("reputationBenifit1", "50");
                     if (PlayerPrefs.GetInt("bongBarValue0") == 4)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit1").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit1").Contains("コンプリート"))
                         {
                             reputationBenifit[1].text = "コンプリート";
                         }
@@ -187,7 +187,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 3)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit1").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit1").Contains("コンプリート"))
                         {
                             reputationBenifit[1].text = "コンプリート";
                         }
@@ -198,7 +198,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 2)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit1").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit1").Contains("コンプリート"))
                         {
                             reputationBenifit[1].text = "コンプリート";
                         }
@@ -209,7 +209,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 1)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit1").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit1").Contains("コンプリート"))
                         {
                             reputationBenifit[1].text = "コンプリート";
                         }
@@ -271,7 +271,7 @@ public partial class GameManager : MonoBehaviour
                     PlayerPrefs.SetString("reputationBenifit1", "コンプリート");
                     if (PlayerPrefs.GetInt("bongBarValue0") == 4)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit1").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit1").Contains("コンプリート"))
                         {
                             reputationBenifit[1].text = "コンプリート";
                         }
@@ -282,7 +282,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 3)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit1").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit1").Contains("コンプリート"))
                         {
                             reputationBenifit[1].text = "コンプリート";
                         }
@@ -293,7 +293,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 2)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit1").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit1").Contains("コンプリート"))
                         {
                             reputationBenifit[1].text = "コンプリート";
                         }
@@ -304,7 +304,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 1)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit1").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit1").Contains("コンプリート"))
                         {
                             reputationBenifit[1].text = "コンプリート";
                         }
@@ -341,7 +341,7 @@ public partial class GameManager : MonoBehaviour
                     PlayerPrefs.SetString("reputationBenifit2", "100");
                     if (PlayerPrefs.GetInt("bongBarValue0") == 4)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit2").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit2").Contains("コンプリート"))
                         {
                             reputationBenifit[2].text = "コンプリート";
                         }
@@ -352,7 +352,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 3)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit2").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit2").Contains("コンプリート"))
                         {
                             reputationBenifit[2].text = "コンプリート";
                         }
@@ -363,7 +363,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 2)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit2").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit2").Contains("コンプリート"))
                         {
                             reputationBenifit[2].text = "コンプリート";
                         }
@@ -374,7 +374,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 1)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit2").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit2").Contains("コンプリート"))
                         {
                             reputationBenifit[2].text = "コンプリート";
                         }
@@ -447,7 +447,7 @@ public partial class GameManager : MonoBehaviour
                     AllGameCharacters[2].SetActive(true);
                     if (PlayerPrefs.GetInt("bongBarValue0") == 4)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit2").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit2").Contains("コンプリート"))
                         {
                             reputationBenifit[2].text = "コンプリート";
                         }
@@ -458,7 +458,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 3)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit2").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit2").Contains("コンプリート"))
                         {
                             reputationBenifit[2].text = "コンプリート";
                         }
@@ -469,7 +469,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 2)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit2").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit2").Contains("コンプリート"))
                         {
                             reputationBenifit[2].text = "コンプリート";
                         }
@@ -480,7 +480,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 1)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit2").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit2").Contains("コンプリート"))
                         {
                             reputationBenifit[2].text = "コンプリート";
                         }
@@ -544,7 +544,7 @@ public partial class GameManager : MonoBehaviour
                     PlayerPrefs.SetString("reputationBenifit2", "500");
                     if (PlayerPrefs.GetInt("bongBarValue0") == 4)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit2").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit2").Contains("コンプリート"))
                         {
                             reputationBenifit[2].text = "コンプリート";
                         }
@@ -555,7 +555,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 3)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit2").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit2").Contains("コンプリート"))
                         {
                             reputationBenifit[2].text = "コンプリート";
                         }
@@ -566,7 +566,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 2)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit2").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit2").Contains("コンプリート"))
                         {
                             reputationBenifit[2].text = "コンプリート";
                         }
@@ -577,7 +577,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 1)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit2").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit2").Contains("コンプリート"))
                         {
                             reputationBenifit[2].text = "コンプリート";
                         }
@@ -634,7 +634,7 @@ public partial class GameManager : MonoBehaviour
                     PlayerPrefs.SetString("reputationBenifit2", "コンプリート");
                     if (PlayerPrefs.GetInt("bongBarValue0") == 4)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit2").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit2").Contains("コンプリート"))
                         {
                             reputationBenifit[2].text = "コンプリート";
                         }
@@ -645,7 +645,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 3)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit2").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit2").Contains("コンプリート"))
                         {
                             reputationBenifit[2].text = "コンプリート";
                         }
@@ -656,7 +656,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 2)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit2").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit2").Contains("コンプリート"))
                         {
                             reputationBenifit[2].text = "コンプリート";
                         }
@@ -667,7 +667,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 1)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit2").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit2").Contains("コンプリート"))
                         {
                             reputationBenifit[2].text = "コンプリート";
                         }
@@ -707,7 +707,7 @@ public partial class GameManager : MonoBehaviour
                     PlayerPrefs.SetString("reputationBenifit3", "1K");
                     if (PlayerPrefs.GetInt("bongBarValue0") == 4)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit3").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit3").Contains("コンプリート"))
                         {
                             reputationBenifit[3].text = "コンプリート";
                         }
@@ -718,7 +718,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 3)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit3").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit3").Contains("コンプリート"))
                         {
                             reputationBenifit[3].text = "コンプリート";
                         }
@@ -729,7 +729,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 2)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit3").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit3").Contains("コンプリート"))
                         {
                             reputationBenifit[3].text = "コンプリート";
                         }
@@ -740,7 +740,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 1)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit3").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit3").Contains("コンプリート"))
                         {
                             reputationBenifit[3].text = "コンプリート";
                         }

@@ -62,29 +62,27 @@ public partial class GameManager : MonoBehaviour {
 					// percent; any other value shows the plain benefit. The same ladder repeats
 					// after every purchase below.
 					if (PlayerPrefs.GetInt ("bongBarValue0") == 4) {
-						// The check looks for the English "Completed", but the final level stores
-						// the Japanese text. So on the last level the boost suffix is still added
-						// to that text.
-						if (PlayerPrefs.GetString ("reputationBenifit3").Contains ("Completed")) {
+						// The completed text, saved by the final level, shows without the boost.
+						if (PlayerPrefs.GetString ("reputationBenifit3").Contains ("コンプリート")) {
 							reputationBenifit [3].text = "コンプリート";
 						} else {
 							reputationBenifit [3].text = PlayerPrefs.GetString ("reputationBenifit3") + " + 20 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 3) {
-						if (PlayerPrefs.GetString ("reputationBenifit3").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit3").Contains ("コンプリート")) {
 							reputationBenifit [3].text = "コンプリート";
 						} else {
 							reputationBenifit [3].text = PlayerPrefs.GetString ("reputationBenifit3") + " + 15 % ";
 						}
 								
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 2) {
-						if (PlayerPrefs.GetString ("reputationBenifit3").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit3").Contains ("コンプリート")) {
 							reputationBenifit [3].text = "コンプリート";
 						} else {
 							reputationBenifit [3].text = PlayerPrefs.GetString ("reputationBenifit3") + " + 10 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 1) {
-						if (PlayerPrefs.GetString ("reputationBenifit3").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit3").Contains ("コンプリート")) {
 							reputationBenifit [3].text = "コンプリート";
 						} else {
 							reputationBenifit [3].text = PlayerPrefs.GetString ("reputationBenifit3") + " + 5 % ";
@@ -144,25 +142,25 @@ public partial class GameManager : MonoBehaviour {
 					PlayerPrefs.SetString ("reputationBenifit3", "5K".ToString ());
 
 					if (PlayerPrefs.GetInt ("bongBarValue0") == 4) {
-						if (PlayerPrefs.GetString ("reputationBenifit3").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit3").Contains ("コンプリート")) {
 							reputationBenifit [3].text = "コンプリート";
 						} else {
 							reputationBenifit [3].text = PlayerPrefs.GetString ("reputationBenifit3") + " + 20 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 3) {
-						if (PlayerPrefs.GetString ("reputationBenifit3").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit3").Contains ("コンプリート")) {
 							reputationBenifit [3].text = "コンプリート";
 						} else {
 							reputationBenifit [3].text = PlayerPrefs.GetString ("reputationBenifit3") + " + 15 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 2) {
-						if (PlayerPrefs.GetString ("reputationBenifit3").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit3").Contains ("コンプリート")) {
 							reputationBenifit [3].text = "コンプリート";
 						} else {
 							reputationBenifit [3].text = PlayerPrefs.GetString ("reputationBenifit3") + " + 10 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 1) {
-						if (PlayerPrefs.GetString ("reputationBenifit3").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit3").Contains ("コンプリート")) {
 							reputationBenifit [3].text = "コンプリート";
 						} else {
 							reputationBenifit [3].text = PlayerPrefs.GetString ("reputationBenifit3") + " + 5 % ";
@@ -206,25 +204,25 @@ public partial class GameManager : MonoBehaviour {
 					reputationPrice [3].text = PlayerPrefs.GetString ("reputationPrice3");
 					PlayerPrefs.SetString ("reputationBenifit3", "コンプリート".ToString ());
 					if (PlayerPrefs.GetInt ("bongBarValue0") == 4) {
-						if (PlayerPrefs.GetString ("reputationBenifit3").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit3").Contains ("コンプリート")) {
 							reputationBenifit [3].text = "コンプリート";
 						} else {
 							reputationBenifit [3].text = PlayerPrefs.GetString ("reputationBenifit3") + " + 20 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 3) {
-						if (PlayerPrefs.GetString ("reputationBenifit3").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit3").Contains ("コンプリート")) {
 							reputationBenifit [3].text = "コンプリート";
 						} else {
 							reputationBenifit [3].text = PlayerPrefs.GetString ("reputationBenifit3") + " + 15 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 2) {
-						if (PlayerPrefs.GetString ("reputationBenifit3").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit3").Contains ("コンプリート")) {
 							reputationBenifit [3].text = "コンプリート";
 						} else {
 							reputationBenifit [3].text = PlayerPrefs.GetString ("reputationBenifit3") + " + 10 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 1) {
-						if (PlayerPrefs.GetString ("reputationBenifit3").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit3").Contains ("コンプリート")) {
 							reputationBenifit [3].text = "コンプリート";
 						} else {
 							reputationBenifit [3].text = PlayerPrefs.GetString ("reputationBenifit3") + " + 5 % ";
@@ -255,25 +253,25 @@ public partial class GameManager : MonoBehaviour {
 					// though it is still level 0.
 					PlayerPrefs.SetString ("reputationBenifit4", "10K".ToString ());
 					if (PlayerPrefs.GetInt ("bongBarValue0") == 4) {
-						if (PlayerPrefs.GetString ("reputationBenifit4").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit4").Contains ("コンプリート")) {
 							reputationBenifit [4].text = "コンプリート";
 						} else {
 							reputationBenifit [4].text = PlayerPrefs.GetString ("reputationBenifit4") + " + 20 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 3) {
-						if (PlayerPrefs.GetString ("reputationBenifit4").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit4").Contains ("コンプリート")) {
 							reputationBenifit [4].text = "コンプリート";
 						} else {
 							reputationBenifit [4].text = PlayerPrefs.GetString ("reputationBenifit4") + " + 15 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 2) {
-						if (PlayerPrefs.GetString ("reputationBenifit4").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit4").Contains ("コンプリート")) {
 							reputationBenifit [4].text = "コンプリート";
 						} else {
 							reputationBenifit [4].text = PlayerPrefs.GetString ("reputationBenifit4") + " + 10 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 1) {
-						if (PlayerPrefs.GetString ("reputationBenifit4").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit4").Contains ("コンプリート")) {
 							reputationBenifit [4].text = "コンプリート";
 						} else {
 							reputationBenifit [4].text = PlayerPrefs.GetString ("reputationBenifit4") + " + 5 % ";
@@ -330,25 +328,25 @@ public partial class GameManager : MonoBehaviour {
 					// Only the character is shown here; unlike card 3, no background is turned on.
 					AllGameCharacters [4].SetActive (true); 
 					if (PlayerPrefs.GetInt ("bongBarValue0") == 4) {
-						if (PlayerPrefs.GetString ("reputationBenifit4").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit4").Contains ("コンプリート")) {
 							reputationBenifit [4].text = "コンプリート";
 						} else {
 							reputationBenifit [4].text = PlayerPrefs.GetString ("reputationBenifit4") + " + 20 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 3) {
-						if (PlayerPrefs.GetString ("reputationBenifit4").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit4").Contains ("コンプリート")) {
 							reputationBenifit [4].text = "コンプリート";
 						} else {
 							reputationBenifit [4].text = PlayerPrefs.GetString ("reputationBenifit4") + " + 15 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 2) {
-						if (PlayerPrefs.GetString ("reputationBenifit4").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit4").Contains ("コンプリート")) {
 							reputationBenifit [4].text = "コンプリート";
 						} else {
 							reputationBenifit [4].text = PlayerPrefs.GetString ("reputationBenifit4") + " + 10 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 1) {
-						if (PlayerPrefs.GetString ("reputationBenifit4").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit4").Contains ("コンプリート")) {
 							reputationBenifit [4].text = "コンプリート";
 						} else {
 							reputationBenifit [4].text = PlayerPrefs.GetString ("reputationBenifit4") + " + 5 % ";
@@ -396,25 +394,25 @@ public partial class GameManager : MonoBehaviour {
 					PlayerPrefs.SetString ("reputationBenifit4", "50K".ToString ());
 
 					if (PlayerPrefs.GetInt ("bongBarValue0") == 4) {
-						if (PlayerPrefs.GetString ("reputationBenifit4").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit4").Contains ("コンプリート")) {
 							reputationBenifit [4].text = "コンプリート";
 						} else {
 							reputationBenifit [4].text = PlayerPrefs.GetString ("reputationBenifit4") + " + 20 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 3) {
-						if (PlayerPrefs.GetString ("reputationBenifit4").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit4").Contains ("コンプリート")) {
 							reputationBenifit [4].text = "コンプリート";
 						} else {
 							reputationBenifit [4].text = PlayerPrefs.GetString ("reputationBenifit4") + " + 15 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 2) {
-						if (PlayerPrefs.GetString ("reputationBenifit4").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit4").Contains ("コンプリート")) {
 							reputationBenifit [4].text = "コンプリート";
 						} else {
 							reputationBenifit [4].text = PlayerPrefs.GetString ("reputationBenifit4") + " + 10 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 1) {
-						if (PlayerPrefs.GetString ("reputationBenifit4").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit4").Contains ("コンプリート")) {
 							reputationBenifit [4].text = "コンプリート";
 						} else {
 							reputationBenifit [4].text = PlayerPrefs.GetString ("reputationBenifit4") + " + 5 % ";
@@ -450,31 +448,30 @@ public partial class GameManager : MonoBehaviour {
 						Analytics.CustomEvent ("R5.earth.lvl_3");
 						PlayerPrefs.SetInt ("R5.earth.lvl_3",1);
 					}
-					// Completion uses the same "-" price and Japanese benefit text, so the English
-					// "Completed" check does not match here either.
+					// Completion uses the same "-" price and completed benefit text as card 3.
 					PlayerPrefs.SetString ("reputationPrice4", "-".ToString ());
 					reputationPrice [4].text = PlayerPrefs.GetString ("reputationPrice4");
 					PlayerPrefs.SetString ("reputationBenifit4", "コンプリート".ToString ());
 					if (PlayerPrefs.GetInt ("bongBarValue0") == 4) {
-						if (PlayerPrefs.GetString ("reputationBenifit4").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit4").Contains ("コンプリート")) {
 							reputationBenifit [4].text = "コンプリート";
 						} else {
 							reputationBenifit [4].text = PlayerPrefs.GetString ("reputationBenifit4") + " + 20 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 3) {
-						if (PlayerPrefs.GetString ("reputationBenifit4").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit4").Contains ("コンプリート")) {
 							reputationBenifit [4].text = "コンプリート";
 						} else {
 							reputationBenifit [4].text = PlayerPrefs.GetString ("reputationBenifit4") + " + 15 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 2) {
-						if (PlayerPrefs.GetString ("reputationBenifit4").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit4").Contains ("コンプリート")) {
 							reputationBenifit [4].text = "コンプリート";
 						} else {
 							reputationBenifit [4].text = PlayerPrefs.GetString ("reputationBenifit4") + " + 10 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 1) {
-						if (PlayerPrefs.GetString ("reputationBenifit4").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit4").Contains ("コンプリート")) {
 							reputationBenifit [4].text = "コンプリート";
 						} else {
 							reputationBenifit [4].text = PlayerPrefs.GetString ("reputationBenifit4") + " + 5 % ";
@@ -505,25 +502,25 @@ public partial class GameManager : MonoBehaviour {
 					reputationPrice [5].text = Calculations (PlayerPrefs.GetString ("reputationPrice5"));
 					PlayerPrefs.SetString ("reputationBenifit5", "100K".ToString ());
 					if (PlayerPrefs.GetInt ("bongBarValue0") == 4) {
-						if (PlayerPrefs.GetString ("reputationBenifit5").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit5").Contains ("コンプリート")) {
 							reputationBenifit [5].text = "コンプリート";
 						} else {
 							reputationBenifit [5].text = PlayerPrefs.GetString ("reputationBenifit5") + " + 20 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 3) {
-						if (PlayerPrefs.GetString ("reputationBenifit5").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit5").Contains ("コンプリート")) {
 							reputationBenifit [5].text = "コンプリート";
 						} else {
 							reputationBenifit [5].text = PlayerPrefs.GetString ("reputationBenifit5") + " + 15 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 2) {
-						if (PlayerPrefs.GetString ("reputationBenifit5").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit5").Contains ("コンプリート")) {
 							reputationBenifit [5].text = "コンプリート";
 						} else {
 							reputationBenifit [5].text = PlayerPrefs.GetString ("reputationBenifit5") + " + 10 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 1) {
-						if (PlayerPrefs.GetString ("reputationBenifit5").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit5").Contains ("コンプリート")) {
 							reputationBenifit [5].text = "コンプリート";
 						} else {
 							reputationBenifit [5].text = PlayerPrefs.GetString ("reputationBenifit5") + " + 5 % ";
@@ -539,6 +536,109 @@ public partial class GameManager : MonoBehaviour {
 					storePopUp.SetActive(true);
 				}
 			}
+		}
+	}
+
+	// card5 Thruster
+	public void ThrusterClick()
+	{
+		reputationTierClick (5, "ThrusterClick", new[] { "200K", "500K", "1M" }, new[] { "100000", "200000", "500000" }, 344f, BGS [2]);
+	}
+
+	// card6 DeliveryBoy
+	public void DeliveryBoyClick()
+	{
+		reputationTierClick (6, "DeliveryBoyClick", new[] { "2M", "5M", "10M" }, new[] { "1000000", "2000000", "5000000" }, 634f, null);
+	}
+
+	/// <summary>
+	/// The three-step purchase flow of the cards above, for card k, gated by "reputationlock" + k
+	/// and counted in stepKey (0 to 3): each step is paid from gamescore or opens the store. Step 1
+	/// doubles the price, shows the character (and background, if any) and scrolls the list; step 2
+	/// takes the price times 25 over 10; step 3 saves "-" and the completed text, and unlocks card
+	/// k + 1 with its first benefit. benifits holds the benefits after steps 1 and 2 and card
+	/// k + 1's first one; totals the per-tap value after each step.
+	/// </summary>
+	void reputationTierClick(int k, string stepKey, string[] benifits, string[] totals, float scroll, GameObject background)
+	{
+		int step = PlayerPrefs.GetInt (stepKey);
+		if (PlayerPrefs.GetInt ("reputationlock" + k) != 1 || step > 2) {
+			return;
+		}
+		if (BigInteger.Parse (PlayerPrefs.GetString ("gamescore")) < BigInteger.Parse (PlayerPrefs.GetString ("reputationPrice" + k))) {
+			storePopUp.SetActive (true);
+			return;
+		}
+		BigInteger gamescorevalue = BigInteger.Parse (PlayerPrefs.GetString ("gamescore")) - BigInteger.Parse (PlayerPrefs.GetString ("reputationPrice" + k));
+		PlayerPrefs.SetString ("gamescore", gamescorevalue.ToString ());
+		if (PlayerPrefs.GetString ("gamescore").Length <= 6) {
+			gameScoreLabel.text = "$ " + PlayerPrefs.GetString ("gamescore");
+		} else {
+			gameScoreLabel.text = "$ " + Calculations (PlayerPrefs.GetString ("gamescore"));
+		}
+		PlayerPrefs.SetString ("reputationLevel" + k, (step + 1).ToString ());
+		reputationLevel [k].text = "レベル " + PlayerPrefs.GetString ("reputationLevel" + k);
+		string earthLevel = "R" + (k + 1) + ".earth.lvl_" + (step + 1);
+		if (PlayerPrefs.GetInt (earthLevel) == 0) {
+			Analytics.CustomEvent (earthLevel);
+			PlayerPrefs.SetInt (earthLevel, 1);
+		}
+		BigInteger price = BigInteger.Parse (PlayerPrefs.GetString ("reputationPrice" + k));
+		PlayerPrefs.SetString ("reputationPrice" + k, step == 0 ? (price * 2).ToString () : step == 1 ? BigInteger.Divide (price * 25, 10).ToString () : "-");
+		reputationPrice [k].text = Calculations (PlayerPrefs.GetString ("reputationPrice" + k));
+		PlayerPrefs.SetString ("reputationBenifit" + k, step < 2 ? benifits [step] : "コンプリート");
+		reputationBenifitLabel (k);
+		if (step == 0) {
+			AllGameCharacters [k].SetActive (true);
+			if (background != null) {
+				background.SetActive (true);
+			}
+		}
+		for (int i = 0; i < 29; i++) {
+			reputationTransperntBox [i].gameObject.SetActive (false);
+		}
+		reputationTransperntBox [step < 2 ? k : k + 1].gameObject.SetActive (true);
+		PlayerPrefs.SetString ("tatalreput", totals [step]);
+		PlayerPrefs.SetInt (stepKey, step + 1);
+		commonlabelterrotriesvalues ();
+		if (step == 0) {
+			ReputationScrollViewSetValuesUP.clipOffset = new Vector2 (0f, scroll);
+			ReputationScrollViewSetValues.transform.localPosition = new Vector3 (0f, -scroll, 0f);
+		}
+		if (step < 2) {
+			return;
+		}
+		PlayerPrefs.SetInt ("reputationlock" + (k + 1), 1);
+		PlayerPrefs.SetString ("reputationLevel" + (k + 1), "0");
+		reputationLevel [k + 1].text = "レベル " + PlayerPrefs.GetString ("reputationLevel" + (k + 1));
+		BigInteger nextPrice = BigInteger.Parse (PlayerPrefs.GetString ("reputationPrice" + (k + 1)));
+		PlayerPrefs.SetString ("reputationPrice" + (k + 1), nextPrice.ToString ());
+		reputationPrice [k + 1].text = Calculations (PlayerPrefs.GetString ("reputationPrice" + (k + 1)));
+		PlayerPrefs.SetString ("reputationBenifit" + (k + 1), benifits [2]);
+		reputationBenifitLabel (k + 1);
+		// As on cards 2, 8, 11 and every third card: a finished group shows its objects.
+		if (k % 3 == 2) {
+			commonReputation ();
+		}
+		reputationLock [k + 1].gameObject.SetActive (false);
+		reputationInfo [k + 1].SetActive (true);
+		reputationBenifit [k + 1].gameObject.SetActive (true);
+	}
+
+	/// <summary>
+	/// Card k's benefit label: bongBarValue0 of 4, 3, 2 or 1 adds 20, 15, 10 or 5 % to the saved
+	/// benefit, or shows "コンプリート" for a completed card; any other value shows the saved text.
+	/// </summary>
+	void reputationBenifitLabel(int k)
+	{
+		int bar = PlayerPrefs.GetInt ("bongBarValue0");
+		string benifit = PlayerPrefs.GetString ("reputationBenifit" + k);
+		if (bar < 1 || bar > 4) {
+			reputationBenifit [k].text = benifit;
+		} else if (benifit.Contains ("コンプリート")) {
+			reputationBenifit [k].text = "コンプリート";
+		} else {
+			reputationBenifit [k].text = benifit + " + " + (5 * bar) + " % ";
 		}
 	}
 

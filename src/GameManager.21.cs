@@ -61,7 +61,7 @@ public partial class GameManager : MonoBehaviour {
 					// text.
 					if(PlayerPrefs.GetInt("bongBarValue0")==4)
 					{
-						if(PlayerPrefs.GetString("reputationBenifit7").Contains("Completed"))
+						if(PlayerPrefs.GetString("reputationBenifit7").Contains("コンプリート"))
 						{
 							reputationBenifit[7].text="コンプリート";
 						}
@@ -72,7 +72,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if(PlayerPrefs.GetInt("bongBarValue0")==3)
 					{
-						if(PlayerPrefs.GetString("reputationBenifit7").Contains("Completed"))
+						if(PlayerPrefs.GetString("reputationBenifit7").Contains("コンプリート"))
 						{
 							reputationBenifit[7].text="コンプリート";
 						}
@@ -84,7 +84,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if(PlayerPrefs.GetInt("bongBarValue0")==2)
 					{
-						if(PlayerPrefs.GetString("reputationBenifit7").Contains("Completed"))
+						if(PlayerPrefs.GetString("reputationBenifit7").Contains("コンプリート"))
 						{
 							reputationBenifit[7].text="コンプリート";
 						}
@@ -95,7 +95,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if(PlayerPrefs.GetInt("bongBarValue0")==1)
 					{
-						if(PlayerPrefs.GetString("reputationBenifit7").Contains("Completed"))
+						if(PlayerPrefs.GetString("reputationBenifit7").Contains("コンプリート"))
 						{
 							reputationBenifit[7].text="コンプリート";
 						}
@@ -167,7 +167,7 @@ public partial class GameManager : MonoBehaviour {
 					PlayerPrefs.SetString("reputationBenifit7",("50M"));
 					if(PlayerPrefs.GetInt("bongBarValue0")==4)
 					{
-						if(PlayerPrefs.GetString("reputationBenifit7").Contains("Completed"))
+						if(PlayerPrefs.GetString("reputationBenifit7").Contains("コンプリート"))
 						{
 							reputationBenifit[7].text="コンプリート";
 						}
@@ -178,7 +178,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if(PlayerPrefs.GetInt("bongBarValue0")==3)
 					{
-						if(PlayerPrefs.GetString("reputationBenifit7").Contains("Completed"))
+						if(PlayerPrefs.GetString("reputationBenifit7").Contains("コンプリート"))
 						{
 							reputationBenifit[7].text="コンプリート";
 						}
@@ -189,7 +189,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if(PlayerPrefs.GetInt("bongBarValue0")==2)
 					{
-						if(PlayerPrefs.GetString("reputationBenifit7").Contains("Completed"))
+						if(PlayerPrefs.GetString("reputationBenifit7").Contains("コンプリート"))
 						{
 							reputationBenifit[7].text="コンプリート";
 						}
@@ -200,7 +200,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if(PlayerPrefs.GetInt("bongBarValue0")==1)
 					{
-						if(PlayerPrefs.GetString("reputationBenifit7").Contains("Completed"))
+						if(PlayerPrefs.GetString("reputationBenifit7").Contains("コンプリート"))
 						{
 							reputationBenifit[7].text="コンプリート";
 						}
@@ -259,7 +259,7 @@ public partial class GameManager : MonoBehaviour {
 					PlayerPrefs.SetString("reputationBenifit7",("コンプリート"));
 					if(PlayerPrefs.GetInt("bongBarValue0")==4)
 					{
-						if(PlayerPrefs.GetString("reputationBenifit7").Contains("Completed"))
+						if(PlayerPrefs.GetString("reputationBenifit7").Contains("コンプリート"))
 						{
 							reputationBenifit[7].text="コンプリート";
 						}
@@ -270,7 +270,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if(PlayerPrefs.GetInt("bongBarValue0")==3)
 					{
-						if(PlayerPrefs.GetString("reputationBenifit7").Contains("Completed"))
+						if(PlayerPrefs.GetString("reputationBenifit7").Contains("コンプリート"))
 						{
 							reputationBenifit[7].text="コンプリート";
 						}
@@ -281,7 +281,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if(PlayerPrefs.GetInt("bongBarValue0")==2)
 					{
-						if(PlayerPrefs.GetString("reputationBenifit7").Contains("Completed"))
+						if(PlayerPrefs.GetString("reputationBenifit7").Contains("コンプリート"))
 						{
 							reputationBenifit[7].text="コンプリート";
 						}
@@ -292,7 +292,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if(PlayerPrefs.GetInt("bongBarValue0")==1)
 					{
-						if(PlayerPrefs.GetString("reputationBenifit7").Contains("Completed"))
+						if(PlayerPrefs.GetString("reputationBenifit7").Contains("コンプリート"))
 						{
 							reputationBenifit[7].text="コンプリート";
 						}
@@ -331,7 +331,7 @@ public partial class GameManager : MonoBehaviour {
 					PlayerPrefs.SetString("reputationBenifit8",("100M"));
 					if(PlayerPrefs.GetInt("bongBarValue0")==4)
 					{
-						if(PlayerPrefs.GetString("reputationBenifit8").Contains("Completed"))
+						if(PlayerPrefs.GetString("reputationBenifit8").Contains("コンプリート"))
 						{
 							reputationBenifit[8].text="コンプリート";
 						}
@@ -342,7 +342,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if(PlayerPrefs.GetInt("bongBarValue0")==3)
 					{
-						if(PlayerPrefs.GetString("reputationBenifit8").Contains("Completed"))
+						if(PlayerPrefs.GetString("reputationBenifit8").Contains("コンプリート"))
 						{
 							reputationBenifit[8].text="コンプリート";
 						}
@@ -353,7 +353,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if(PlayerPrefs.GetInt("bongBarValue0")==2)
 					{
-						if(PlayerPrefs.GetString("reputationBenifit8").Contains("Completed"))
+						if(PlayerPrefs.GetString("reputationBenifit8").Contains("コンプリート"))
 						{
 							reputationBenifit[8].text="コンプリート";
 						}
@@ -364,7 +364,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if(PlayerPrefs.GetInt("bongBarValue0")==1)
 					{
-						if(PlayerPrefs.GetString("reputationBenifit8").Contains("Completed"))
+						if(PlayerPrefs.GetString("reputationBenifit8").Contains("コンプリート"))
 						{
 							reputationBenifit[8].text="コンプリート";
 						}
@@ -430,7 +430,7 @@ public partial class GameManager : MonoBehaviour {
 					AllGameCharacters[8].SetActive(true);
 					if(PlayerPrefs.GetInt("bongBarValue0")==4)
 					{
-						if(PlayerPrefs.GetString("reputationBenifit8").Contains("Completed"))
+						if(PlayerPrefs.GetString("reputationBenifit8").Contains("コンプリート"))
 						{
 							reputationBenifit[8].text="コンプリート";
 						}
@@ -441,7 +441,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if(PlayerPrefs.GetInt("bongBarValue0")==3)
 					{
-						if(PlayerPrefs.GetString("reputationBenifit8").Contains("Completed"))
+						if(PlayerPrefs.GetString("reputationBenifit8").Contains("コンプリート"))
 						{
 							reputationBenifit[8].text="コンプリート";
 						}
@@ -452,7 +452,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if(PlayerPrefs.GetInt("bongBarValue0")==2)
 					{
-						if(PlayerPrefs.GetString("reputationBenifit8").Contains("Completed"))
+						if(PlayerPrefs.GetString("reputationBenifit8").Contains("コンプリート"))
 						{
 							reputationBenifit[8].text="コンプリート";
 						}
@@ -463,7 +463,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if(PlayerPrefs.GetInt("bongBarValue0")==1)
 					{
-						if(PlayerPrefs.GetString("reputationBenifit8").Contains("Completed"))
+						if(PlayerPrefs.GetString("reputationBenifit8").Contains("コンプリート"))
 						{
 							reputationBenifit[8].text="コンプリート";
 						}
@@ -524,7 +524,7 @@ public partial class GameManager : MonoBehaviour {
 					PlayerPrefs.SetString("reputationBenifit8",("500M"));
 					if(PlayerPrefs.GetInt("bongBarValue0")==4)
 					{
-						if(PlayerPrefs.GetString("reputationBenifit8").Contains("Completed"))
+						if(PlayerPrefs.GetString("reputationBenifit8").Contains("コンプリート"))
 						{
 							reputationBenifit[8].text="コンプリート";
 						}
@@ -535,7 +535,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if(PlayerPrefs.GetInt("bongBarValue0")==3)
 					{
-						if(PlayerPrefs.GetString("reputationBenifit8").Contains("Completed"))
+						if(PlayerPrefs.GetString("reputationBenifit8").Contains("コンプリート"))
 						{
 							reputationBenifit[8].text="コンプリート";
 						}
@@ -546,7 +546,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if(PlayerPrefs.GetInt("bongBarValue0")==2)
 					{
-						if(PlayerPrefs.GetString("reputationBenifit8").Contains("Completed"))
+						if(PlayerPrefs.GetString("reputationBenifit8").Contains("コンプリート"))
 						{
 							reputationBenifit[8].text="コンプリート";
 						}
@@ -557,7 +557,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if(PlayerPrefs.GetInt("bongBarValue0")==1)
 					{
-						if(PlayerPrefs.GetString("reputationBenifit8").Contains("Completed"))
+						if(PlayerPrefs.GetString("reputationBenifit8").Contains("コンプリート"))
 						{
 							reputationBenifit[8].text="コンプリート";
 						}
@@ -614,7 +614,7 @@ public partial class GameManager : MonoBehaviour {
 					PlayerPrefs.SetString("reputationBenifit8",("コンプリート"));
 					if(PlayerPrefs.GetInt("bongBarValue0")==4)
 					{
-						if(PlayerPrefs.GetString("reputationBenifit8").Contains("Completed"))
+						if(PlayerPrefs.GetString("reputationBenifit8").Contains("コンプリート"))
 						{
 							reputationBenifit[8].text="コンプリート";
 						}
@@ -625,7 +625,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if(PlayerPrefs.GetInt("bongBarValue0")==3)
 					{
-						if(PlayerPrefs.GetString("reputationBenifit8").Contains("Completed"))
+						if(PlayerPrefs.GetString("reputationBenifit8").Contains("コンプリート"))
 						{
 							reputationBenifit[8].text="コンプリート";
 						}
@@ -636,7 +636,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if(PlayerPrefs.GetInt("bongBarValue0")==2)
 					{
-						if(PlayerPrefs.GetString("reputationBenifit8").Contains("Completed"))
+						if(PlayerPrefs.GetString("reputationBenifit8").Contains("コンプリート"))
 						{
 							reputationBenifit[8].text="コンプリート";
 						}
@@ -647,7 +647,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if(PlayerPrefs.GetInt("bongBarValue0")==1)
 					{
-						if(PlayerPrefs.GetString("reputationBenifit8").Contains("Completed"))
+						if(PlayerPrefs.GetString("reputationBenifit8").Contains("コンプリート"))
 						{
 							reputationBenifit[8].text="コンプリート";
 						}
@@ -682,7 +682,7 @@ public partial class GameManager : MonoBehaviour {
 					PlayerPrefs.SetString("reputationBenifit9",("1B"));
 					if(PlayerPrefs.GetInt("bongBarValue0")==4)
 					{
-						if(PlayerPrefs.GetString("reputationBenifit9").Contains("Completed"))
+						if(PlayerPrefs.GetString("reputationBenifit9").Contains("コンプリート"))
 						{
 							reputationBenifit[9].text="コンプリート";
 						}
@@ -693,7 +693,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if(PlayerPrefs.GetInt("bongBarValue0")==3)
 					{
-						if(PlayerPrefs.GetString("reputationBenifit9").Contains("Completed"))
+						if(PlayerPrefs.GetString("reputationBenifit9").Contains("コンプリート"))
 						{
 							reputationBenifit[9].text="コンプリート";
 						}
@@ -704,7 +704,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if(PlayerPrefs.GetInt("bongBarValue0")==2)
 					{
-						if(PlayerPrefs.GetString("reputationBenifit9").Contains("Completed"))
+						if(PlayerPrefs.GetString("reputationBenifit9").Contains("コンプリート"))
 						{
 							reputationBenifit[9].text="コンプリート";
 						}
@@ -715,7 +715,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if(PlayerPrefs.GetInt("bongBarValue0")==1)
 					{
-						if(PlayerPrefs.GetString("reputationBenifit9").Contains("Completed"))
+						if(PlayerPrefs.GetString("reputationBenifit9").Contains("コンプリート"))
 						{
 							reputationBenifit[9].text="コンプリート";
 						}

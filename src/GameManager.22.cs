@@ -72,7 +72,7 @@ public partial class GameManager : MonoBehaviour
                         // default 0, shows the plain income text.
                         if (PlayerPrefs.GetInt("bongBarValue0") == 4)
                         {
-                            if (PlayerPrefs.GetString("reputationBenifit9").Contains("Completed"))
+                            if (PlayerPrefs.GetString("reputationBenifit9").Contains("コンプリート"))
                             {
                                 reputationBenifit[9].text = "コンプリート";
                             }
@@ -83,7 +83,7 @@ public partial class GameManager : MonoBehaviour
                         }
                         else if (PlayerPrefs.GetInt("bongBarValue0") == 3)
                         {
-                            if (PlayerPrefs.GetString("reputationBenifit9").Contains("Completed"))
+                            if (PlayerPrefs.GetString("reputationBenifit9").Contains("コンプリート"))
                             {
                                 reputationBenifit[9].text = "コンプリート";
                             }
@@ -94,7 +94,7 @@ public partial class GameManager : MonoBehaviour
                         }
                         else if (PlayerPrefs.GetInt("bongBarValue0") == 2)
                         {
-                            if (PlayerPrefs.GetString("reputationBenifit9").Contains("Completed"))
+                            if (PlayerPrefs.GetString("reputationBenifit9").Contains("コンプリート"))
                             {
                                 reputationBenifit[9].text = "コンプリート";
                             }
@@ -105,7 +105,7 @@ public partial class GameManager : MonoBehaviour
                         }
                         else if (PlayerPrefs.GetInt("bongBarValue0") == 1)
                         {
-                            if (PlayerPrefs.GetString("reputationBenifit9").Contains("Completed"))
+                            if (PlayerPrefs.GetString("reputationBenifit9").Contains("コンプリート"))
                             {
                                 reputationBenifit[9].text = "コンプリート";
                             }
@@ -181,7 +181,7 @@ public partial class GameManager : MonoBehaviour
                     PlayerPrefs.SetString("reputationBenifit9", "5B");
                         if (PlayerPrefs.GetInt("bongBarValue0") == 4)
                         {
-                            if (PlayerPrefs.GetString("reputationBenifit9").Contains("Completed"))
+                            if (PlayerPrefs.GetString("reputationBenifit9").Contains("コンプリート"))
                             {
                                 reputationBenifit[9].text = "コンプリート";
                             }
@@ -192,7 +192,7 @@ public partial class GameManager : MonoBehaviour
                         }
                         else if (PlayerPrefs.GetInt("bongBarValue0") == 3)
                         {
-                            if (PlayerPrefs.GetString("reputationBenifit9").Contains("Completed"))
+                            if (PlayerPrefs.GetString("reputationBenifit9").Contains("コンプリート"))
                             {
                                 reputationBenifit[9].text = "コンプリート";
                             }
@@ -203,7 +203,7 @@ public partial class GameManager : MonoBehaviour
                         }
                         else if (PlayerPrefs.GetInt("bongBarValue0") == 2)
                         {
-                            if (PlayerPrefs.GetString("reputationBenifit9").Contains("Completed"))
+                            if (PlayerPrefs.GetString("reputationBenifit9").Contains("コンプリート"))
                             {
                                 reputationBenifit[9].text = "コンプリート";
                             }
@@ -214,7 +214,7 @@ public partial class GameManager : MonoBehaviour
                         }
                         else if (PlayerPrefs.GetInt("bongBarValue0") == 1)
                         {
-                            if (PlayerPrefs.GetString("reputationBenifit9").Contains("Completed"))
+                            if (PlayerPrefs.GetString("reputationBenifit9").Contains("コンプリート"))
                             {
                                 reputationBenifit[9].text = "コンプリート";
                             }
@@ -278,7 +278,7 @@ public partial class GameManager : MonoBehaviour
                     PlayerPrefs.SetString("reputationBenifit9", "コンプリート");
                         if (PlayerPrefs.GetInt("bongBarValue0") == 4)
                         {
-                            if (PlayerPrefs.GetString("reputationBenifit9").Contains("Completed"))
+                            if (PlayerPrefs.GetString("reputationBenifit9").Contains("コンプリート"))
                             {
                                 reputationBenifit[9].text = "コンプリート";
                             }
@@ -289,7 +289,7 @@ public partial class GameManager : MonoBehaviour
                         }
                         else if (PlayerPrefs.GetInt("bongBarValue0") == 3)
                         {
-                            if (PlayerPrefs.GetString("reputationBenifit9").Contains("Completed"))
+                            if (PlayerPrefs.GetString("reputationBenifit9").Contains("コンプリート"))
                             {
                                 reputationBenifit[9].text = "コンプリート";
                             }
@@ -300,7 +300,7 @@ public partial class GameManager : MonoBehaviour
                         }
                         else if (PlayerPrefs.GetInt("bongBarValue0") == 2)
                         {
-                            if (PlayerPrefs.GetString("reputationBenifit9").Contains("Completed"))
+                            if (PlayerPrefs.GetString("reputationBenifit9").Contains("コンプリート"))
                             {
                                 reputationBenifit[9].text = "コンプリート";
                             }
@@ -311,7 +311,7 @@ public partial class GameManager : MonoBehaviour
                         }
                         else if (PlayerPrefs.GetInt("bongBarValue0") == 1)
                         {
-                            if (PlayerPrefs.GetString("reputationBenifit9").Contains("Completed"))
+                            if (PlayerPrefs.GetString("reputationBenifit9").Contains("コンプリート"))
                             {
                                 reputationBenifit[9].text = "コンプリート";
                             }
@@ -351,7 +351,7 @@ public partial class GameManager : MonoBehaviour
                     PlayerPrefs.SetString("reputationBenifit10", "10B");
                         if (PlayerPrefs.GetInt("bongBarValue0") == 4)
                         {
-                            if (PlayerPrefs.GetString("reputationBenifit10").Contains("Completed"))
+                            if (PlayerPrefs.GetString("reputationBenifit10").Contains("コンプリート"))
                             {
                                 reputationBenifit[10].text = "コンプリート";
                             }
@@ -362,7 +362,7 @@ public partial class GameManager : MonoBehaviour
                         }
                         else if (PlayerPrefs.GetInt("bongBarValue0") == 3)
                         {
-                            if (PlayerPrefs.GetString("reputationBenifit10").Contains("Completed"))
+                            if (PlayerPrefs.GetString("reputationBenifit10").Contains("コンプリート"))
                             {
                                 reputationBenifit[10].text = "コンプリート";
                             }
@@ -373,7 +373,7 @@ public partial class GameManager : MonoBehaviour
                         }
                         else if (PlayerPrefs.GetInt("bongBarValue0") == 2)
                         {
-                            if (PlayerPrefs.GetString("reputationBenifit10").Contains("Completed"))
+                            if (PlayerPrefs.GetString("reputationBenifit10").Contains("コンプリート"))
                             {
                                 reputationBenifit[10].text = "コンプリート";
                             }
@@ -384,7 +384,7 @@ public partial class GameManager : MonoBehaviour
                         }
                         else if (PlayerPrefs.GetInt("bongBarValue0") == 1)
                         {
-                            if (PlayerPrefs.GetString("reputationBenifit10").Contains("Completed"))
+                            if (PlayerPrefs.GetString("reputationBenifit10").Contains("コンプリート"))
                             {
                                 reputationBenifit[10].text = "コンプリート";
                             }
@@ -457,7 +457,7 @@ public partial class GameManager : MonoBehaviour
                     // 5 %. Other values show the plain income text.
                     if (PlayerPrefs.GetInt("bongBarValue0") == 4)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit10").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit10").Contains("コンプリート"))
                         {
                             reputationBenifit[10].text = "コンプリート";
                         }
@@ -468,7 +468,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 3)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit10").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit10").Contains("コンプリート"))
                         {
                             reputationBenifit[10].text = "コンプリート";
                         }
@@ -479,7 +479,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 2)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit10").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit10").Contains("コンプリート"))
                         {
                             reputationBenifit[10].text = "コンプリート";
                         }
@@ -490,7 +490,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 1)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit10").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit10").Contains("コンプリート"))
                         {
                             reputationBenifit[10].text = "コンプリート";
                         }
@@ -559,7 +559,7 @@ public partial class GameManager : MonoBehaviour
                     PlayerPrefs.SetString("reputationBenifit10", "50B");
                     if (PlayerPrefs.GetInt("bongBarValue0") == 4)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit10").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit10").Contains("コンプリート"))
                         {
                             reputationBenifit[10].text = "コンプリート";
                         }
@@ -570,7 +570,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 3)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit10").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit10").Contains("コンプリート"))
                         {
                             reputationBenifit[10].text = "コンプリート";
                         }
@@ -581,7 +581,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 2)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit10").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit10").Contains("コンプリート"))
                         {
                             reputationBenifit[10].text = "コンプリート";
                         }
@@ -592,7 +592,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 1)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit10").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit10").Contains("コンプリート"))
                         {
                             reputationBenifit[10].text = "コンプリート";
                         }
@@ -654,7 +654,7 @@ public partial class GameManager : MonoBehaviour
                     PlayerPrefs.SetString("reputationBenifit10", "コンプリート");
                     if (PlayerPrefs.GetInt("bongBarValue0") == 4)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit10").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit10").Contains("コンプリート"))
                         {
                             reputationBenifit[10].text = "コンプリート";
                         }
@@ -665,7 +665,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 3)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit10").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit10").Contains("コンプリート"))
                         {
                             reputationBenifit[10].text = "コンプリート";
                         }
@@ -676,7 +676,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 2)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit10").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit10").Contains("コンプリート"))
                         {
                             reputationBenifit[10].text = "コンプリート";
                         }
@@ -687,7 +687,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 1)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit10").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit10").Contains("コンプリート"))
                         {
                             reputationBenifit[10].text = "コンプリート";
                         }
@@ -723,7 +723,7 @@ public partial class GameManager : MonoBehaviour
                     PlayerPrefs.SetString("reputationBenifit11", "100B");
                     if (PlayerPrefs.GetInt("bongBarValue0") == 4)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit11").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit11").Contains("コンプリート"))
                         {
                             reputationBenifit[11].text = "コンプリート";
                         }
@@ -734,7 +734,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 3)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit11").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit11").Contains("コンプリート"))
                         {
                             reputationBenifit[11].text = "コンプリート";
                         }
@@ -745,7 +745,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 2)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit11").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit11").Contains("コンプリート"))
                         {
                             reputationBenifit[11].text = "コンプリート";
                         }
@@ -756,7 +756,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 1)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit11").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit11").Contains("コンプリート"))
                         {
                             reputationBenifit[11].text = "コンプリート";
                         }

@@ -57,9 +57,8 @@ public partial class GameManager : MonoBehaviour {
 					// any other value shows the bare benefit.
 					if (PlayerPrefs.GetInt ("bongBarValue0") == 4) {
 						
-						// The benefit string never contains "Completed" in this method, even at
-						// max level, so the bonus suffix is always appended.
-						if (PlayerPrefs.GetString ("reputationBenifit11").Contains ("Completed")) {
+						// A completed benefit shows without the bonus suffix.
+						if (PlayerPrefs.GetString ("reputationBenifit11").Contains ("コンプリート")) {
 							reputationBenifit [11].text = "コンプリート";
 						}
 						else {
@@ -68,7 +67,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if (PlayerPrefs.GetInt ("bongBarValue0") == 3) {
 
-						if (PlayerPrefs.GetString ("reputationBenifit11").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit11").Contains ("コンプリート")) {
 							reputationBenifit [11].text = "コンプリート";
 						}
 						else {
@@ -78,7 +77,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if (PlayerPrefs.GetInt ("bongBarValue0") == 2) {
 
-						if (PlayerPrefs.GetString ("reputationBenifit11").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit11").Contains ("コンプリート")) {
 							reputationBenifit [11].text = "コンプリート";
 						}
 						else {
@@ -87,7 +86,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if (PlayerPrefs.GetInt ("bongBarValue0") == 1) {
 
-						if (PlayerPrefs.GetString ("reputationBenifit11").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit11").Contains ("コンプリート")) {
 							reputationBenifit [11].text = "コンプリート";
 						}
 						else {
@@ -148,7 +147,7 @@ public partial class GameManager : MonoBehaviour {
 					PlayerPrefs.SetString ("reputationBenifit11","500B");
 					if (PlayerPrefs.GetInt ("bongBarValue0") == 4) {
 						
-						if (PlayerPrefs.GetString ("reputationBenifit11").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit11").Contains ("コンプリート")) {
 							reputationBenifit [11].text = "コンプリート";
 						}
 						else {
@@ -157,7 +156,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if (PlayerPrefs.GetInt ("bongBarValue0") == 3) {
 
-						if (PlayerPrefs.GetString ("reputationBenifit11").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit11").Contains ("コンプリート")) {
 							reputationBenifit [11].text = "コンプリート";
 						}
 						else {
@@ -167,7 +166,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if (PlayerPrefs.GetInt ("bongBarValue0") == 2) {
 
-						if (PlayerPrefs.GetString ("reputationBenifit11").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit11").Contains ("コンプリート")) {
 							reputationBenifit [11].text = "コンプリート";
 						}
 						else {
@@ -176,7 +175,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if (PlayerPrefs.GetInt ("bongBarValue0") == 1) {
 
-						if (PlayerPrefs.GetString ("reputationBenifit11").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit11").Contains ("コンプリート")) {
 							reputationBenifit [11].text = "コンプリート";
 						}
 						else {
@@ -223,12 +222,12 @@ public partial class GameManager : MonoBehaviour {
 					PlayerPrefs.SetString ("reputationPrice11", "-");
 					reputationPrice [11].text = PlayerPrefs.GetString ("reputationPrice11");
 
-					// This saves the Japanese word, not "Completed", so the check below fails and
-					// the label reads it with a percent suffix when a bar value is set.
+					// This saves the completed text, which the check below shows without a percent
+					// suffix.
 					PlayerPrefs.SetString ("reputationBenifit11", "コンプリート");
 					if (PlayerPrefs.GetInt ("bongBarValue0") == 4) {
 
-						if (PlayerPrefs.GetString ("reputationBenifit11").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit11").Contains ("コンプリート")) {
 							reputationBenifit [11].text = "コンプリート";
 						}
 						else {
@@ -237,7 +236,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if (PlayerPrefs.GetInt ("bongBarValue0") == 3) {
 
-						if (PlayerPrefs.GetString ("reputationBenifit11").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit11").Contains ("コンプリート")) {
 							reputationBenifit [11].text = "コンプリート";
 						}
 						else {
@@ -247,7 +246,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if (PlayerPrefs.GetInt ("bongBarValue0") == 2) {
 
-						if (PlayerPrefs.GetString ("reputationBenifit11").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit11").Contains ("コンプリート")) {
 							reputationBenifit [11].text = "コンプリート";
 						}
 						else {
@@ -256,7 +255,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if (PlayerPrefs.GetInt ("bongBarValue0") == 1) {
 
-						if (PlayerPrefs.GetString ("reputationBenifit11").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit11").Contains ("コンプリート")) {
 							reputationBenifit [11].text = "コンプリート";
 						}
 						else {
@@ -293,7 +292,7 @@ public partial class GameManager : MonoBehaviour {
 					PlayerPrefs.SetString ("reputationBenifit12", "1KB");
 					if (PlayerPrefs.GetInt ("bongBarValue0") == 4) {
 
-						if (PlayerPrefs.GetString ("reputationBenifit12").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit12").Contains ("コンプリート")) {
 							reputationBenifit [12].text = "コンプリート";
 						}
 						else {
@@ -302,7 +301,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if (PlayerPrefs.GetInt ("bongBarValue0") == 3) {
 
-						if (PlayerPrefs.GetString ("reputationBenifit12").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit12").Contains ("コンプリート")) {
 							reputationBenifit [12].text = "コンプリート";
 						}
 						else {
@@ -312,7 +311,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if (PlayerPrefs.GetInt ("bongBarValue0") == 2) {
 
-						if (PlayerPrefs.GetString ("reputationBenifit12").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit12").Contains ("コンプリート")) {
 							reputationBenifit [12].text = "コンプリート";
 						}
 						else {
@@ -321,7 +320,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if (PlayerPrefs.GetInt ("bongBarValue0") == 1) {
 
-						if (PlayerPrefs.GetString ("reputationBenifit12").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit12").Contains ("コンプリート")) {
 							reputationBenifit [12].text = "コンプリート";
 						}
 						else {
@@ -345,5 +344,11 @@ public partial class GameManager : MonoBehaviour {
 			}
 		}
 		
+	}
+
+	// card12 EliteSalesman: the flow of reputationTierClick, unlocked by source 11.
+	public void EliteSalesmanClick()
+	{
+		reputationTierClick (12, "EliteSalesmanClick", new[] { "2KB", "5KB", "10KB" }, new[] { "1000000000000", "2000000000000", "5000000000000" }, 634f, null);
 	}
 }

@@ -70,12 +70,11 @@ public partial class GameManager : MonoBehaviour
 
 
 				// "bongBarValue0" picks the bonus suffix: 4, 3, 2 and 1 add 20, 15, 10 and 5
-				// percent, and any other value shows the bare benefit. The "Completed" check
-				// compares against an English word, but the finished state stores the Japanese
-				// "コンプリート", so that check does not match the stored value.
+				// percent, and any other value shows the bare benefit. A finished state stores
+				// "コンプリート", which shows without the suffix.
 				if(PlayerPrefs.GetInt("bongBarValue0")==4)
 				{
-					if(PlayerPrefs.GetString("reputationBenifit13").Contains("Completed"))
+					if(PlayerPrefs.GetString("reputationBenifit13").Contains("コンプリート"))
 					{
 						reputationBenifit[13].text = "コンプリート";
 					}
@@ -86,7 +85,7 @@ public partial class GameManager : MonoBehaviour
 				}
 				else if(PlayerPrefs.GetInt("bongBarValue0")==3)
 				{
-					if(PlayerPrefs.GetString("reputationBenifit13").Contains("Completed"))
+					if(PlayerPrefs.GetString("reputationBenifit13").Contains("コンプリート"))
 					{
 						reputationBenifit[13].text = "コンプリート";
 					}
@@ -97,7 +96,7 @@ public partial class GameManager : MonoBehaviour
 				}
 				else if(PlayerPrefs.GetInt("bongBarValue0")==2)
 				{
-					if(PlayerPrefs.GetString("reputationBenifit13").Contains("Completed"))
+					if(PlayerPrefs.GetString("reputationBenifit13").Contains("コンプリート"))
 					{
 						reputationBenifit[13].text = "コンプリート";
 					}
@@ -108,7 +107,7 @@ public partial class GameManager : MonoBehaviour
 				}
 				else if(PlayerPrefs.GetInt("bongBarValue0")==1)
 				{
-					if(PlayerPrefs.GetString("reputationBenifit13").Contains("Completed"))
+					if(PlayerPrefs.GetString("reputationBenifit13").Contains("コンプリート"))
 					{
 						reputationBenifit[13].text = "コンプリート";
 					}
@@ -189,7 +188,7 @@ public partial class GameManager : MonoBehaviour
 
 				if(PlayerPrefs.GetInt("bongBarValue0")==4)
 				{
-					if(PlayerPrefs.GetString("reputationBenifit13").Contains("Completed"))
+					if(PlayerPrefs.GetString("reputationBenifit13").Contains("コンプリート"))
 					{
 						reputationBenifit[13].text = "コンプリート";
 					}
@@ -200,7 +199,7 @@ public partial class GameManager : MonoBehaviour
 				}
 				else if(PlayerPrefs.GetInt("bongBarValue0")==3)
 				{
-					if(PlayerPrefs.GetString("reputationBenifit13").Contains("Completed"))
+					if(PlayerPrefs.GetString("reputationBenifit13").Contains("コンプリート"))
 					{
 						reputationBenifit[13].text = "コンプリート";
 					}
@@ -211,7 +210,7 @@ public partial class GameManager : MonoBehaviour
 				}
 				else if(PlayerPrefs.GetInt("bongBarValue0")==2)
 				{
-					if(PlayerPrefs.GetString("reputationBenifit13").Contains("Completed"))
+					if(PlayerPrefs.GetString("reputationBenifit13").Contains("コンプリート"))
 					{
 						reputationBenifit[13].text = "コンプリート";
 					}
@@ -222,7 +221,7 @@ public partial class GameManager : MonoBehaviour
 				}
 				else if(PlayerPrefs.GetInt("bongBarValue0")==1)
 				{
-					if(PlayerPrefs.GetString("reputationBenifit13").Contains("Completed"))
+					if(PlayerPrefs.GetString("reputationBenifit13").Contains("コンプリート"))
 					{
 						reputationBenifit[13].text = "コンプリート";
 					}
@@ -288,7 +287,7 @@ public partial class GameManager : MonoBehaviour
 
 				if(PlayerPrefs.GetInt("bongBarValue0")==4)
 				{
-					if(PlayerPrefs.GetString("reputationBenifit13").Contains("Completed"))
+					if(PlayerPrefs.GetString("reputationBenifit13").Contains("コンプリート"))
 					{
 						reputationBenifit[13].text = "コンプリート";
 					}
@@ -299,7 +298,7 @@ public partial class GameManager : MonoBehaviour
 				}
 				else if(PlayerPrefs.GetInt("bongBarValue0")==3)
 				{
-					if(PlayerPrefs.GetString("reputationBenifit13").Contains("Completed"))
+					if(PlayerPrefs.GetString("reputationBenifit13").Contains("コンプリート"))
 					{
 						reputationBenifit[13].text = "コンプリート";
 					}
@@ -310,7 +309,7 @@ public partial class GameManager : MonoBehaviour
 				}
 				else if(PlayerPrefs.GetInt("bongBarValue0")==2)
 				{
-					if(PlayerPrefs.GetString("reputationBenifit13").Contains("Completed"))
+					if(PlayerPrefs.GetString("reputationBenifit13").Contains("コンプリート"))
 					{
 						reputationBenifit[13].text = "コンプリート";
 					}
@@ -321,7 +320,7 @@ public partial class GameManager : MonoBehaviour
 				}
 				else if(PlayerPrefs.GetInt("bongBarValue0")==1)
 				{
-					if(PlayerPrefs.GetString("reputationBenifit13").Contains("Completed"))
+					if(PlayerPrefs.GetString("reputationBenifit13").Contains("コンプリート"))
 					{
 						reputationBenifit[13].text = "コンプリート";
 					}
@@ -363,7 +362,7 @@ public partial class GameManager : MonoBehaviour
 
 				if(PlayerPrefs.GetInt("bongBarValue0")==4)
 				{
-					if(PlayerPrefs.GetString("reputationBenifit14").Contains("Completed"))
+					if(PlayerPrefs.GetString("reputationBenifit14").Contains("コンプリート"))
 					{
 						reputationBenifit[14].text = "コンプリート";
 					}
@@ -374,7 +373,7 @@ public partial class GameManager : MonoBehaviour
 				}
 				else if(PlayerPrefs.GetInt("bongBarValue0")==3)
 				{
-					if(PlayerPrefs.GetString("reputationBenifit14").Contains("Completed"))
+					if(PlayerPrefs.GetString("reputationBenifit14").Contains("コンプリート"))
 					{
 						reputationBenifit[14].text = "コンプリート";
 					}
@@ -385,7 +384,7 @@ public partial class GameManager : MonoBehaviour
 				}
 				else if(PlayerPrefs.GetInt("bongBarValue0")==2)
 				{
-					if(PlayerPrefs.GetString("reputationBenifit14").Contains("Completed"))
+					if(PlayerPrefs.GetString("reputationBenifit14").Contains("コンプリート"))
 					{
 						reputationBenifit[14].text = "コンプリート";
 					}
@@ -396,7 +395,7 @@ public partial class GameManager : MonoBehaviour
 				}
 				else if(PlayerPrefs.GetInt("bongBarValue0")==1)
 				{
-					if(PlayerPrefs.GetString("reputationBenifit14").Contains("Completed"))
+					if(PlayerPrefs.GetString("reputationBenifit14").Contains("コンプリート"))
 					{
 						reputationBenifit[14].text = "コンプリート";
 					}

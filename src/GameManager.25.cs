@@ -60,12 +60,11 @@ public partial class GameManager : MonoBehaviour {
 						AllGameCharacters[14].SetActive(true);
 			
 						// The "bongBarValue0" tier from 1 to 4 adds 5, 10, 15 or 20 % to the shown
-						// text. Any other value, including 0, shows the bare benefit. The
-						// "Completed" test looks for English text, while the completion text
-						// stored below is Japanese, so those branches depend on what was saved.
+						// text. Any other value, including 0, shows the bare benefit. The completed
+						// text shows without the suffix.
 						if(PlayerPrefs.GetInt("bongBarValue0") == 4)
 						{
-							if(PlayerPrefs.GetString("reputationBenifit14").Contains("Completed"))
+							if(PlayerPrefs.GetString("reputationBenifit14").Contains("コンプリート"))
 							{
 								reputationBenifit[14].text = "コンプリート";
 							}
@@ -77,7 +76,7 @@ public partial class GameManager : MonoBehaviour {
 						}
 						else if(PlayerPrefs.GetInt("bongBarValue0") == 3)
 						{
-							if(PlayerPrefs.GetString("reputationBenifit14").Contains("Completed"))
+							if(PlayerPrefs.GetString("reputationBenifit14").Contains("コンプリート"))
 							{
 								reputationBenifit[14].text = "コンプリート";
 							}
@@ -88,7 +87,7 @@ public partial class GameManager : MonoBehaviour {
 						}
 						else if(PlayerPrefs.GetInt("bongBarValue0") == 2)
 						{
-							if(PlayerPrefs.GetString("reputationBenifit14").Contains("Completed"))
+							if(PlayerPrefs.GetString("reputationBenifit14").Contains("コンプリート"))
 							{
 								reputationBenifit[14].text = "コンプリート";
 							}
@@ -99,7 +98,7 @@ public partial class GameManager : MonoBehaviour {
 						}
 						else if(PlayerPrefs.GetInt("bongBarValue0") == 1)
 						{
-							if(PlayerPrefs.GetString("reputationBenifit14").Contains("Completed"))
+							if(PlayerPrefs.GetString("reputationBenifit14").Contains("コンプリート"))
 							{
 								reputationBenifit[14].text = "コンプリート";
 							}
@@ -180,7 +179,7 @@ public partial class GameManager : MonoBehaviour {
 			
 						if(PlayerPrefs.GetInt("bongBarValue0") == 4)
 						{
-							if(PlayerPrefs.GetString("reputationBenifit14").Contains("Completed"))
+							if(PlayerPrefs.GetString("reputationBenifit14").Contains("コンプリート"))
 							{
 								reputationBenifit[14].text = "コンプリート";
 							}
@@ -192,7 +191,7 @@ public partial class GameManager : MonoBehaviour {
 						}
 						else if(PlayerPrefs.GetInt("bongBarValue0") == 3)
 						{
-							if(PlayerPrefs.GetString("reputationBenifit14").Contains("Completed"))
+							if(PlayerPrefs.GetString("reputationBenifit14").Contains("コンプリート"))
 							{
 								reputationBenifit[14].text = "コンプリート";
 							}
@@ -203,7 +202,7 @@ public partial class GameManager : MonoBehaviour {
 						}
 						else if(PlayerPrefs.GetInt("bongBarValue0") == 2)
 						{
-							if(PlayerPrefs.GetString("reputationBenifit14").Contains("Completed"))
+							if(PlayerPrefs.GetString("reputationBenifit14").Contains("コンプリート"))
 							{
 								reputationBenifit[14].text = "コンプリート";
 							}
@@ -214,7 +213,7 @@ public partial class GameManager : MonoBehaviour {
 						}
 						else if(PlayerPrefs.GetInt("bongBarValue0") == 1)
 						{
-							if(PlayerPrefs.GetString("reputationBenifit14").Contains("Completed"))
+							if(PlayerPrefs.GetString("reputationBenifit14").Contains("コンプリート"))
 							{
 								reputationBenifit[14].text = "コンプリート";
 							}
@@ -277,7 +276,7 @@ public partial class GameManager : MonoBehaviour {
 			
 						if(PlayerPrefs.GetInt("bongBarValue0") == 4)
 						{
-							if(PlayerPrefs.GetString("reputationBenifit14").Contains("Completed"))
+							if(PlayerPrefs.GetString("reputationBenifit14").Contains("コンプリート"))
 							{
 								reputationBenifit[14].text = "コンプリート";
 							}
@@ -289,7 +288,7 @@ public partial class GameManager : MonoBehaviour {
 						}
 						else if(PlayerPrefs.GetInt("bongBarValue0") == 3)
 						{
-							if(PlayerPrefs.GetString("reputationBenifit14").Contains("Completed"))
+							if(PlayerPrefs.GetString("reputationBenifit14").Contains("コンプリート"))
 							{
 								reputationBenifit[14].text = "コンプリート";
 							}
@@ -300,7 +299,7 @@ public partial class GameManager : MonoBehaviour {
 						}
 						else if(PlayerPrefs.GetInt("bongBarValue0") == 2)
 						{
-							if(PlayerPrefs.GetString("reputationBenifit14").Contains("Completed"))
+							if(PlayerPrefs.GetString("reputationBenifit14").Contains("コンプリート"))
 							{
 								reputationBenifit[14].text = "コンプリート";
 							}
@@ -311,7 +310,7 @@ public partial class GameManager : MonoBehaviour {
 						}
 						else if(PlayerPrefs.GetInt("bongBarValue0") == 1)
 						{
-							if(PlayerPrefs.GetString("reputationBenifit14").Contains("Completed"))
+							if(PlayerPrefs.GetString("reputationBenifit14").Contains("コンプリート"))
 							{
 								reputationBenifit[14].text = "コンプリート";
 							}
@@ -356,7 +355,7 @@ public partial class GameManager : MonoBehaviour {
 			
 						if(PlayerPrefs.GetInt("bongBarValue0") == 4)
 						{
-							if(PlayerPrefs.GetString("reputationBenifit15").Contains("Completed"))
+							if(PlayerPrefs.GetString("reputationBenifit15").Contains("コンプリート"))
 							{
 								reputationBenifit[15].text = "コンプリート";
 							}
@@ -368,7 +367,7 @@ public partial class GameManager : MonoBehaviour {
 						}
 						else if(PlayerPrefs.GetInt("bongBarValue0") == 3)
 						{
-							if(PlayerPrefs.GetString("reputationBenifit15").Contains("Completed"))
+							if(PlayerPrefs.GetString("reputationBenifit15").Contains("コンプリート"))
 							{
 								reputationBenifit[15].text = "コンプリート";
 							}
@@ -379,7 +378,7 @@ public partial class GameManager : MonoBehaviour {
 						}
 						else if(PlayerPrefs.GetInt("bongBarValue0") == 2)
 						{
-							if(PlayerPrefs.GetString("reputationBenifit15").Contains("Completed"))
+							if(PlayerPrefs.GetString("reputationBenifit15").Contains("コンプリート"))
 							{
 								reputationBenifit[15].text = "コンプリート";
 							}
@@ -390,7 +389,7 @@ public partial class GameManager : MonoBehaviour {
 						}
 						else if(PlayerPrefs.GetInt("bongBarValue0") == 1)
 						{
-							if(PlayerPrefs.GetString("reputationBenifit15").Contains("Completed"))
+							if(PlayerPrefs.GetString("reputationBenifit15").Contains("コンプリート"))
 							{
 								reputationBenifit[15].text = "コンプリート";
 							}

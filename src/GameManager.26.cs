@@ -59,25 +59,25 @@ public partial class GameManager : MonoBehaviour
 					// 2 gives +10%, 3 gives +15% and 4 gives +20%. Any other value shows the plain
 					// benefit.
 					if (PlayerPrefs.GetInt ("bongBarValue0") == 4) {
-						if (PlayerPrefs.GetString ("reputationBenifit15").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit15").Contains ("コンプリート")) {
 							reputationBenifit [15].text = "コンプリート";
 						} else {
 							reputationBenifit [15].text = PlayerPrefs.GetString ("reputationBenifit15") + " + 20 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 3) {
-						if (PlayerPrefs.GetString ("reputationBenifit15").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit15").Contains ("コンプリート")) {
 							reputationBenifit [15].text = "コンプリート";
 						} else {
 							reputationBenifit [15].text = PlayerPrefs.GetString ("reputationBenifit15") + " + 15 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 2) {
-						if (PlayerPrefs.GetString ("reputationBenifit15").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit15").Contains ("コンプリート")) {
 							reputationBenifit [15].text = "コンプリート";
 						} else {
 							reputationBenifit [15].text = PlayerPrefs.GetString ("reputationBenifit15") + " + 10 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 1) {
-						if (PlayerPrefs.GetString ("reputationBenifit15").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit15").Contains ("コンプリート")) {
 							reputationBenifit [15].text = "コンプリート";
 						} else {
 							reputationBenifit [15].text = PlayerPrefs.GetString ("reputationBenifit15") + " + 5 % ";
@@ -149,25 +149,25 @@ public partial class GameManager : MonoBehaviour
 					PlayerPrefs.SetString ("reputationBenifit15", "5MB");
 
 					if (PlayerPrefs.GetInt ("bongBarValue0") == 4) {
-						if (PlayerPrefs.GetString ("reputationBenifit15").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit15").Contains ("コンプリート")) {
 							reputationBenifit [15].text = "コンプリート";
 						} else {
 							reputationBenifit [15].text = PlayerPrefs.GetString ("reputationBenifit15") + " + 20 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 3) {
-						if (PlayerPrefs.GetString ("reputationBenifit15").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit15").Contains ("コンプリート")) {
 							reputationBenifit [15].text = "コンプリート";
 						} else {
 							reputationBenifit [15].text = PlayerPrefs.GetString ("reputationBenifit15") + " + 15 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 2) {
-						if (PlayerPrefs.GetString ("reputationBenifit15").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit15").Contains ("コンプリート")) {
 							reputationBenifit [15].text = "コンプリート";
 						} else {
 							reputationBenifit [15].text = PlayerPrefs.GetString ("reputationBenifit15") + " + 10 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 1) {
-						if (PlayerPrefs.GetString ("reputationBenifit15").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit15").Contains ("コンプリート")) {
 							reputationBenifit [15].text = "コンプリート";
 						} else {
 							reputationBenifit [15].text = PlayerPrefs.GetString ("reputationBenifit15") + " + 5 % ";
@@ -222,25 +222,25 @@ public partial class GameManager : MonoBehaviour
 					// still appends the suffix for nonzero bongBarValue0.
 					PlayerPrefs.SetString ("reputationBenifit15", "コンプリート");
 					if (PlayerPrefs.GetInt ("bongBarValue0") == 4) {
-						if (PlayerPrefs.GetString ("reputationBenifit15").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit15").Contains ("コンプリート")) {
 							reputationBenifit [15].text = "コンプリート";
 						} else {
 							reputationBenifit [15].text = PlayerPrefs.GetString ("reputationBenifit15") + " + 20 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 3) {
-						if (PlayerPrefs.GetString ("reputationBenifit15").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit15").Contains ("コンプリート")) {
 							reputationBenifit [15].text = "コンプリート";
 						} else {
 							reputationBenifit [15].text = PlayerPrefs.GetString ("reputationBenifit15") + " + 15 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 2) {
-						if (PlayerPrefs.GetString ("reputationBenifit15").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit15").Contains ("コンプリート")) {
 							reputationBenifit [15].text = "コンプリート";
 						} else {
 							reputationBenifit [15].text = PlayerPrefs.GetString ("reputationBenifit15") + " + 10 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 1) {
-						if (PlayerPrefs.GetString ("reputationBenifit15").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit15").Contains ("コンプリート")) {
 							reputationBenifit [15].text = "コンプリート";
 						} else {
 							reputationBenifit [15].text = PlayerPrefs.GetString ("reputationBenifit15") + " + 5 % ";
@@ -283,25 +283,25 @@ public partial class GameManager : MonoBehaviour
 					PlayerPrefs.SetString ("reputationBenifit16", "10MB");
 
 					if (PlayerPrefs.GetInt ("bongBarValue0") == 4) {
-						if (PlayerPrefs.GetString ("reputationBenifit16").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit16").Contains ("コンプリート")) {
 							reputationBenifit [16].text = "コンプリート";
 						} else {
 							reputationBenifit [16].text = PlayerPrefs.GetString ("reputationBenifit16") + " + 20 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 3) {
-						if (PlayerPrefs.GetString ("reputationBenifit16").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit16").Contains ("コンプリート")) {
 							reputationBenifit [16].text = "コンプリート";
 						} else {
 							reputationBenifit [16].text = PlayerPrefs.GetString ("reputationBenifit16") + " + 15 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 2) {
-						if (PlayerPrefs.GetString ("reputationBenifit16").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit16").Contains ("コンプリート")) {
 							reputationBenifit [16].text = "コンプリート";
 						} else {
 							reputationBenifit [16].text = PlayerPrefs.GetString ("reputationBenifit16") + " + 10 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 1) {
-						if (PlayerPrefs.GetString ("reputationBenifit16").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit16").Contains ("コンプリート")) {
 							reputationBenifit [16].text = "コンプリート";
 						} else {
 							reputationBenifit [16].text = PlayerPrefs.GetString ("reputationBenifit16") + " + 5 % ";
@@ -367,25 +367,25 @@ public partial class GameManager : MonoBehaviour
 					BGS[4].SetActive (true);
 
 					if (PlayerPrefs.GetInt ("bongBarValue0") == 4) {
-						if (PlayerPrefs.GetString ("reputationBenifit16").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit16").Contains ("コンプリート")) {
 							reputationBenifit [16].text = "コンプリート";
 						} else {
 							reputationBenifit [16].text = PlayerPrefs.GetString ("reputationBenifit16") + " + 20 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 3) {
-						if (PlayerPrefs.GetString ("reputationBenifit16").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit16").Contains ("コンプリート")) {
 							reputationBenifit [16].text = "コンプリート";
 						} else {
 							reputationBenifit [16].text = PlayerPrefs.GetString ("reputationBenifit16") + " + 15 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 2) {
-						if (PlayerPrefs.GetString ("reputationBenifit16").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit16").Contains ("コンプリート")) {
 							reputationBenifit [16].text = "コンプリート";
 						} else {
 							reputationBenifit [16].text = PlayerPrefs.GetString ("reputationBenifit16") + " + 10 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 1) {
-						if (PlayerPrefs.GetString ("reputationBenifit16").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit16").Contains ("コンプリート")) {
 							reputationBenifit [16].text = "コンプリート";
 						} else {
 							reputationBenifit [16].text = PlayerPrefs.GetString ("reputationBenifit16") + " + 5 % ";
@@ -447,25 +447,25 @@ public partial class GameManager : MonoBehaviour
 					PlayerPrefs.SetString ("reputationBenifit16", "50MB");
 
 					if (PlayerPrefs.GetInt ("bongBarValue0") == 4) {
-						if (PlayerPrefs.GetString ("reputationBenifit16").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit16").Contains ("コンプリート")) {
 							reputationBenifit [16].text = "コンプリート";
 						} else {
 							reputationBenifit [16].text = PlayerPrefs.GetString ("reputationBenifit16") + " + 20 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 3) {
-						if (PlayerPrefs.GetString ("reputationBenifit16").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit16").Contains ("コンプリート")) {
 							reputationBenifit [16].text = "コンプリート";
 						} else {
 							reputationBenifit [16].text = PlayerPrefs.GetString ("reputationBenifit16") + " + 15 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 2) {
-						if (PlayerPrefs.GetString ("reputationBenifit16").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit16").Contains ("コンプリート")) {
 							reputationBenifit [16].text = "コンプリート";
 						} else {
 							reputationBenifit [16].text = PlayerPrefs.GetString ("reputationBenifit16") + " + 10 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 1) {
-						if (PlayerPrefs.GetString ("reputationBenifit16").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit16").Contains ("コンプリート")) {
 							reputationBenifit [16].text = "コンプリート";
 						} else {
 							reputationBenifit [16].text = PlayerPrefs.GetString ("reputationBenifit16") + " + 5 % ";
@@ -516,25 +516,25 @@ public partial class GameManager : MonoBehaviour
 					PlayerPrefs.SetString ("reputationBenifit16", "コンプリート");
 
 					if (PlayerPrefs.GetInt ("bongBarValue0") == 4) {
-						if (PlayerPrefs.GetString ("reputationBenifit16").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit16").Contains ("コンプリート")) {
 							reputationBenifit [16].text = "コンプリート";
 						} else {
 							reputationBenifit [16].text = PlayerPrefs.GetString ("reputationBenifit16") + " + 20 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 3) {
-						if (PlayerPrefs.GetString ("reputationBenifit16").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit16").Contains ("コンプリート")) {
 							reputationBenifit [16].text = "コンプリート";
 						} else {
 							reputationBenifit [16].text = PlayerPrefs.GetString ("reputationBenifit16") + " + 15 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 2) {
-						if (PlayerPrefs.GetString ("reputationBenifit16").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit16").Contains ("コンプリート")) {
 							reputationBenifit [16].text = "コンプリート";
 						} else {
 							reputationBenifit [16].text = PlayerPrefs.GetString ("reputationBenifit16") + " + 10 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 1) {
-						if (PlayerPrefs.GetString ("reputationBenifit16").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit16").Contains ("コンプリート")) {
 							reputationBenifit [16].text = "コンプリート";
 						} else {
 							reputationBenifit [16].text = PlayerPrefs.GetString ("reputationBenifit16") + " + 5 % ";
@@ -571,25 +571,25 @@ public partial class GameManager : MonoBehaviour
 					PlayerPrefs.SetString ("reputationBenifit17", "100MB");
 
 					if (PlayerPrefs.GetInt ("bongBarValue0") == 4) {
-						if (PlayerPrefs.GetString ("reputationBenifit17").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit17").Contains ("コンプリート")) {
 							reputationBenifit [17].text = "コンプリート";
 						} else {
 							reputationBenifit [17].text = PlayerPrefs.GetString ("reputationBenifit17") + " + 20 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 3) {
-						if (PlayerPrefs.GetString ("reputationBenifit17").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit17").Contains ("コンプリート")) {
 							reputationBenifit [17].text = "コンプリート";
 						} else {
 							reputationBenifit [17].text = PlayerPrefs.GetString ("reputationBenifit17") + " + 15 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 2) {
-						if (PlayerPrefs.GetString ("reputationBenifit17").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit17").Contains ("コンプリート")) {
 							reputationBenifit [17].text = "コンプリート";
 						} else {
 							reputationBenifit [17].text = PlayerPrefs.GetString ("reputationBenifit17") + " + 10 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 1) {
-						if (PlayerPrefs.GetString ("reputationBenifit17").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit17").Contains ("コンプリート")) {
 							reputationBenifit [17].text = "コンプリート";
 						} else {
 							reputationBenifit [17].text = PlayerPrefs.GetString ("reputationBenifit17") + " + 5 % ";

@@ -68,7 +68,7 @@ public partial class GameManager : MonoBehaviour
                     // percent. Any other value, including 0, shows the bare benefit.
                     if (PlayerPrefs.GetInt("bongBarValue0") == 4)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit17").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit17").Contains("コンプリート"))
                         {
                             reputationBenifit[17].text = "コンプリート";
                         }
@@ -79,7 +79,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 3)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit17").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit17").Contains("コンプリート"))
                         {
                             reputationBenifit[17].text = "コンプリート";
                         }
@@ -90,7 +90,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 2)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit17").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit17").Contains("コンプリート"))
                         {
                             reputationBenifit[17].text = "コンプリート";
                         }
@@ -101,7 +101,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 1)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit17").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit17").Contains("コンプリート"))
                         {
                             reputationBenifit[17].text = "コンプリート";
                         }
@@ -176,7 +176,7 @@ public partial class GameManager : MonoBehaviour
                     PlayerPrefs.SetString("reputationBenifit17", "500MB");
                     if (PlayerPrefs.GetInt("bongBarValue0") == 4)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit17").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit17").Contains("コンプリート"))
                         {
                             reputationBenifit[17].text = "コンプリート";
                         }
@@ -187,7 +187,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 3)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit17").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit17").Contains("コンプリート"))
                         {
                             reputationBenifit[17].text = "コンプリート";
                         }
@@ -198,7 +198,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 2)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit17").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit17").Contains("コンプリート"))
                         {
                             reputationBenifit[17].text = "コンプリート";
                         }
@@ -209,7 +209,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 1)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit17").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit17").Contains("コンプリート"))
                         {
                             reputationBenifit[17].text = "コンプリート";
                         }
@@ -270,7 +270,7 @@ public partial class GameManager : MonoBehaviour
                     PlayerPrefs.SetString("reputationBenifit17", "コンプリート");
                     if (PlayerPrefs.GetInt("bongBarValue0") == 4)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit17").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit17").Contains("コンプリート"))
                         {
                             reputationBenifit[17].text = "コンプリート";
                         }
@@ -281,7 +281,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 3)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit17").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit17").Contains("コンプリート"))
                         {
                             reputationBenifit[17].text = "コンプリート";
                         }
@@ -292,7 +292,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 2)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit17").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit17").Contains("コンプリート"))
                         {
                             reputationBenifit[17].text = "コンプリート";
                         }
@@ -303,7 +303,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 1)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit17").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit17").Contains("コンプリート"))
                         {
                             reputationBenifit[17].text = "コンプリート";
                         }
@@ -344,7 +344,7 @@ public partial class GameManager : MonoBehaviour
                     PlayerPrefs.SetString("reputationBenifit18", "1BB");
                     if (PlayerPrefs.GetInt("bongBarValue0") == 4)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit18").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit18").Contains("コンプリート"))
                         {
                             reputationBenifit[18].text = "コンプリート";
                         }
@@ -355,7 +355,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 3)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit18").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit18").Contains("コンプリート"))
                         {
                             reputationBenifit[18].text = "コンプリート";
                         }
@@ -366,7 +366,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 2)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit18").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit18").Contains("コンプリート"))
                         {
                             reputationBenifit[18].text = "コンプリート";
                         }
@@ -377,7 +377,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 1)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit18").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit18").Contains("コンプリート"))
                         {
                             reputationBenifit[18].text = "コンプリート";
                         }
@@ -453,7 +453,7 @@ public partial class GameManager : MonoBehaviour
                     // values show none.
                     if (PlayerPrefs.GetInt("bongBarValue0") == 4)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit18").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit18").Contains("コンプリート"))
                         {
                             reputationBenifit[18].text = "コンプリート";
                         }
@@ -464,7 +464,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 3)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit18").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit18").Contains("コンプリート"))
                         {
                             reputationBenifit[18].text = "コンプリート";
                         }
@@ -475,7 +475,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 2)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit18").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit18").Contains("コンプリート"))
                         {
                             reputationBenifit[18].text = "コンプリート";
                         }
@@ -486,7 +486,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 1)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit18").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit18").Contains("コンプリート"))
                         {
                             reputationBenifit[18].text = "コンプリート";
                         }
@@ -551,7 +551,7 @@ public partial class GameManager : MonoBehaviour
                     PlayerPrefs.SetString("reputationBenifit18", "5BB");
                     if (PlayerPrefs.GetInt("bongBarValue0") == 4)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit18").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit18").Contains("コンプリート"))
                         {
                             reputationBenifit[18].text = "コンプリート";
                         }
@@ -562,7 +562,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 3)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit18").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit18").Contains("コンプリート"))
                         {
                             reputationBenifit[18].text = "コンプリート";
                         }
@@ -573,7 +573,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 2)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit18").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit18").Contains("コンプリート"))
                         {
                             reputationBenifit[18].text = "コンプリート";
                         }
@@ -584,7 +584,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 1)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit18").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit18").Contains("コンプリート"))
                         {
                             reputationBenifit[18].text = "コンプリート";
                         }
@@ -639,7 +639,7 @@ public partial class GameManager : MonoBehaviour
                     PlayerPrefs.SetString("reputationBenifit18", "コンプリート");
                     if (PlayerPrefs.GetInt("bongBarValue0") == 4)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit18").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit18").Contains("コンプリート"))
                         {
                             reputationBenifit[18].text = "コンプリート";
                         }
@@ -650,7 +650,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 3)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit18").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit18").Contains("コンプリート"))
                         {
                             reputationBenifit[18].text = "コンプリート";
                         }
@@ -661,7 +661,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 2)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit18").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit18").Contains("コンプリート"))
                         {
                             reputationBenifit[18].text = "コンプリート";
                         }
@@ -672,7 +672,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 1)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit18").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit18").Contains("コンプリート"))
                         {
                             reputationBenifit[18].text = "コンプリート";
                         }
@@ -707,7 +707,7 @@ public partial class GameManager : MonoBehaviour
                     PlayerPrefs.SetString("reputationBenifit19", "10BB");
                     if (PlayerPrefs.GetInt("bongBarValue0") == 4)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit19").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit19").Contains("コンプリート"))
                         {
                             reputationBenifit[19].text = "コンプリート";
                         }
@@ -718,7 +718,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 3)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit19").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit19").Contains("コンプリート"))
                         {
                             reputationBenifit[19].text = "コンプリート";
                         }
@@ -729,7 +729,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 2)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit19").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit19").Contains("コンプリート"))
                         {
                             reputationBenifit[19].text = "コンプリート";
                         }
@@ -740,7 +740,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 1)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit19").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit19").Contains("コンプリート"))
                         {
                             reputationBenifit[19].text = "コンプリート";
                         }

@@ -66,10 +66,9 @@ public partial class GameManager : MonoBehaviour {
 					// Any other value shows the plain benefit.
 					if (PlayerPrefs.GetInt("bongBarValue0") == 4)
 					{
-						// The stored benefit is checked for the English "Completed". The final
-						// step stores the Japanese word instead, so that stored text takes the
-						// percentage branch.
-						if (PlayerPrefs.GetString("reputationBenifit19").Contains("Completed"))
+						// The completed text saved by the final step shows without the
+						// percentage.
+						if (PlayerPrefs.GetString("reputationBenifit19").Contains("コンプリート"))
 						{
 							reputationBenifit[19].text = "コンプリート";
 						}
@@ -80,7 +79,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if (PlayerPrefs.GetInt("bongBarValue0") == 3)
 					{
-						if (PlayerPrefs.GetString("reputationBenifit19").Contains("Completed"))
+						if (PlayerPrefs.GetString("reputationBenifit19").Contains("コンプリート"))
 						{
 							reputationBenifit[19].text = "コンプリート";
 						}
@@ -91,7 +90,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if (PlayerPrefs.GetInt("bongBarValue0") == 2)
 					{
-						if (PlayerPrefs.GetString("reputationBenifit19").Contains("Completed"))
+						if (PlayerPrefs.GetString("reputationBenifit19").Contains("コンプリート"))
 						{
 							reputationBenifit[19].text = "コンプリート";
 						}
@@ -102,7 +101,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if (PlayerPrefs.GetInt("bongBarValue0") == 1)
 					{
-						if (PlayerPrefs.GetString("reputationBenifit19").Contains("Completed"))
+						if (PlayerPrefs.GetString("reputationBenifit19").Contains("コンプリート"))
 						{
 							reputationBenifit[19].text = "コンプリート";
 						}
@@ -182,7 +181,7 @@ public partial class GameManager : MonoBehaviour {
 					PlayerPrefs.SetString("reputationBenifit19", "50BB");
 					if (PlayerPrefs.GetInt("bongBarValue0") == 4)
 					{
-						if (PlayerPrefs.GetString("reputationBenifit19").Contains("Completed"))
+						if (PlayerPrefs.GetString("reputationBenifit19").Contains("コンプリート"))
 						{
 							reputationBenifit[19].text = "コンプリート";
 						}
@@ -193,7 +192,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if (PlayerPrefs.GetInt("bongBarValue0") == 3)
 					{
-						if (PlayerPrefs.GetString("reputationBenifit19").Contains("Completed"))
+						if (PlayerPrefs.GetString("reputationBenifit19").Contains("コンプリート"))
 						{
 							reputationBenifit[19].text = "コンプリート";
 						}
@@ -204,7 +203,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if (PlayerPrefs.GetInt("bongBarValue0") == 2)
 					{
-						if (PlayerPrefs.GetString("reputationBenifit19").Contains("Completed"))
+						if (PlayerPrefs.GetString("reputationBenifit19").Contains("コンプリート"))
 						{
 							reputationBenifit[19].text = "コンプリート";
 						}
@@ -215,7 +214,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if (PlayerPrefs.GetInt("bongBarValue0") == 1)
 					{
-						if (PlayerPrefs.GetString("reputationBenifit19").Contains("Completed"))
+						if (PlayerPrefs.GetString("reputationBenifit19").Contains("コンプリート"))
 						{
 							reputationBenifit[19].text = "コンプリート";
 						}
@@ -281,7 +280,7 @@ public partial class GameManager : MonoBehaviour {
 					PlayerPrefs.SetString("reputationBenifit19", "コンプリート");
 					if (PlayerPrefs.GetInt("bongBarValue0") == 4)
 					{
-						if (PlayerPrefs.GetString("reputationBenifit19").Contains("Completed"))
+						if (PlayerPrefs.GetString("reputationBenifit19").Contains("コンプリート"))
 						{
 							reputationBenifit[19].text = "コンプリート";
 						}
@@ -292,7 +291,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if (PlayerPrefs.GetInt("bongBarValue0") == 3)
 					{
-						if (PlayerPrefs.GetString("reputationBenifit19").Contains("Completed"))
+						if (PlayerPrefs.GetString("reputationBenifit19").Contains("コンプリート"))
 						{
 							reputationBenifit[19].text = "コンプリート";
 						}
@@ -303,7 +302,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if (PlayerPrefs.GetInt("bongBarValue0") == 2)
 					{
-						if (PlayerPrefs.GetString("reputationBenifit19").Contains("Completed"))
+						if (PlayerPrefs.GetString("reputationBenifit19").Contains("コンプリート"))
 						{
 							reputationBenifit[19].text = "コンプリート";
 						}
@@ -314,7 +313,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if (PlayerPrefs.GetInt("bongBarValue0") == 1)
 					{
-						if (PlayerPrefs.GetString("reputationBenifit19").Contains("Completed"))
+						if (PlayerPrefs.GetString("reputationBenifit19").Contains("コンプリート"))
 						{
 							reputationBenifit[19].text = "コンプリート";
 						}
@@ -352,7 +351,7 @@ public partial class GameManager : MonoBehaviour {
 					PlayerPrefs.SetString("reputationBenifit20", "100BB");
 					if (PlayerPrefs.GetInt("bongBarValue0") == 4)
 					{
-						if (PlayerPrefs.GetString("reputationBenifit20").Contains("Completed"))
+						if (PlayerPrefs.GetString("reputationBenifit20").Contains("コンプリート"))
 						{
 							reputationBenifit[20].text = "コンプリート";
 						}
@@ -363,7 +362,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if (PlayerPrefs.GetInt("bongBarValue0") == 3)
 					{
-						if (PlayerPrefs.GetString("reputationBenifit20").Contains("Completed"))
+						if (PlayerPrefs.GetString("reputationBenifit20").Contains("コンプリート"))
 						{
 							reputationBenifit[20].text = "コンプリート";
 						}
@@ -374,7 +373,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if (PlayerPrefs.GetInt("bongBarValue0") == 2)
 					{
-						if (PlayerPrefs.GetString("reputationBenifit20").Contains("Completed"))
+						if (PlayerPrefs.GetString("reputationBenifit20").Contains("コンプリート"))
 						{
 							reputationBenifit[20].text = "コンプリート";
 						}
@@ -385,7 +384,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if (PlayerPrefs.GetInt("bongBarValue0") == 1)
 					{
-						if (PlayerPrefs.GetString("reputationBenifit20").Contains("Completed"))
+						if (PlayerPrefs.GetString("reputationBenifit20").Contains("コンプリート"))
 						{
 							reputationBenifit[20].text = "コンプリート";
 						}

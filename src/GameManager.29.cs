@@ -66,25 +66,25 @@ public partial class GameManager : MonoBehaviour {
 					// "bongBarValue0" from 1 to 4 adds a 5, 10, 15 or 20 percent bonus tag to the
 					// shown benefit. Any other value shows the benefit alone.
 					if (PlayerPrefs.GetInt ("bongBarValue0") == 4) {
-						if (PlayerPrefs.GetString ("reputationBenifit20").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit20").Contains ("コンプリート")) {
 							reputationBenifit [20].text = "コンプリート";
 						} else {
 							reputationBenifit [20].text = PlayerPrefs.GetString ("reputationBenifit20") + " + 20 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 3) {
-						if (PlayerPrefs.GetString ("reputationBenifit20").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit20").Contains ("コンプリート")) {
 							reputationBenifit [20].text = "コンプリート";
 						} else {
 							reputationBenifit [20].text = PlayerPrefs.GetString ("reputationBenifit20") + " + 15 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 2) {
-						if (PlayerPrefs.GetString ("reputationBenifit20").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit20").Contains ("コンプリート")) {
 							reputationBenifit [20].text = "コンプリート";
 						} else {
 							reputationBenifit [20].text = PlayerPrefs.GetString ("reputationBenifit20") + " + 10 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 1) {
-						if (PlayerPrefs.GetString ("reputationBenifit20").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit20").Contains ("コンプリート")) {
 							reputationBenifit [20].text = "コンプリート";
 						} else {
 							reputationBenifit [20].text = PlayerPrefs.GetString ("reputationBenifit20") + " + 5 % ";
@@ -153,25 +153,25 @@ public partial class GameManager : MonoBehaviour {
 
 
 					if (PlayerPrefs.GetInt ("bongBarValue0") == 4) {
-						if (PlayerPrefs.GetString ("reputationBenifit20").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit20").Contains ("コンプリート")) {
 							reputationBenifit [20].text = "コンプリート";
 						} else {
 							reputationBenifit [20].text = PlayerPrefs.GetString ("reputationBenifit20") + " + 20 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 3) {
-						if (PlayerPrefs.GetString ("reputationBenifit20").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit20").Contains ("コンプリート")) {
 							reputationBenifit [20].text = "コンプリート";
 						} else {
 							reputationBenifit [20].text = PlayerPrefs.GetString ("reputationBenifit20") + " + 15 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 2) {
-						if (PlayerPrefs.GetString ("reputationBenifit20").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit20").Contains ("コンプリート")) {
 							reputationBenifit [20].text = "コンプリート";
 						} else {
 							reputationBenifit [20].text = PlayerPrefs.GetString ("reputationBenifit20") + " + 10 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 1) {
-						if (PlayerPrefs.GetString ("reputationBenifit20").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit20").Contains ("コンプリート")) {
 							reputationBenifit [20].text = "コンプリート";
 						} else {
 							reputationBenifit [20].text = PlayerPrefs.GetString ("reputationBenifit20") + " + 5 % ";
@@ -227,25 +227,25 @@ public partial class GameManager : MonoBehaviour {
 
 
 					if (PlayerPrefs.GetInt ("bongBarValue0") == 4) {
-						if (PlayerPrefs.GetString ("reputationBenifit20").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit20").Contains ("コンプリート")) {
 							reputationBenifit [20].text = "コンプリート";
 						} else {
 							reputationBenifit [20].text = PlayerPrefs.GetString ("reputationBenifit20") + " + 20 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 3) {
-						if (PlayerPrefs.GetString ("reputationBenifit20").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit20").Contains ("コンプリート")) {
 							reputationBenifit [20].text = "コンプリート";
 						} else {
 							reputationBenifit [20].text = PlayerPrefs.GetString ("reputationBenifit20") + " + 15 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 2) {
-						if (PlayerPrefs.GetString ("reputationBenifit20").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit20").Contains ("コンプリート")) {
 							reputationBenifit [20].text = "コンプリート";
 						} else {
 							reputationBenifit [20].text = PlayerPrefs.GetString ("reputationBenifit20") + " + 10 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 1) {
-						if (PlayerPrefs.GetString ("reputationBenifit20").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit20").Contains ("コンプリート")) {
 							reputationBenifit [20].text = "コンプリート";
 						} else {
 							reputationBenifit [20].text = PlayerPrefs.GetString ("reputationBenifit20") + " + 5 % ";
@@ -280,25 +280,25 @@ public partial class GameManager : MonoBehaviour {
 					PlayerPrefs.SetString ("reputationBenifit21", "1KBB");
 
 					if (PlayerPrefs.GetInt ("bongBarValue0") == 4) {
-						if (PlayerPrefs.GetString ("reputationBenifit21").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit21").Contains ("コンプリート")) {
 							reputationBenifit [21].text = "コンプリート";
 						} else {
 							reputationBenifit [21].text = PlayerPrefs.GetString ("reputationBenifit21") + " + 20 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 3) {
-						if (PlayerPrefs.GetString ("reputationBenifit21").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit21").Contains ("コンプリート")) {
 							reputationBenifit [21].text = "コンプリート";
 						} else {
 							reputationBenifit [21].text = PlayerPrefs.GetString ("reputationBenifit21") + " + 15 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 2) {
-						if (PlayerPrefs.GetString ("reputationBenifit21").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit21").Contains ("コンプリート")) {
 							reputationBenifit [21].text = "コンプリート";
 						} else {
 							reputationBenifit [21].text = PlayerPrefs.GetString ("reputationBenifit21") + " + 10 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 1) {
-						if (PlayerPrefs.GetString ("reputationBenifit21").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit21").Contains ("コンプリート")) {
 							reputationBenifit [21].text = "コンプリート";
 						} else {
 							reputationBenifit [21].text = PlayerPrefs.GetString ("reputationBenifit21") + " + 5 % ";

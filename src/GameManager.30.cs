@@ -43,25 +43,25 @@ public partial class GameManager : MonoBehaviour {
 					// A "bongBarValue0" of 1 to 4 adds a 5, 10, 15 or 20 % suffix to the benefit
 					// text. Any other value shows the text alone.
 					if (PlayerPrefs.GetInt ("bongBarValue0") == 4) {
-						if (PlayerPrefs.GetString ("reputationBenifit21").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit21").Contains ("コンプリート")) {
 							reputationBenifit [21].text = "コンプリート";
 						} else {
 							reputationBenifit [21].text = PlayerPrefs.GetString ("reputationBenifit21") + " + 20 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 3) {
-						if (PlayerPrefs.GetString ("reputationBenifit21").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit21").Contains ("コンプリート")) {
 							reputationBenifit [21].text = "コンプリート";
 						} else {
 							reputationBenifit [21].text = PlayerPrefs.GetString ("reputationBenifit21") + " + 15 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 2) {
-						if (PlayerPrefs.GetString ("reputationBenifit21").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit21").Contains ("コンプリート")) {
 							reputationBenifit [21].text = "コンプリート";
 						} else {
 							reputationBenifit [21].text = PlayerPrefs.GetString ("reputationBenifit21") + " + 10 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 1) {
-						if (PlayerPrefs.GetString ("reputationBenifit21").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit21").Contains ("コンプリート")) {
 							reputationBenifit [21].text = "コンプリート";
 						} else {
 							reputationBenifit [21].text = PlayerPrefs.GetString ("reputationBenifit21") + " + 5 % ";
@@ -113,25 +113,25 @@ public partial class GameManager : MonoBehaviour {
 					reputationPrice [21].text = Calculations (PlayerPrefs.GetString ("reputationPrice21"));
 					PlayerPrefs.SetString ("reputationBenifit21", "5KBB");
 					if (PlayerPrefs.GetInt ("bongBarValue0") == 4) {
-						if (PlayerPrefs.GetString ("reputationBenifit21").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit21").Contains ("コンプリート")) {
 							reputationBenifit [21].text = "コンプリート";
 						} else {
 							reputationBenifit [21].text = PlayerPrefs.GetString ("reputationBenifit21") + " + 20 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 3) {
-						if (PlayerPrefs.GetString ("reputationBenifit21").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit21").Contains ("コンプリート")) {
 							reputationBenifit [21].text = "コンプリート";
 						} else {
 							reputationBenifit [21].text = PlayerPrefs.GetString ("reputationBenifit21") + " + 15 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 2) {
-						if (PlayerPrefs.GetString ("reputationBenifit21").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit21").Contains ("コンプリート")) {
 							reputationBenifit [21].text = "コンプリート";
 						} else {
 							reputationBenifit [21].text = PlayerPrefs.GetString ("reputationBenifit21") + " + 10 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 1) {
-						if (PlayerPrefs.GetString ("reputationBenifit21").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit21").Contains ("コンプリート")) {
 							reputationBenifit [21].text = "コンプリート";
 						} else {
 							reputationBenifit [21].text = PlayerPrefs.GetString ("reputationBenifit21") + " + 5 % ";
@@ -219,25 +219,25 @@ public partial class GameManager : MonoBehaviour {
 					reputationPrice [22].text = Calculations (PlayerPrefs.GetString ("reputationPrice22"));
 					PlayerPrefs.SetString ("reputationBenifit22", "10KBB");
 					if (PlayerPrefs.GetInt ("bongBarValue0") == 4) {
-						if (PlayerPrefs.GetString ("reputationBenifit22").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit22").Contains ("コンプリート")) {
 							reputationBenifit [22].text = "コンプリート";
 						} else {
 							reputationBenifit [22].text = PlayerPrefs.GetString ("reputationBenifit22") + " + 20 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 3) {
-						if (PlayerPrefs.GetString ("reputationBenifit22").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit22").Contains ("コンプリート")) {
 							reputationBenifit [22].text = "コンプリート";
 						} else {
 							reputationBenifit [22].text = PlayerPrefs.GetString ("reputationBenifit22") + " + 15 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 2) {
-						if (PlayerPrefs.GetString ("reputationBenifit22").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit22").Contains ("コンプリート")) {
 							reputationBenifit [22].text = "コンプリート";
 						} else {
 							reputationBenifit [22].text = PlayerPrefs.GetString ("reputationBenifit22") + " + 10 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 1) {
-						if (PlayerPrefs.GetString ("reputationBenifit22").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit22").Contains ("コンプリート")) {
 							reputationBenifit [22].text = "コンプリート";
 						} else {
 							reputationBenifit [22].text = PlayerPrefs.GetString ("reputationBenifit22") + " + 5 % ";

@@ -52,25 +52,25 @@ public partial class GameManager : MonoBehaviour {
 					// The bonus suffix follows "bongBarValue0": 4 gives +20 %, 3 gives +15 %, 2
 					// gives +10 % and 1 gives +5 %. Any other value shows the plain benefit.
 					if (PlayerPrefs.GetInt ("bongBarValue0") == 4) {
-						if (PlayerPrefs.GetString ("reputationBenifit22").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit22").Contains ("コンプリート")) {
 							reputationBenifit [22].text = "コンプリート";
 						} else {
 							reputationBenifit [22].text = PlayerPrefs.GetString ("reputationBenifit22") + " + 20 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 3) {
-						if (PlayerPrefs.GetString ("reputationBenifit22").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit22").Contains ("コンプリート")) {
 							reputationBenifit [22].text = "コンプリート";
 						} else {
 							reputationBenifit [22].text = PlayerPrefs.GetString ("reputationBenifit22") + " + 15 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 2) {
-						if (PlayerPrefs.GetString ("reputationBenifit22").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit22").Contains ("コンプリート")) {
 							reputationBenifit [22].text = "コンプリート";
 						} else {
 							reputationBenifit [22].text = PlayerPrefs.GetString ("reputationBenifit22") + " + 10 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 1) {
-						if (PlayerPrefs.GetString ("reputationBenifit22").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit22").Contains ("コンプリート")) {
 							reputationBenifit [22].text = "コンプリート";
 						} else {
 							reputationBenifit [22].text = PlayerPrefs.GetString ("reputationBenifit22") + " + 5 % ";
@@ -132,25 +132,25 @@ public partial class GameManager : MonoBehaviour {
 					PlayerPrefs.SetString ("reputationBenifit22", "50KBB");
 
 					if (PlayerPrefs.GetInt ("bongBarValue0") == 4) {
-						if (PlayerPrefs.GetString ("reputationBenifit22").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit22").Contains ("コンプリート")) {
 							reputationBenifit [22].text = "コンプリート";
 						} else {
 							reputationBenifit [22].text = PlayerPrefs.GetString ("reputationBenifit22") + " + 20 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 3) {
-						if (PlayerPrefs.GetString ("reputationBenifit22").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit22").Contains ("コンプリート")) {
 							reputationBenifit [22].text = "コンプリート";
 						} else {
 							reputationBenifit [22].text = PlayerPrefs.GetString ("reputationBenifit22") + " + 15 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 2) {
-						if (PlayerPrefs.GetString ("reputationBenifit22").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit22").Contains ("コンプリート")) {
 							reputationBenifit [22].text = "コンプリート";
 						} else {
 							reputationBenifit [22].text = PlayerPrefs.GetString ("reputationBenifit22") + " + 10 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 1) {
-						if (PlayerPrefs.GetString ("reputationBenifit22").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit22").Contains ("コンプリート")) {
 							reputationBenifit [22].text = "コンプリート";
 						} else {
 							reputationBenifit [22].text = PlayerPrefs.GetString ("reputationBenifit22") + " + 5 % ";
@@ -200,25 +200,25 @@ public partial class GameManager : MonoBehaviour {
 					PlayerPrefs.SetString ("reputationBenifit22", "コンプリート");
 
 					if (PlayerPrefs.GetInt ("bongBarValue0") == 4) {
-						if (PlayerPrefs.GetString ("reputationBenifit22").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit22").Contains ("コンプリート")) {
 							reputationBenifit [22].text = "コンプリート";
 						} else {
 							reputationBenifit [22].text = PlayerPrefs.GetString ("reputationBenifit22") + " + 20 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 3) {
-						if (PlayerPrefs.GetString ("reputationBenifit22").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit22").Contains ("コンプリート")) {
 							reputationBenifit [22].text = "コンプリート";
 						} else {
 							reputationBenifit [22].text = PlayerPrefs.GetString ("reputationBenifit22") + " + 15 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 2) {
-						if (PlayerPrefs.GetString ("reputationBenifit22").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit22").Contains ("コンプリート")) {
 							reputationBenifit [22].text = "コンプリート";
 						} else {
 							reputationBenifit [22].text = PlayerPrefs.GetString ("reputationBenifit22") + " + 10 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 1) {
-						if (PlayerPrefs.GetString ("reputationBenifit22").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit22").Contains ("コンプリート")) {
 							reputationBenifit [22].text = "コンプリート";
 						} else {
 							reputationBenifit [22].text = PlayerPrefs.GetString ("reputationBenifit22") + " + 5 % ";
@@ -250,25 +250,25 @@ public partial class GameManager : MonoBehaviour {
 					PlayerPrefs.SetString ("reputationBenifit23", "100KBB");
 
 					if (PlayerPrefs.GetInt ("bongBarValue0") == 4) {
-						if (PlayerPrefs.GetString ("reputationBenifit23").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit23").Contains ("コンプリート")) {
 							reputationBenifit [23].text = "コンプリート";
 						} else {
 							reputationBenifit [23].text = PlayerPrefs.GetString ("reputationBenifit23") + " + 20 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 3) {
-						if (PlayerPrefs.GetString ("reputationBenifit23").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit23").Contains ("コンプリート")) {
 							reputationBenifit [23].text = "コンプリート";
 						} else {
 							reputationBenifit [23].text = PlayerPrefs.GetString ("reputationBenifit23") + " + 15 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 2) {
-						if (PlayerPrefs.GetString ("reputationBenifit23").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit23").Contains ("コンプリート")) {
 							reputationBenifit [23].text = "コンプリート";
 						} else {
 							reputationBenifit [23].text = PlayerPrefs.GetString ("reputationBenifit23") + " + 10 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 1) {
-						if (PlayerPrefs.GetString ("reputationBenifit23").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit23").Contains ("コンプリート")) {
 							reputationBenifit [23].text = "コンプリート";
 						} else {
 							reputationBenifit [23].text = PlayerPrefs.GetString ("reputationBenifit23") + " + 5 % ";
@@ -287,5 +287,11 @@ public partial class GameManager : MonoBehaviour {
 				}
 			}
 		}
+	}
+
+	// card23 DrugTrafficker: the flow of reputationTierClick, unlocked by card 22.
+	public void DrugTraffickerClick()
+	{
+		reputationTierClick (23, "DrugTraffickerClick", new[] { "200KBB", "500KBB", "1MBB" }, new[] { "100000000000000000000000", "200000000000000000000000", "500000000000000000000000" }, 344f, null);
 	}
 }

@@ -65,9 +65,9 @@ public partial class GameManager : MonoBehaviour {
                     // label; any other value shows the plain benefit.
                     if (PlayerPrefs.GetInt("bongBarValue0") == 4)
                     {
-                        // A benefit containing "Completed" shows the complete text without the
+                        // A benefit containing "コンプリート" shows the complete text without the
                         // bonus suffix.
-                        if (PlayerPrefs.GetString("reputationBenifit24").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit24").Contains("コンプリート"))
                         {
                             reputationBenifit[24].text = "コンプリート";
                         }
@@ -77,7 +77,7 @@ public partial class GameManager : MonoBehaviour {
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 3)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit24").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit24").Contains("コンプリート"))
                         {
                             reputationBenifit[24].text = "コンプリート";
                         }
@@ -87,7 +87,7 @@ public partial class GameManager : MonoBehaviour {
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 2)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit24").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit24").Contains("コンプリート"))
                         {
                             reputationBenifit[24].text = "コンプリート";
                         }
@@ -97,7 +97,7 @@ public partial class GameManager : MonoBehaviour {
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 1)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit24").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit24").Contains("コンプリート"))
                         {
                             reputationBenifit[24].text = "コンプリート";
                         }
@@ -168,12 +168,12 @@ public partial class GameManager : MonoBehaviour {
                     PlayerPrefs.SetString("reputationPrice24", PR3.ToString());
                     reputationPrice[24].text = Calculations(PlayerPrefs.GetString("reputationPrice24"));
 
-                    // The "Completed" check that follows never matches "5MBB", so the bonus suffix
+                    // The completed check that follows never matches "5MBB", so the bonus suffix
                     // always applies here.
                     PlayerPrefs.SetString("reputationBenifit24", "5MBB");
                     if (PlayerPrefs.GetInt("bongBarValue0") == 4)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit24").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit24").Contains("コンプリート"))
                         {
                             reputationBenifit[24].text = "コンプリート";
                         }
@@ -183,7 +183,7 @@ public partial class GameManager : MonoBehaviour {
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 3)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit24").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit24").Contains("コンプリート"))
                         {
                             reputationBenifit[24].text = "コンプリート";
                         }
@@ -193,7 +193,7 @@ public partial class GameManager : MonoBehaviour {
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 2)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit24").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit24").Contains("コンプリート"))
                         {
                             reputationBenifit[24].text = "コンプリート";
                         }
@@ -203,7 +203,7 @@ public partial class GameManager : MonoBehaviour {
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 1)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit24").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit24").Contains("コンプリート"))
                         {
                             reputationBenifit[24].text = "コンプリート";
                         }
@@ -266,13 +266,12 @@ public partial class GameManager : MonoBehaviour {
                     PlayerPrefs.SetString("reputationPrice24", "-");
                     reputationPrice[24].text = PlayerPrefs.GetString("reputationPrice24");
 
-                    // The saved benefit is the Japanese complete text, which does not contain
-                    // "Completed". With a bongBarValue0 of 1 to 4 the label therefore shows that
-                    // text plus the percent suffix.
+                    // The saved benefit is the complete text, which the label shows without the
+                    // percent suffix.
                     PlayerPrefs.SetString("reputationBenifit24", "コンプリート");
                     if (PlayerPrefs.GetInt("bongBarValue0") == 4)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit24").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit24").Contains("コンプリート"))
                         {
                             reputationBenifit[24].text = "コンプリート";
                         }
@@ -282,7 +281,7 @@ public partial class GameManager : MonoBehaviour {
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 3)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit24").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit24").Contains("コンプリート"))
                         {
                             reputationBenifit[24].text = "コンプリート";
                         }
@@ -292,7 +291,7 @@ public partial class GameManager : MonoBehaviour {
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 2)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit24").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit24").Contains("コンプリート"))
                         {
                             reputationBenifit[24].text = "コンプリート";
                         }
@@ -302,7 +301,7 @@ public partial class GameManager : MonoBehaviour {
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 1)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit24").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit24").Contains("コンプリート"))
                         {
                             reputationBenifit[24].text = "コンプリート";
                         }
@@ -347,7 +346,7 @@ public partial class GameManager : MonoBehaviour {
                     PlayerPrefs.SetString("reputationBenifit25", "10MBB");
                     if (PlayerPrefs.GetInt("bongBarValue0") == 4)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit25").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit25").Contains("コンプリート"))
                         {
                             reputationBenifit[25].text = "コンプリート";
                         }
@@ -357,7 +356,7 @@ public partial class GameManager : MonoBehaviour {
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 3)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit25").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit25").Contains("コンプリート"))
                         {
                             reputationBenifit[25].text = "コンプリート";
                         }
@@ -367,7 +366,7 @@ public partial class GameManager : MonoBehaviour {
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 2)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit25").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit25").Contains("コンプリート"))
                         {
                             reputationBenifit[25].text = "コンプリート";
                         }
@@ -377,7 +376,7 @@ public partial class GameManager : MonoBehaviour {
                     }
                     else if (PlayerPrefs.GetInt("bongBarValue0") == 1)
                     {
-                        if (PlayerPrefs.GetString("reputationBenifit25").Contains("Completed"))
+                        if (PlayerPrefs.GetString("reputationBenifit25").Contains("コンプリート"))
                         {
                             reputationBenifit[25].text = "コンプリート";
                         }
@@ -401,5 +400,11 @@ public partial class GameManager : MonoBehaviour {
                 }
             }
         }
+    }
+
+    // card25 FullTimeSupplier: the flow of reputationTierClick, unlocked by card 24.
+    public void FullTimeSupplierClick()
+    {
+        reputationTierClick(25, "FullTimeSupplierClick", new[] { "20MBB", "50MBB", "100MBB" }, new[] { "10000000000000000000000000", "20000000000000000000000000", "50000000000000000000000000" }, 4f, null);
     }
 }

@@ -64,7 +64,7 @@ public partial class GameManager : MonoBehaviour {
 					// shows "+ 20 %". With 0 the label shows the benefit text alone.
 					if(PlayerPrefs.GetInt("bongBarValue0")==4)
 					{
-						if(PlayerPrefs.GetString("reputationBenifit26").Contains("Completed"))
+						if(PlayerPrefs.GetString("reputationBenifit26").Contains("コンプリート"))
 						{
 							reputationBenifit[26].text = "コンプリート";
 						}
@@ -75,7 +75,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if(PlayerPrefs.GetInt("bongBarValue0")==3)
 					{
-						if(PlayerPrefs.GetString("reputationBenifit26").Contains("Completed"))
+						if(PlayerPrefs.GetString("reputationBenifit26").Contains("コンプリート"))
 						{
 							reputationBenifit[26].text = "コンプリート";
 						}
@@ -86,7 +86,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if(PlayerPrefs.GetInt("bongBarValue0")==2)
 					{
-						if(PlayerPrefs.GetString("reputationBenifit26").Contains("Completed"))
+						if(PlayerPrefs.GetString("reputationBenifit26").Contains("コンプリート"))
 						{
 							reputationBenifit[26].text = "コンプリート";
 						}
@@ -97,7 +97,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if(PlayerPrefs.GetInt("bongBarValue0")==1)
 					{
-						if(PlayerPrefs.GetString("reputationBenifit26").Contains("Completed"))
+						if(PlayerPrefs.GetString("reputationBenifit26").Contains("コンプリート"))
 						{
 							reputationBenifit[26].text = "コンプリート";
 						}
@@ -182,7 +182,7 @@ public partial class GameManager : MonoBehaviour {
 					
 					if(PlayerPrefs.GetInt("bongBarValue0")==4)
 					{
-						if(PlayerPrefs.GetString("reputationBenifit26").Contains("Completed"))
+						if(PlayerPrefs.GetString("reputationBenifit26").Contains("コンプリート"))
 						{
 							reputationBenifit[26].text = "コンプリート";
 						}
@@ -193,7 +193,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if(PlayerPrefs.GetInt("bongBarValue0")==3)
 					{
-						if(PlayerPrefs.GetString("reputationBenifit26").Contains("Completed"))
+						if(PlayerPrefs.GetString("reputationBenifit26").Contains("コンプリート"))
 						{
 							reputationBenifit[26].text = "コンプリート";
 						}
@@ -204,7 +204,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if(PlayerPrefs.GetInt("bongBarValue0")==2)
 					{
-						if(PlayerPrefs.GetString("reputationBenifit26").Contains("Completed"))
+						if(PlayerPrefs.GetString("reputationBenifit26").Contains("コンプリート"))
 						{
 							reputationBenifit[26].text = "コンプリート";
 						}
@@ -215,7 +215,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if(PlayerPrefs.GetInt("bongBarValue0")==1)
 					{
-						if(PlayerPrefs.GetString("reputationBenifit26").Contains("Completed"))
+						if(PlayerPrefs.GetString("reputationBenifit26").Contains("コンプリート"))
 						{
 							reputationBenifit[26].text = "コンプリート";
 						}
@@ -283,7 +283,7 @@ public partial class GameManager : MonoBehaviour {
 					
 					if(PlayerPrefs.GetInt("bongBarValue0")==4)
 					{
-						if(PlayerPrefs.GetString("reputationBenifit26").Contains("Completed"))
+						if(PlayerPrefs.GetString("reputationBenifit26").Contains("コンプリート"))
 						{
 							reputationBenifit[26].text = "コンプリート";
 						}
@@ -294,7 +294,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if(PlayerPrefs.GetInt("bongBarValue0")==3)
 					{
-						if(PlayerPrefs.GetString("reputationBenifit26").Contains("Completed"))
+						if(PlayerPrefs.GetString("reputationBenifit26").Contains("コンプリート"))
 						{
 							reputationBenifit[26].text = "コンプリート";
 						}
@@ -305,7 +305,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if(PlayerPrefs.GetInt("bongBarValue0")==2)
 					{
-						if(PlayerPrefs.GetString("reputationBenifit26").Contains("Completed"))
+						if(PlayerPrefs.GetString("reputationBenifit26").Contains("コンプリート"))
 						{
 							reputationBenifit[26].text = "コンプリート";
 						}
@@ -316,7 +316,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if(PlayerPrefs.GetInt("bongBarValue0")==1)
 					{
-						if(PlayerPrefs.GetString("reputationBenifit26").Contains("Completed"))
+						if(PlayerPrefs.GetString("reputationBenifit26").Contains("コンプリート"))
 						{
 							reputationBenifit[26].text = "コンプリート";
 						}
@@ -363,7 +363,7 @@ public partial class GameManager : MonoBehaviour {
 					
 					if(PlayerPrefs.GetInt("bongBarValue0")==4)
 					{
-						if(PlayerPrefs.GetString("reputationBenifit27").Contains("Completed"))
+						if(PlayerPrefs.GetString("reputationBenifit27").Contains("コンプリート"))
 						{
 							reputationBenifit[27].text = "コンプリート";
 						}
@@ -374,7 +374,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if(PlayerPrefs.GetInt("bongBarValue0")==3)
 					{
-						if(PlayerPrefs.GetString("reputationBenifit27").Contains("Completed"))
+						if(PlayerPrefs.GetString("reputationBenifit27").Contains("コンプリート"))
 						{
 							reputationBenifit[27].text = "コンプリート";
 						}
@@ -385,7 +385,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if(PlayerPrefs.GetInt("bongBarValue0")==2)
 					{
-						if(PlayerPrefs.GetString("reputationBenifit27").Contains("Completed"))
+						if(PlayerPrefs.GetString("reputationBenifit27").Contains("コンプリート"))
 						{
 							reputationBenifit[27].text = "コンプリート";
 						}
@@ -396,7 +396,7 @@ public partial class GameManager : MonoBehaviour {
 					}
 					else if(PlayerPrefs.GetInt("bongBarValue0")==1)
 					{
-						if(PlayerPrefs.GetString("reputationBenifit27").Contains("Completed"))
+						if(PlayerPrefs.GetString("reputationBenifit27").Contains("コンプリート"))
 						{
 							reputationBenifit[27].text = "コンプリート";
 						}

@@ -63,25 +63,25 @@ public partial class GameManager : MonoBehaviour
 					// bongBarValue0 from 1 to 4 adds a 5, 10, 15 or 20 % bonus to the label. Any
 					// other value, including 0, shows the plain benefit.
 					if (PlayerPrefs.GetInt ("bongBarValue0") == 4) {
-						if (PlayerPrefs.GetString ("reputationBenifit27").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit27").Contains ("コンプリート")) {
 							reputationBenifit [27].text = "コンプリート";
 						} else {
 							reputationBenifit [27].text = PlayerPrefs.GetString ("reputationBenifit27") + " + 20 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 3) {
-						if (PlayerPrefs.GetString ("reputationBenifit27").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit27").Contains ("コンプリート")) {
 							reputationBenifit [27].text = "コンプリート";
 						} else {
 							reputationBenifit [27].text = PlayerPrefs.GetString ("reputationBenifit27") + " + 15 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 2) {
-						if (PlayerPrefs.GetString ("reputationBenifit27").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit27").Contains ("コンプリート")) {
 							reputationBenifit [27].text = "コンプリート";
 						} else {
 							reputationBenifit [27].text = PlayerPrefs.GetString ("reputationBenifit27") + " + 10 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 1) {
-						if (PlayerPrefs.GetString ("reputationBenifit27").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit27").Contains ("コンプリート")) {
 							reputationBenifit [27].text = "コンプリート";
 						} else {
 							reputationBenifit [27].text = PlayerPrefs.GetString ("reputationBenifit27") + " + 5 % ";
@@ -146,25 +146,25 @@ public partial class GameManager : MonoBehaviour
 					PlayerPrefs.SetString ("reputationBenifit27", "5BBB");
 
 					if (PlayerPrefs.GetInt ("bongBarValue0") == 4) {
-						if (PlayerPrefs.GetString ("reputationBenifit27").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit27").Contains ("コンプリート")) {
 							reputationBenifit [27].text = "コンプリート";
 						} else {
 							reputationBenifit [27].text = PlayerPrefs.GetString ("reputationBenifit27") + " + 20 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 3) {
-						if (PlayerPrefs.GetString ("reputationBenifit27").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit27").Contains ("コンプリート")) {
 							reputationBenifit [27].text = "コンプリート";
 						} else {
 							reputationBenifit [27].text = PlayerPrefs.GetString ("reputationBenifit27") + " + 15 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 2) {
-						if (PlayerPrefs.GetString ("reputationBenifit27").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit27").Contains ("コンプリート")) {
 							reputationBenifit [27].text = "コンプリート";
 						} else {
 							reputationBenifit [27].text = PlayerPrefs.GetString ("reputationBenifit27") + " + 10 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 1) {
-						if (PlayerPrefs.GetString ("reputationBenifit27").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit27").Contains ("コンプリート")) {
 							reputationBenifit [27].text = "コンプリート";
 						} else {
 							reputationBenifit [27].text = PlayerPrefs.GetString ("reputationBenifit27") + " + 5 % ";
@@ -212,25 +212,25 @@ public partial class GameManager : MonoBehaviour
 					PlayerPrefs.SetString ("reputationBenifit27", "コンプリート");
 
 					if (PlayerPrefs.GetInt ("bongBarValue0") == 4) {
-						if (PlayerPrefs.GetString ("reputationBenifit27").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit27").Contains ("コンプリート")) {
 							reputationBenifit [27].text = "コンプリート";
 						} else {
 							reputationBenifit [27].text = PlayerPrefs.GetString ("reputationBenifit27") + " + 20 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 3) {
-						if (PlayerPrefs.GetString ("reputationBenifit27").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit27").Contains ("コンプリート")) {
 							reputationBenifit [27].text = "コンプリート";
 						} else {
 							reputationBenifit [27].text = PlayerPrefs.GetString ("reputationBenifit27") + " + 15 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 2) {
-						if (PlayerPrefs.GetString ("reputationBenifit27").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit27").Contains ("コンプリート")) {
 							reputationBenifit [27].text = "コンプリート";
 						} else {
 							reputationBenifit [27].text = PlayerPrefs.GetString ("reputationBenifit27") + " + 10 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 1) {
-						if (PlayerPrefs.GetString ("reputationBenifit27").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit27").Contains ("コンプリート")) {
 							reputationBenifit [27].text = "コンプリート";
 						} else {
 							reputationBenifit [27].text = PlayerPrefs.GetString ("reputationBenifit27") + " + 5 % ";
@@ -267,25 +267,25 @@ public partial class GameManager : MonoBehaviour
 					PlayerPrefs.SetString ("reputationBenifit28", "10BBB");
 
 					if (PlayerPrefs.GetInt ("bongBarValue0") == 4) {
-						if (PlayerPrefs.GetString ("reputationBenifit28").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit28").Contains ("コンプリート")) {
 							reputationBenifit [28].text = "コンプリート";
 						} else {
 							reputationBenifit [28].text = PlayerPrefs.GetString ("reputationBenifit28") + " + 20 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 3) {
-						if (PlayerPrefs.GetString ("reputationBenifit28").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit28").Contains ("コンプリート")) {
 							reputationBenifit [28].text = "コンプリート";
 						} else {
 							reputationBenifit [28].text = PlayerPrefs.GetString ("reputationBenifit28") + " + 15 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 2) {
-						if (PlayerPrefs.GetString ("reputationBenifit28").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit28").Contains ("コンプリート")) {
 							reputationBenifit [28].text = "コンプリート";
 						} else {
 							reputationBenifit [28].text = PlayerPrefs.GetString ("reputationBenifit28") + " + 10 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 1) {
-						if (PlayerPrefs.GetString ("reputationBenifit28").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit28").Contains ("コンプリート")) {
 							reputationBenifit [28].text = "コンプリート";
 						} else {
 							reputationBenifit [28].text = PlayerPrefs.GetString ("reputationBenifit28") + " + 5 % ";
@@ -348,25 +348,25 @@ public partial class GameManager : MonoBehaviour
 					PlayerPrefs.SetString ("reputationBenifit28", "20BBB");
 					AllGameCharacters [28].SetActive (true);
 					if (PlayerPrefs.GetInt ("bongBarValue0") == 4) {
-						if (PlayerPrefs.GetString ("reputationBenifit28").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit28").Contains ("コンプリート")) {
 							reputationBenifit [28].text = "コンプリート";
 						} else {
 							reputationBenifit [28].text = PlayerPrefs.GetString ("reputationBenifit28") + " + 20 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 3) {
-						if (PlayerPrefs.GetString ("reputationBenifit28").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit28").Contains ("コンプリート")) {
 							reputationBenifit [28].text = "コンプリート";
 						} else {
 							reputationBenifit [28].text = PlayerPrefs.GetString ("reputationBenifit28") + " + 15 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 2) {
-						if (PlayerPrefs.GetString ("reputationBenifit28").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit28").Contains ("コンプリート")) {
 							reputationBenifit [28].text = "コンプリート";
 						} else {
 							reputationBenifit [28].text = PlayerPrefs.GetString ("reputationBenifit28") + " + 10 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 1) {
-						if (PlayerPrefs.GetString ("reputationBenifit28").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit28").Contains ("コンプリート")) {
 							reputationBenifit [28].text = "コンプリート";
 						} else {
 							reputationBenifit [28].text = PlayerPrefs.GetString ("reputationBenifit28") + " + 5 % ";
@@ -423,25 +423,25 @@ public partial class GameManager : MonoBehaviour
 					PlayerPrefs.SetString ("reputationBenifit28", "50BBB");
 
 					if (PlayerPrefs.GetInt ("bongBarValue0") == 4) {
-						if (PlayerPrefs.GetString ("reputationBenifit28").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit28").Contains ("コンプリート")) {
 							reputationBenifit [28].text = "コンプリート";
 						} else {
 							reputationBenifit [28].text = PlayerPrefs.GetString ("reputationBenifit28") + " + 20 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 3) {
-						if (PlayerPrefs.GetString ("reputationBenifit28").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit28").Contains ("コンプリート")) {
 							reputationBenifit [28].text = "コンプリート";
 						} else {
 							reputationBenifit [28].text = PlayerPrefs.GetString ("reputationBenifit28") + " + 15 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 2) {
-						if (PlayerPrefs.GetString ("reputationBenifit28").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit28").Contains ("コンプリート")) {
 							reputationBenifit [28].text = "コンプリート";
 						} else {
 							reputationBenifit [28].text = PlayerPrefs.GetString ("reputationBenifit28") + " + 10 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 1) {
-						if (PlayerPrefs.GetString ("reputationBenifit28").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit28").Contains ("コンプリート")) {
 							reputationBenifit [28].text = "コンプリート";
 						} else {
 							reputationBenifit [28].text = PlayerPrefs.GetString ("reputationBenifit28") + " + 5 % ";
@@ -490,25 +490,25 @@ public partial class GameManager : MonoBehaviour
 					PlayerPrefs.SetString ("reputationBenifit28", "コンプリート");
 
 					if (PlayerPrefs.GetInt ("bongBarValue0") == 4) {
-						if (PlayerPrefs.GetString ("reputationBenifit28").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit28").Contains ("コンプリート")) {
 							reputationBenifit [28].text = "コンプリート";
 						} else {
 							reputationBenifit [28].text = PlayerPrefs.GetString ("reputationBenifit28") + " + 20 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 3) {
-						if (PlayerPrefs.GetString ("reputationBenifit28").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit28").Contains ("コンプリート")) {
 							reputationBenifit [28].text = "コンプリート";
 						} else {
 							reputationBenifit [28].text = PlayerPrefs.GetString ("reputationBenifit28") + " + 15 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 2) {
-						if (PlayerPrefs.GetString ("reputationBenifit28").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit28").Contains ("コンプリート")) {
 							reputationBenifit [28].text = "コンプリート";
 						} else {
 							reputationBenifit [28].text = PlayerPrefs.GetString ("reputationBenifit28") + " + 10 % ";
 						}
 					} else if (PlayerPrefs.GetInt ("bongBarValue0") == 1) {
-						if (PlayerPrefs.GetString ("reputationBenifit28").Contains ("Completed")) {
+						if (PlayerPrefs.GetString ("reputationBenifit28").Contains ("コンプリート")) {
 							reputationBenifit [28].text = "コンプリート";
 						} else {
 							reputationBenifit [28].text = PlayerPrefs.GetString ("reputationBenifit28") + " + 5 % ";
@@ -528,6 +528,7 @@ public partial class GameManager : MonoBehaviour
 					// nothing.
 					PlayerPrefs.SetString ("tatalreput", "50000000000000000000000000000");
 					PlayerPrefs.SetInt ("DrugBaronClick", 3);
+					commonlabelterrotriesvalues ();
 
 				} else {
 					storePopUp.SetActive (true);

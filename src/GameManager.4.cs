@@ -456,8 +456,8 @@ public partial class GameManager : MonoBehaviour {
             }
 
 
-            // Separate copies of the territory and operation price tables, seeded with the same
-            // values, so they can diverge from the main tables later.
+            // Separate copies of the territory, operation and reputation price tables, seeded with
+            // the same values, so they can diverge from the main tables later.
             PlayerPrefs.SetString("territoriesPriceBong0", "8000");
             PlayerPrefs.SetString("territoriesPriceBong1", "40000");
             PlayerPrefs.SetString("territoriesPriceBong2", "160000");
@@ -517,6 +517,36 @@ public partial class GameManager : MonoBehaviour {
             PlayerPrefs.SetString("operationsPriceBong26", "90000000000000000000000");
             PlayerPrefs.SetString("operationsPriceBong27", "266000000000000000000000");
             PlayerPrefs.SetString("operationsPriceBong28", "400000000000000000000000");
+            
+            PlayerPrefs.SetString("reputationPriceBong0", "400");
+            PlayerPrefs.SetString("reputationPriceBong1", "6280");
+            PlayerPrefs.SetString("reputationPriceBong2", "136000");
+            PlayerPrefs.SetString("reputationPriceBong3", "2720000");
+            PlayerPrefs.SetString("reputationPriceBong4", "54400000");
+            PlayerPrefs.SetString("reputationPriceBong5", "1080000000");
+            PlayerPrefs.SetString("reputationPriceBong6", "21600000000");
+            PlayerPrefs.SetString("reputationPriceBong7", "432000000000");
+            PlayerPrefs.SetString("reputationPriceBong8", "8640000000000");
+            PlayerPrefs.SetString("reputationPriceBong9", "172800000000000");
+            PlayerPrefs.SetString("reputationPriceBong10", "3450000000000000");
+            PlayerPrefs.SetString("reputationPriceBong11", "69000000000000000");
+            PlayerPrefs.SetString("reputationPriceBong12", "1380000000000000000");
+            PlayerPrefs.SetString("reputationPriceBong13", "27600000000000000000");
+            PlayerPrefs.SetString("reputationPriceBong14", "552000000000000000000");
+            PlayerPrefs.SetString("reputationPriceBong15", "11000000000000000000000");
+            PlayerPrefs.SetString("reputationPriceBong16", "220000000000000000000000");
+            PlayerPrefs.SetString("reputationPriceBong17", "4400000000000000000000000");
+            PlayerPrefs.SetString("reputationPriceBong18", "88000000000000000000000000");
+            PlayerPrefs.SetString("reputationPriceBong19", "1760000000000000000000000000");
+            PlayerPrefs.SetString("reputationPriceBong20", "35200000000000000000000000000");
+            PlayerPrefs.SetString("reputationPriceBong21", "704000000000000000000000000000");
+            PlayerPrefs.SetString("reputationPriceBong22", "36000000000000000000000000000000");
+            PlayerPrefs.SetString("reputationPriceBong23", "40000000000000000000000000000000");
+            PlayerPrefs.SetString("reputationPriceBong24", "80000000000000000000000000000000");
+            PlayerPrefs.SetString("reputationPriceBong25", "120000000000000000000000000000000");
+            PlayerPrefs.SetString("reputationPriceBong26", "160000000000000000000000000000000");
+            PlayerPrefs.SetString("reputationPriceBong27", "900000000000000000000000000000000");
+            PlayerPrefs.SetString("reputationPriceBong28", "18000000000000000000000000000000000");
             
             
 
@@ -1153,14 +1183,14 @@ public partial class GameManager : MonoBehaviour {
  
       
             
-              // Slot 28's benefit is overwritten with its seeded text, so the Completed checks
+              // Slot 28's benefit is overwritten with its seeded text, so the completed checks
               // below are false during this step.
               PlayerPrefs.SetString("reputationBenifit28", "10BBB");
               // bongBarValue0 selects the bonus shown: 1 gives +5%, 2 gives +10%, 3 gives +15%, 4
               // gives +20%. Any other value, including 0 from a missing key, shows the plain
               // benefit.
               if (PlayerPrefs.GetInt("bongBarValue0") == 4) {
-                  if (PlayerPrefs.GetString("reputationBenifit28").Contains("Completed"))
+                  if (PlayerPrefs.GetString("reputationBenifit28").Contains("コンプリート"))
                   {
                       reputationBenifit[28].text = "コンプリート";
                   }
@@ -1169,13 +1199,13 @@ public partial class GameManager : MonoBehaviour {
                       reputationBenifit[28].text = PlayerPrefs.GetString("reputationBenifit28") + " + 20 % ";
                   }
               } else if (PlayerPrefs.GetInt("bongBarValue0") == 3) {
-                  if (PlayerPrefs.GetString("reputationBenifit28").Contains("Completed")) {
+                  if (PlayerPrefs.GetString("reputationBenifit28").Contains("コンプリート")) {
                       reputationBenifit[28].text = "コンプリート";
                   } else {
                       reputationBenifit[28].text = PlayerPrefs.GetString("reputationBenifit28") + " + 15 % ";
                   }
               } else if (PlayerPrefs.GetInt("bongBarValue0") == 2) {
-                  if (PlayerPrefs.GetString("reputationBenifit28").Contains("Completed"))
+                  if (PlayerPrefs.GetString("reputationBenifit28").Contains("コンプリート"))
                   {
                       reputationBenifit[28].text = "コンプリート";
                   }
@@ -1184,7 +1214,7 @@ public partial class GameManager : MonoBehaviour {
                       reputationBenifit[28].text = PlayerPrefs.GetString("reputationBenifit28") + " + 10 % ";
                   }
               } else if (PlayerPrefs.GetInt("bongBarValue0") == 1) {
-                  if (PlayerPrefs.GetString("reputationBenifit28").Contains("Completed"))
+                  if (PlayerPrefs.GetString("reputationBenifit28").Contains("コンプリート"))
                   {
                       reputationBenifit[28].text = "コンプリート";
                   }

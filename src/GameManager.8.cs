@@ -216,10 +216,10 @@ public partial class GameManager : MonoBehaviour {
                 // on it.
                 if (PlayerPrefs.GetInt("bongBarValue0") == 4)
                 {
-                    // A saved benefit containing "Completed" shows the completed label instead of
+                    // A saved benefit containing "コンプリート" shows the completed label instead of
                     // a percentage. This check only runs for bar values 1 to 4; in the else branch
-                    // the raw text shows even when it says "Completed".
-                    if (PlayerPrefs.GetString("reputationBenifit" + i).Contains("Completed"))
+                    // the raw text shows as it is.
+                    if (PlayerPrefs.GetString("reputationBenifit" + i).Contains("コンプリート"))
                     {
                         reputationBenifit[i].text = "コンプリート";
                     }
@@ -230,7 +230,7 @@ public partial class GameManager : MonoBehaviour {
                 }
                 else if (PlayerPrefs.GetInt("bongBarValue0") == 3)
                 {
-                    if (PlayerPrefs.GetString("reputationBenifit" + i).Contains("Completed"))
+                    if (PlayerPrefs.GetString("reputationBenifit" + i).Contains("コンプリート"))
                     {
                         reputationBenifit[i].text = "コンプリート";
                     }
@@ -241,7 +241,7 @@ public partial class GameManager : MonoBehaviour {
                 }
                 else if (PlayerPrefs.GetInt("bongBarValue0") == 2)
                 {
-                    if (PlayerPrefs.GetString("reputationBenifit" + i).Contains("Completed"))
+                    if (PlayerPrefs.GetString("reputationBenifit" + i).Contains("コンプリート"))
                     {
                         reputationBenifit[i].text = "コンプリート";
                     }
@@ -252,7 +252,7 @@ public partial class GameManager : MonoBehaviour {
                 }
                 else if (PlayerPrefs.GetInt("bongBarValue0") == 1)
                 {
-                    if (PlayerPrefs.GetString("reputationBenifit" + i).Contains("Completed"))
+                    if (PlayerPrefs.GetString("reputationBenifit" + i).Contains("コンプリート"))
                     {
                         reputationBenifit[i].text = "コンプリート";
                     }
@@ -363,10 +363,10 @@ public partial class GameManager : MonoBehaviour {
             reputationPrice[i].text = Calculations(PlayerPrefs.GetString("reputationPrice" + i));
             reputationLevel[i].text = "レベル " + PlayerPrefs.GetString("reputationLevel" + i);
             // bongBarValue0 from 1 to 4 adds a 5 to 20 % tag to each benefit, unless that benefit
-            // contains "Completed". Any other value shows the saved text unchanged.
+            // contains "コンプリート". Any other value shows the saved text unchanged.
             if (PlayerPrefs.GetInt("bongBarValue0") == 4)
             {
-                if (PlayerPrefs.GetString("reputationBenifit" + i).Contains("Completed"))
+                if (PlayerPrefs.GetString("reputationBenifit" + i).Contains("コンプリート"))
                 {
                     reputationBenifit[i].text = "コンプリート";
                 }
@@ -377,7 +377,7 @@ public partial class GameManager : MonoBehaviour {
             }
             else if (PlayerPrefs.GetInt("bongBarValue0") == 3)
             {
-                if (PlayerPrefs.GetString("reputationBenifit" + i).Contains("Completed"))
+                if (PlayerPrefs.GetString("reputationBenifit" + i).Contains("コンプリート"))
                 {
                     reputationBenifit[i].text = "コンプリート";
                 }
@@ -388,7 +388,7 @@ public partial class GameManager : MonoBehaviour {
             }
             else if (PlayerPrefs.GetInt("bongBarValue0") == 2)
             {
-                if (PlayerPrefs.GetString("reputationBenifit" + i).Contains("Completed"))
+                if (PlayerPrefs.GetString("reputationBenifit" + i).Contains("コンプリート"))
                 {
                     reputationBenifit[i].text = "コンプリート";
                 }
@@ -399,7 +399,7 @@ public partial class GameManager : MonoBehaviour {
             }
             else if (PlayerPrefs.GetInt("bongBarValue0") == 1)
             {
-                if (PlayerPrefs.GetString("reputationBenifit" + i).Contains("Completed"))
+                if (PlayerPrefs.GetString("reputationBenifit" + i).Contains("コンプリート"))
                 {
                     reputationBenifit[i].text = "コンプリート";
                 }

@@ -291,6 +291,12 @@ namespace UnityEngine
                     Frame();
                     break;
                 case "release": Touch(false, true); break;
+                case "type":
+                    var field = arg == null ? null : Find(arg)?.GetComponent<UIInput>();
+                    if (field == null) return $"no input field {arg}\n";
+                    field.value = string.Join(" ", words.Skip(2));
+                    Frame();
+                    break;
                 case "wait":
                     if (!float.TryParse(arg, NumberStyles.Float, CultureInfo.InvariantCulture, out float seconds)) return "wait takes SECONDS\n";
                     Frames((int)Math.Round(seconds / Time.frameSeconds));
