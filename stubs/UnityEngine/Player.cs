@@ -111,9 +111,10 @@ namespace UnityEngine
             Broadcast("OnApplicationFocus", true);
         }
 
-        /// <summary>One frame: Update on every live script, then the invokes, coroutines and scheduled callbacks that are due.</summary>
+        /// <summary>One frame: Update on every live script, then the invokes, coroutines and scheduled callbacks that are due. None runs after a quit.</summary>
         public static void Frame()
         {
+            if (quitRequested) return;
             if (!started) FirstFrame();
             else Time.time += Time.deltaTime;
             Time.frameCount++;
