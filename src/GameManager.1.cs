@@ -82,10 +82,12 @@ public partial class GameManager : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Grants the spins that progress has earned: one lucky spin for each level reached past the
-	/// first (currentlevel2 to currentlevel47, counted once each in spinnumbercount0..45), and one
-	/// bonus spin with its popup for each money milestone passed (a thousand times the last, from
-	/// 1000, counted once each in totalSubMileBonus0..25).
+	/// Grants the spins that progress has earned. Each level reached past the first (currentlevel2 to
+	/// currentlevel47, counted once each in spinnumbercount0..45) adds a lucky spin; the claim
+	/// screen's close opens the lucky wheel for it. Each subscriber milestone that the running total
+	/// totalterritoryLabel passes (100, then ten times the last, counted once each in
+	/// totalSubMileBonus0..25) adds a bonus spin and shows mileBonusPopup with the milestone; its close
+	/// opens the bonus wheel, whose prizes follow the same total.
 	/// </summary>
 	void totalSubscribersBonusCalculation()
 	{
@@ -95,22 +97,17 @@ public partial class GameManager : MonoBehaviour
 			{
 				PlayerPrefs.SetInt("spinnumbercount" + i, 1);
 				PlayerPrefs.SetInt("totalspins", PlayerPrefs.GetInt("totalspins") + 1);
-				luckySpinPopup.SetActive(true);
 			}
 		}
-		BigInteger score;
-		if (!BigInteger.TryParse(PlayerPrefs.GetString("gamescore"), out score))
+		BigInteger total = BigInteger.Parse(PlayerPrefs.GetString("totalterritoryLabel"));
+		BigInteger milestone = 100;
+		for (int i = 0; i < 26; i++, milestone *= 10)
 		{
-			return;
-		}
-		BigInteger milestone = 1000;
-		for (int i = 0; i < 26; i++, milestone *= 1000)
-		{
-			if (score >= milestone && PlayerPrefs.GetInt("totalSubMileBonus" + i) == 0)
+			if (total >= milestone && PlayerPrefs.GetInt("totalSubMileBonus" + i) == 0)
 			{
 				PlayerPrefs.SetInt("totalSubMileBonus" + i, 1);
 				PlayerPrefs.SetInt("totalspinsbonus", PlayerPrefs.GetInt("totalspinsbonus") + 1);
-				mileBonusPopupLabel.text = "$ " + Calculations(milestone.ToString());
+				mileBonusPopupLabel.text = Calculations(milestone.ToString());
 				mileBonusPopup.SetActive(true);
 			}
 		}
@@ -145,9 +142,12 @@ public partial class GameManager : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Applies the bonuses of the claimed customization props (see earthPropsActivate): the per-tap
-	/// bonus grows with the props claimed. Props are claimed one a level, so the count comes from the
-	/// highest level reached.
+	/// Applies the bonuses of the claimed customization props (see earthPropsActivate). Props are
+	/// claimed one a level, so the count comes from the highest level reached. In claim order the
+	/// props take turns raising the per-tap, per-second, farm per-hour and farm capacity bonus one
+	/// step each, up to its top step. Only the flag of the step reached is set, and its value key gets
+	/// the percentage the labels show for that flag (commonlabelterrotriesvalues,
+	/// commonlabelterritoryvalues, commonlabeloperationvalues), which the income code applies.
 	/// </summary>
 	void earthPropsBonusActivate()
 	{
@@ -159,15 +159,25 @@ public partial class GameManager : MonoBehaviour
 				claimed = level - 1;
 			}
 		}
-		string[] flags = { "moneyperclickplusfiveone", "moneyperclickplusfive", "moneyperclickplusfifteen", "moneyperclickplusthirty",
-			"moneyperclickplusthirtyfive", "moneyperclickplusfifty" };
-		int[] values = { 5, 10, 20, 35, 40, 55 };
-		int step = System.Math.Min(claimed / 8, flags.Length) - 1;
-		for (int i = 0; i < flags.Length; i++)
+		string[][] flags = {
+			new[] { "moneyperclickplusfiveone", "moneyperclickplusfive", "moneyperclickplusfifteen", "moneyperclickplusthirty", "moneyperclickplusthirtyfive", "moneyperclickplusfifty" },
+			new[] { "moneypersecondplusfive", "moneypersecondplusfifteen", "moneypersecondplusthirty", "moneypersecondplusthirtyfive", "moneypersecondplusfifty" },
+			new[] { "operationPerHourplusfive", "operationPerHourplusfifteen", "operationPerHourplusthirty", "operationPerHourplusfortyfive", "operationPerHourplussixtyfive" },
+			new[] { "operationCapacityplusfive", "operationCapacityplusfifteen", "operationCapacityplusthirty", "operationCapacityplusfifty" } };
+		int[][] percents = { new[] { 5, 10, 20, 35, 40, 55 }, new[] { 5, 15, 30, 35, 50 }, new[] { 5, 15, 30, 45, 65 }, new[] { 5, 15, 30, 50 } };
+		string[] valueKeys = { "moneyperclickvalue", "moneypersecondvalue", "operationPerHourValue", "operationCapacityvalue" };
+		for (int f = 0; f < flags.Length; f++)
 		{
-			PlayerPrefs.SetInt(flags[i], i == step ? 1 : 0);
+			int step = System.Math.Min((claimed + flags.Length - 1 - f) / flags.Length, flags[f].Length);
+			for (int i = 0; i < flags[f].Length; i++)
+			{
+				PlayerPrefs.SetInt(flags[f][i], i == step - 1 ? 1 : 0);
+			}
+			PlayerPrefs.SetInt(valueKeys[f], step == 0 ? 0 : percents[f][step - 1]);
 		}
-		PlayerPrefs.SetInt("moneyperclickvalue", step < 0 ? 0 : values[step]);
+		commonlabelterrotriesvalues();
+		commonlabelterritoryvalues();
+		commonlabeloperationvalues();
 	}
 
 	/// <summary>
@@ -201,17 +211,19 @@ public partial class GameManager : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Once a second: the staff of the floor in view speak. Every ten seconds, or at once on a floor
-	/// shown for the first time, one hired member of that floor (five tiers a floor, the sixth has the
-	/// last four) shows a speech or thinking bubble with one of their lines, hiding the one before;
-	/// a bubble stays five seconds.
+	/// Once a second, outside layout editing: the staff of the floor in view speak. A floor holds the
+	/// tiers from the one whose hiring opens it to the next floor's (BGS[0] from tier 0, BGS[1] from 3,
+	/// BGS[2] from 5, BGS[3] from 9, BGS[4] from 16 to the last; the sixth, opened by a prop, has no
+	/// staff). Every ten seconds, or at once on a floor newly in view, one member shown on that floor
+	/// (AllGameCharacters) shows their bubble, as speech or thinking, with one of their lines, hiding
+	/// the one before; a bubble stays five seconds.
 	/// </summary>
 	void floorBubble()
 	{
 		bool[] floors = { floor1, floor2, floor3, floor4, floor5, floor6 };
 		bool[] once = { floor1Once, floor2Once, floor3Once, floor4Once, floor5Once, floor6Once };
 		int floor = System.Array.IndexOf(floors, true);
-		if (floor < 0)
+		if (floor < 0 || editmenuNoBubbleBool)
 		{
 			return;
 		}
@@ -228,9 +240,10 @@ public partial class GameManager : MonoBehaviour
 		floor1Once = floor == 0; floor2Once = floor == 1; floor3Once = floor == 2;
 		floor4Once = floor == 3; floor5Once = floor == 4; floor6Once = floor == 5;
 		System.Collections.Generic.List<int> hired = new System.Collections.Generic.List<int>();
-		for (int tier = floor * 5; tier < System.Math.Min(floor * 5 + 5, 29); tier++)
+		int[] firstTier = { 0, 3, 5, 9, 16, 29, 29 };
+		for (int tier = firstTier[floor]; tier < firstTier[floor + 1]; tier++)
 		{
-			if (PlayerPrefs.GetString("reputationLevel" + tier) != "0" && PlayerPrefs.GetString("reputationLevel" + tier) != "")
+			if (AllGameCharacters[tier].activeSelf)
 			{
 				hired.Add(tier);
 			}
@@ -242,23 +255,26 @@ public partial class GameManager : MonoBehaviour
 		}
 		int who = hired[Random.Range(0, hired.Count)];
 		bool thinking = Random.Range(0, 2) == 1;
-		string[][] normal = { SelfEmployedCommentsNormal, SEOSpecialistCommentsNormal, HiringManagerCommentsNormal, ProjectManagerCommentsNormal,
-			OperationsManagerCommentsNormal, AccountManagerCommentsNormal, ExecutiveProducerCommentsNormal, CEOCommentsNormal,
-			JuniorProgrammerCommentsNormal, SeniorProgrammerCommentsNormal, QATesterCommentsNormal, DataScientistCommentsNormal,
-			JuniorArtistCommentsNormal, GameDesignerCommentsNormal, ThreeDArtistCommentsNormal, AnimatorCommentsNormal,
-			ConceptArtistCommentsNormal, SeniorArtistCommentsNormal, GameSFXCommentsNormal, MusicianCommentsNormal,
-			GameMusicDesignerCommentsNormal, GameWriterCommentsNormal, PublicRelationsCommentsNormal, LiveProductionCommentsNormal,
-			TranslationCoordinatorCommentsNormal, UserAcquisitionManagerCommentsNormal, BusinessIntelligenceCommentsNormal,
-			BusinessDevelopmentCommentsNormal, BrandManagerCommentsNormal };
-		string[][] thoughts = { SelfEmployedCommentsThinking, SEOSpecialistCommentsThinking, HiringManagerCommentsThinking, ProjectManagerCommentsThinking,
-			OperationsManagerCommentsThinking, AccountManagerCommentsThinking, ExecutiveProducerCommentsThinking, CEOCommentsThinking,
-			JuniorProgrammerCommentsThinking, SeniorProgrammerCommentsThinking, QATesterCommentsThinking, DataScientistCommentsThinking,
-			JuniorArtistCommentsThinking, GameDesignerCommentsThinking, ThreeDArtistCommentsThinking, AnimatorCommentsThinking,
-			ConceptArtistCommentsThinking, SeniorArtistCommentsThinking, GameSFXCommentsThinking, MusicianCommentsThinking,
-			GameMusicDesignerCommentsThinking, GameWriterCommentsThinking, PublicRelationsCommentsThinking, LiveProductionCommentsThinking,
-			TranslationCoordinatorCommentsThinking, UserAcquisitionManagerCommentsThinking, BusinessIntelligenceCommentsThinking,
-			BusinessDevelopmentCommentsThinking, BrandManagerCommentsThinking };
+		string[][] normal = { SelfEmployedCommentsNormal, HiringManagerCommentsNormal, SEOSpecialistCommentsNormal,
+			JuniorProgrammerCommentsNormal, QATesterCommentsNormal, JuniorArtistCommentsNormal, ConceptArtistCommentsNormal,
+			AnimatorCommentsNormal, ThreeDArtistCommentsNormal, MusicianCommentsNormal, GameSFXCommentsNormal,
+			SeniorProgrammerCommentsNormal, ProjectManagerCommentsNormal, GameDesignerCommentsNormal, SeniorArtistCommentsNormal,
+			GameMusicDesignerCommentsNormal, BusinessIntelligenceCommentsNormal, LiveProductionCommentsNormal,
+			PublicRelationsCommentsNormal, TranslationCoordinatorCommentsNormal, GameWriterCommentsNormal,
+			OperationsManagerCommentsNormal, DataScientistCommentsNormal, UserAcquisitionManagerCommentsNormal,
+			AccountManagerCommentsNormal, BusinessDevelopmentCommentsNormal, BrandManagerCommentsNormal, ExecutiveProducerCommentsNormal,
+			CEOCommentsNormal };
+		string[][] thoughts = { SelfEmployedCommentsThinking, HiringManagerCommentsThinking, SEOSpecialistCommentsThinking,
+			JuniorProgrammerCommentsThinking, QATesterCommentsThinking, JuniorArtistCommentsThinking, ConceptArtistCommentsThinking,
+			AnimatorCommentsThinking, ThreeDArtistCommentsThinking, MusicianCommentsThinking, GameSFXCommentsThinking,
+			SeniorProgrammerCommentsThinking, ProjectManagerCommentsThinking, GameDesignerCommentsThinking, SeniorArtistCommentsThinking,
+			GameMusicDesignerCommentsThinking, BusinessIntelligenceCommentsThinking, LiveProductionCommentsThinking,
+			PublicRelationsCommentsThinking, TranslationCoordinatorCommentsThinking, GameWriterCommentsThinking,
+			OperationsManagerCommentsThinking, DataScientistCommentsThinking, UserAcquisitionManagerCommentsThinking,
+			AccountManagerCommentsThinking, BusinessDevelopmentCommentsThinking, BrandManagerCommentsThinking,
+			ExecutiveProducerCommentsThinking, CEOCommentsThinking };
 		string[] lines = thinking ? thoughts[who] : normal[who];
+		AllGameCharactersBubbles[who].SetActive(true);
 		(thinking ? thinkingBubbleObjects : normalBubbleObject)[who].SetActive(true);
 		BubbleObjectLabel[who].text = lines[Random.Range(0, lines.Length)];
 		floorOneTimeBubble = true;
@@ -266,12 +282,10 @@ public partial class GameManager : MonoBehaviour
 
 	void HideBubbles()
 	{
-		for (int i = 0; i < normalBubbleObject.Length; i++)
+		for (int i = 0; i < 29; i++)
 		{
+			AllGameCharactersBubbles[i].SetActive(false);
 			normalBubbleObject[i].SetActive(false);
-		}
-		for (int i = 0; i < thinkingBubbleObjects.Length; i++)
-		{
 			thinkingBubbleObjects[i].SetActive(false);
 		}
 		floorOneTimeBubble = false;

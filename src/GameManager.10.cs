@@ -756,6 +756,22 @@ public partial class GameManager : MonoBehaviour {
 
 	}
 
+	/// <summary>
+	/// The edit tutorial's close asks in editTUTYesNo whether to end it; yes saves
+	/// didedittutorialfinish, so EditClick no longer starts it, and no keeps it for the next visit.
+	/// </summary>
+	public void edittutorialClose(){
+		edittutorial1.SetActive(false);
+		editTUTYesNo.SetActive(true);
+	}
+	public void editTUTYesNoYesClick(){
+		editTUTYesNo.SetActive(false);
+		PlayerPrefs.SetInt("didedittutorialfinish", 1);
+	}
+	public void editTUTYesNoNoClick(){
+		editTUTYesNo.SetActive(false);
+	}
+
 
 
 

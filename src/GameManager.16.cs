@@ -36,6 +36,34 @@ public partial class GameManager : MonoBehaviour
     public void spinObjectTerminatePopupNoClose() {
         spinObjectTerminatePopup.SetActive(false);
     }
+    /// <summary>
+    /// The bonus wheel's counterparts of the lucky-spin closes above, on totalspinsbonus; the
+    /// milestone popup's close opens the bonus wheel while a bonus spin is left.
+    /// </summary>
+    public void mileBonusPopupClose() {
+        mileBonusPopup.SetActive(false);
+        if (PlayerPrefs.GetInt("totalspinsbonus") > 0) {
+            luckySpinBonusPopup.SetActive(true);
+        }
+    }
+    public void spinObjectBonusPopupClose() {
+        spinObjectBonusPopup.SetActive(false);
+        PlayerPrefs.SetInt("totalspinsbonus", PlayerPrefs.GetInt("totalspinsbonus") - 1);
+        if (PlayerPrefs.GetInt("totalspinsbonus") <= 0) {
+            luckySpinBonusPopup.SetActive(false);
+        }
+    }
+    public void spinObjectTerminateBonusPopupClose() {
+        spinObjectTerminateBonusPopup.SetActive(true);
+    }
+    public void spinObjectTerminateBonusPopupYesClose() {
+        spinObjectTerminateBonusPopup.SetActive(false);
+        PlayerPrefs.SetInt("totalspinsbonus", 0);
+        luckySpinBonusPopup.SetActive(false);
+    }
+    public void spinObjectTerminateBonusPopupNoClose() {
+        spinObjectTerminateBonusPopup.SetActive(false);
+    }
     #endregion spin function
     /// <summary>
     /// The preview text depends on the current value of magicautoclickonce. magicBallVideoClick

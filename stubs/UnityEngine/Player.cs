@@ -266,7 +266,7 @@ namespace UnityEngine
             switch (words[0])
             {
                 case "click":
-                    var script = arg == null ? null : objects.Where(g => !g.placeholder).SelectMany(g => g.components).OfType<MonoBehaviour>()
+                    var script = arg == null ? null : objects.Where(g => !g.placeholder).OrderBy(g => !g.activeSelf).SelectMany(g => g.components).OfType<MonoBehaviour>()
                         .FirstOrDefault(b => b.GetType().GetMethod(arg, BindingFlags.Instance | BindingFlags.Public, Type.EmptyTypes) != null);
                     if (script == null) return $"no script has a button method {arg}\n";
                     if (!started) Frame();
