@@ -23,6 +23,12 @@ public partial class GameManager : MonoBehaviour
 		// still runs OnDisable and OnEnable on its components, and that cycle is what refreshes
 		// the alpha.
 		weedpacket.SetActive (true);
+		// The shared flag starts from the selected item's own facing, so the first flip mirrors
+		// it: a slot facing 1 turns to -1 and one facing -1 back to 1.
+		int selected = System.Array.IndexOf (tempmovableBool, true);
+		if (selected >= 0) {
+			tempmovableBoolSC = tempmovableSC [selected] == 1;
+		}
 
 		//flipping the right SC's in Team Setup Animation SC
 		#region Team Setup Animation Scale Flip
@@ -35,7 +41,7 @@ public partial class GameManager : MonoBehaviour
 			// = 1, and the flag ends true.
 			if (tempmovableBoolSC == false) {
 				// tempmovableSC keeps the last sign applied to each slot, 1 or -1. The next sign
-				// always comes from the shared flag, never from this stored value.
+				// comes from the shared flag, set above from the first selected slot's sign.
 				tempmovableSC [0] = 1;
 				// The scale is set, not multiplied. x becomes exactly 1 or -1 and y and z are
 				// forced to 1, so any other scale on these objects is overwritten. The stored sign
