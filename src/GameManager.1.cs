@@ -193,7 +193,9 @@ public partial class GameManager : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Hands the saved screenshot to the platform's share sheet.
+	/// share: hands the saved screenshot (savedImagePath) to the platform's share sheet. Nothing in
+	/// the scripts saves one, so the path stays empty ("no screenshot saved yet") and the sheet
+	/// opens without an image.
 	/// </summary>
 	void ScreenshotFinishedSaving()
 	{

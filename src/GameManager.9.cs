@@ -250,27 +250,27 @@ public partial class GameManager : MonoBehaviour
             {
                 storeCashBoost.text = "200KB獲得";
                 storeExtraBoost.text = "600KB獲得";
-                storeCrazyBoost.text = "1OOMB獲得";
+                storeCrazyBoost.text = "100MB獲得";
                 storeSuperCrazyBoost.text = "1BB獲得";
             }
             else if (BigInteger.Parse(PlayerPrefs.GetString("gamescore")) > BigInteger.Parse("10000000000000000") && BigInteger.Parse(PlayerPrefs.GetString("gamescore")) <= BigInteger.Parse("10000000000000000000"))
             {
                 storeCashBoost.text = "200MB獲得";
-                storeExtraBoost.text = "6OOMB獲得";
+                storeExtraBoost.text = "600MB獲得";
                 storeCrazyBoost.text = "100BB獲得";
                 storeSuperCrazyBoost.text = "1MBB獲得";
             }
             else if (BigInteger.Parse(PlayerPrefs.GetString("gamescore")) > BigInteger.Parse("10000000000000000000") && BigInteger.Parse(PlayerPrefs.GetString("gamescore")) <= BigInteger.Parse("10000000000000000000000"))
             {
                 storeCashBoost.text = "200BB獲得";
-                storeExtraBoost.text = "6OOBB獲得";
+                storeExtraBoost.text = "600BB獲得";
                 storeCrazyBoost.text = "1MBB獲得";
                 storeSuperCrazyBoost.text = "100MBB獲得";
             }
             else if (BigInteger.Parse(PlayerPrefs.GetString("gamescore")) > BigInteger.Parse("10000000000000000000000"))
             {
                 storeCashBoost.text = "200KBB獲得";
-                storeExtraBoost.text = "6OOKBB獲得";
+                storeExtraBoost.text = "600KBB獲得";
                 storeCrazyBoost.text = "100MBB獲得";
                 storeSuperCrazyBoost.text = "1BBB獲得";
             }
@@ -416,27 +416,27 @@ public partial class GameManager : MonoBehaviour
         {
             storeCashBoost.text = "200KB獲得";
             storeExtraBoost.text = "600KB獲得";
-            storeCrazyBoost.text = "1OOMB獲得";
+            storeCrazyBoost.text = "100MB獲得";
             storeSuperCrazyBoost.text = "1BB獲得";
         }
         else if (BigInteger.Parse(PlayerPrefs.GetString("gamescore")) > BigInteger.Parse("10000000000000000") && BigInteger.Parse(PlayerPrefs.GetString("gamescore")) <= BigInteger.Parse("10000000000000000000"))
         {
             storeCashBoost.text = "200MB獲得";
-            storeExtraBoost.text = "6OOMB獲得";
+            storeExtraBoost.text = "600MB獲得";
             storeCrazyBoost.text = "100BB獲得";
             storeSuperCrazyBoost.text = "1MBB獲得";
         }
         else if (BigInteger.Parse(PlayerPrefs.GetString("gamescore")) > BigInteger.Parse("10000000000000000000") && BigInteger.Parse(PlayerPrefs.GetString("gamescore")) <= BigInteger.Parse("10000000000000000000000"))
         {
             storeCashBoost.text = "200BB獲得";
-            storeExtraBoost.text = "6OOBB獲得";
+            storeExtraBoost.text = "600BB獲得";
             storeCrazyBoost.text = "1MBB獲得";
             storeSuperCrazyBoost.text = "100MBB獲得";
         }
         else if (BigInteger.Parse(PlayerPrefs.GetString("gamescore")) > BigInteger.Parse("10000000000000000000000"))
         {
             storeCashBoost.text = "200KBB獲得";
-            storeExtraBoost.text = "6OOKBB獲得";
+            storeExtraBoost.text = "600KBB獲得";
             storeCrazyBoost.text = "100MBB獲得";
             storeSuperCrazyBoost.text = "1BBB獲得";
         }

@@ -49,6 +49,16 @@ public static class Scene
         gm.pegionObject = Hidden("pegionObject");
         gm.pegionObject.AddComponent<birdArrival>();
 
+        // The leaderboard's 61 rows, as many as leaderBoardCalculation places: the 60 rivals and the
+        // player's row (60), each with its rank label.
+        gm.LeaderBoardObjects = new GameObject[61];
+        gm.leaderBoardRankLabels = new UILabel[61];
+        for (int i = 0; i < 61; i++)
+        {
+            gm.LeaderBoardObjects[i] = Hidden($"LeaderBoardObjects[{i}]");
+            gm.leaderBoardRankLabels[i] = Hidden($"leaderBoardRankLabels[{i}]").AddComponent<UILabel>();
+        }
+
         return gm;
     }
 
