@@ -551,562 +551,47 @@ public partial class GameManager : MonoBehaviour
     }
     public void KarachiPakistanClick()
     {
-        if (BigInteger.Parse(PlayerPrefs.GetString("gamescore")) >= BigInteger.Parse(PlayerPrefs.GetString("territoriesPrice21")))
-        {
-            BigInteger score = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("territoriesPrice21"));
-            PlayerPrefs.SetString("gamescore", score.ToString());
-            if (PlayerPrefs.GetString("gamescore").Length <= 6)
-            {
-                gameScoreLabel.text = "$ " + PlayerPrefs.GetString("gamescore");
-            }
-            else
-            {
-                gameScoreLabel.text = "$ " + Calculations(PlayerPrefs.GetString("gamescore"));
-            }
-            BigInteger level = BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel21")) + BigInteger.Parse("1");
-            PlayerPrefs.SetString("territoriesLevel21", level.ToString());
-            string converlevel = ((BigInteger.Parse("10")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel21"))).ToString();
-            string[] test = new string[converlevel.Length];
-            for (int i = 0; i < converlevel.Length; i++)
-            {
-                test[i] = converlevel[i].ToString();
-            }
-            territoriesLevel[21].text = "V " + test[0] + "." + test[1] + "";
-
-            //analytics
-            if (PlayerPrefs.GetInt("T22.earth.lvl_" + PlayerPrefs.GetString("territoriesLevel21")) == 0)
-            {
-                Analytics.CustomEvent("T22.earth.lvl_" + PlayerPrefs.GetString("territoriesLevel21"));
-                PlayerPrefs.SetInt("T22.earth.lvl_" + PlayerPrefs.GetString("territoriesLevel21"), 1);
-            }
-
-            //update territorytotal
-            BigInteger territorytotal = BigInteger.Parse(PlayerPrefs.GetString("territorytotal")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit21"));
-            PlayerPrefs.SetString("territorytotal", territorytotal.ToString());
-            commonlabelterritoryvalues();
-
-            BigInteger benifitamount = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit21")) + BigInteger.Parse("21600000000000000");
-            PlayerPrefs.SetString("territoriesBenifit21", benifitamount.ToString());
-            territoriesBenifit[21].text = Calculations(PlayerPrefs.GetString("territoriesBenifit21"));
-            BigInteger priceamount = BigInteger.Parse(PlayerPrefs.GetString("territoriesPrice21")) * BigInteger.Parse("2");
-            PlayerPrefs.SetString("territoriesPrice21", priceamount.ToString());
-            territoriesPrice[21].text = Calculations(PlayerPrefs.GetString("territoriesPrice21"));
-            if (PlayerPrefs.GetInt("viewforthenewuser") == 1 && PlayerPrefs.GetInt("KarachiPakistanFirstComment") == 0)
-            {
-                newGamePopup.SetActive(true);
-                newGamePopupPages[0].SetActive(true);
-                newGamePopupPages[1].SetActive(false);
-                newGamePopupPages[2].SetActive(false);
-                newGamePopupPages[3].SetActive(false);
-                newGamePopupPages[4].SetActive(false);
-                for (int i = 0; i < newGamePopupPageZeroTransperent.Length; i++)
-                {
-                    newGamePopupPageZeroTransperent[i].gameObject.SetActive(false);
-                }
-                newGamePopupPageZeroTransperent[0].gameObject.SetActive(true);
-                newGamePopupLabel[0].text = "プラットフォーム : PC";
-                newGamePopupTitleLabelUIn[0].value = string.Empty;
-                for (int i = 0; i < newGamePopupTitleLabel.Length; i++)
-                {
-                    newGamePopupTitleLabel[i].text = string.Empty;
-                }
-                newGamePopupBool[21] = true;
-                cdt.newGamePopupNoValue = true;
-                cdtc.newGamePopupNoValueComment = true;
-                InvokeRepeating("KarachiPakistan", 1.0f, 1.0f);
-                PlayerPrefs.SetInt("KarachiPakistanFirstComment", 1);
-            }
-            for (int i = 0; i < 29; i++)
-            {
-                territoriesTransperntBox[i].gameObject.SetActive(false);
-            }
-            territoriesTransperntBox[21].gameObject.SetActive(true);
-            commonTerritories();
-        }
-        else
-        {
-            storePopUp.SetActive(true);
-        }
+        territoryClick(21, "KarachiPakistan", "21600000000000000");
     }
     public void GranadaSpainClick()
     {
-        if (BigInteger.Parse(PlayerPrefs.GetString("gamescore")) >= BigInteger.Parse(PlayerPrefs.GetString("territoriesPrice22")))
-        {
-            BigInteger score = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("territoriesPrice22"));
-            PlayerPrefs.SetString("gamescore", score.ToString());
-            if (PlayerPrefs.GetString("gamescore").Length <= 6)
-            {
-                gameScoreLabel.text = "$ " + PlayerPrefs.GetString("gamescore");
-            }
-            else
-            {
-                gameScoreLabel.text = "$ " + Calculations(PlayerPrefs.GetString("gamescore"));
-            }
-            BigInteger level = BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel22")) + BigInteger.Parse("1");
-            PlayerPrefs.SetString("territoriesLevel22", level.ToString());
-            string converlevel = ((BigInteger.Parse("10")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel22"))).ToString();
-            string[] test = new string[converlevel.Length];
-            for (int i = 0; i < converlevel.Length; i++)
-            {
-                test[i] = converlevel[i].ToString();
-            }
-            territoriesLevel[22].text = "V " + test[0] + "." + test[1] + "";
-
-            //analytics
-            if (PlayerPrefs.GetInt("T23.earth.lvl_" + PlayerPrefs.GetString("territoriesLevel22")) == 0)
-            {
-                Analytics.CustomEvent("T23.earth.lvl_" + PlayerPrefs.GetString("territoriesLevel22"));
-                PlayerPrefs.SetInt("T23.earth.lvl_" + PlayerPrefs.GetString("territoriesLevel22"), 1);
-            }
-
-            //update territorytotal
-            BigInteger territorytotal = BigInteger.Parse(PlayerPrefs.GetString("territorytotal")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit22"));
-            PlayerPrefs.SetString("territorytotal", territorytotal.ToString());
-            commonlabelterritoryvalues();
-
-            BigInteger benifitamount = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit22")) + BigInteger.Parse("29200000000000000");
-            PlayerPrefs.SetString("territoriesBenifit22", benifitamount.ToString());
-            territoriesBenifit[22].text = Calculations(PlayerPrefs.GetString("territoriesBenifit22"));
-            BigInteger priceamount = BigInteger.Parse(PlayerPrefs.GetString("territoriesPrice22")) * BigInteger.Parse("2");
-            PlayerPrefs.SetString("territoriesPrice22", priceamount.ToString());
-            territoriesPrice[22].text = Calculations(PlayerPrefs.GetString("territoriesPrice22"));
-            if (PlayerPrefs.GetInt("viewforthenewuser") == 1 && PlayerPrefs.GetInt("GranadaSpainFirstComment") == 0)
-            {
-                newGamePopup.SetActive(true);
-                newGamePopupPages[0].SetActive(true);
-                newGamePopupPages[1].SetActive(false);
-                newGamePopupPages[2].SetActive(false);
-                newGamePopupPages[3].SetActive(false);
-                newGamePopupPages[4].SetActive(false);
-                for (int i = 0; i < newGamePopupPageZeroTransperent.Length; i++)
-                {
-                    newGamePopupPageZeroTransperent[i].gameObject.SetActive(false);
-                }
-                newGamePopupPageZeroTransperent[0].gameObject.SetActive(true);
-                newGamePopupLabel[0].text = "プラットフォーム : PC";
-                newGamePopupTitleLabelUIn[0].value = string.Empty;
-                for (int i = 0; i < newGamePopupTitleLabel.Length; i++)
-                {
-                    newGamePopupTitleLabel[i].text = string.Empty;
-                }
-                newGamePopupBool[22] = true;
-                cdt.newGamePopupNoValue = true;
-                cdtc.newGamePopupNoValueComment = true;
-                InvokeRepeating("GranadaSpain", 1.0f, 1.0f);
-                PlayerPrefs.SetInt("GranadaSpainFirstComment", 1);
-            }
-            for (int i = 0; i < 29; i++)
-            {
-                territoriesTransperntBox[i].gameObject.SetActive(false);
-            }
-            territoriesTransperntBox[22].gameObject.SetActive(true);
-            commonTerritories();
-        }
-        else
-        {
-            storePopUp.SetActive(true);
-        }
+        territoryClick(22, "GranadaSpain", "29200000000000000");
     }
     public void PhuketThailandClick()
     {
-        if (BigInteger.Parse(PlayerPrefs.GetString("gamescore")) >= BigInteger.Parse(PlayerPrefs.GetString("territoriesPrice23")))
-        {
-            BigInteger score = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("territoriesPrice23"));
-            PlayerPrefs.SetString("gamescore", score.ToString());
-            if (PlayerPrefs.GetString("gamescore").Length <= 6)
-            {
-                gameScoreLabel.text = "$ " + PlayerPrefs.GetString("gamescore");
-            }
-            else
-            {
-                gameScoreLabel.text = "$ " + Calculations(PlayerPrefs.GetString("gamescore"));
-            }
-            BigInteger level = BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel23")) + BigInteger.Parse("1");
-            PlayerPrefs.SetString("territoriesLevel23", level.ToString());
-            string converlevel = ((BigInteger.Parse("10")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel23"))).ToString();
-            string[] test = new string[converlevel.Length];
-            for (int i = 0; i < converlevel.Length; i++)
-            {
-                test[i] = converlevel[i].ToString();
-            }
-            territoriesLevel[23].text = "V " + test[0] + "." + test[1] + "";
-
-            //analytics
-            if (PlayerPrefs.GetInt("T24.earth.lvl_" + PlayerPrefs.GetString("territoriesLevel23")) == 0)
-            {
-                Analytics.CustomEvent("T24.earth.lvl_" + PlayerPrefs.GetString("territoriesLevel23"));
-                PlayerPrefs.SetInt("T24.earth.lvl_" + PlayerPrefs.GetString("territoriesLevel23"), 1);
-            }
-
-            //update territorytotal
-            BigInteger territorytotal = BigInteger.Parse(PlayerPrefs.GetString("territorytotal")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit23"));
-            PlayerPrefs.SetString("territorytotal", territorytotal.ToString());
-            commonlabelterritoryvalues();
-
-            BigInteger benifitamount = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit23")) + BigInteger.Parse("70700000000000000");
-            PlayerPrefs.SetString("territoriesBenifit23", benifitamount.ToString());
-            territoriesBenifit[23].text = Calculations(PlayerPrefs.GetString("territoriesBenifit23"));
-            BigInteger priceamount = BigInteger.Parse(PlayerPrefs.GetString("territoriesPrice23")) * BigInteger.Parse("2");
-            PlayerPrefs.SetString("territoriesPrice23", priceamount.ToString());
-            territoriesPrice[23].text = Calculations(PlayerPrefs.GetString("territoriesPrice23"));
-            if (PlayerPrefs.GetInt("viewforthenewuser") == 1 && PlayerPrefs.GetInt("PhuketThailandFirstComment") == 0)
-            {
-                newGamePopup.SetActive(true);
-                newGamePopupPages[0].SetActive(true);
-                newGamePopupPages[1].SetActive(false);
-                newGamePopupPages[2].SetActive(false);
-                newGamePopupPages[3].SetActive(false);
-                newGamePopupPages[4].SetActive(false);
-                for (int i = 0; i < newGamePopupPageZeroTransperent.Length; i++)
-                {
-                    newGamePopupPageZeroTransperent[i].gameObject.SetActive(false);
-                }
-                newGamePopupPageZeroTransperent[0].gameObject.SetActive(true);
-                newGamePopupLabel[0].text = "プラットフォーム : PC";
-                newGamePopupTitleLabelUIn[0].value = string.Empty;
-                for (int i = 0; i < newGamePopupTitleLabel.Length; i++)
-                {
-                    newGamePopupTitleLabel[i].text = string.Empty;
-                }
-                newGamePopupBool[23] = true;
-                cdt.newGamePopupNoValue = true;
-                cdtc.newGamePopupNoValueComment = true;
-                InvokeRepeating("PhuketThailand", 1.0f, 1.0f);
-                PlayerPrefs.SetInt("PhuketThailandFirstComment", 1);
-            }
-            for (int i = 0; i < 29; i++)
-            {
-                territoriesTransperntBox[i].gameObject.SetActive(false);
-            }
-            territoriesTransperntBox[23].gameObject.SetActive(true);
-            commonTerritories();
-        }
-        else
-        {
-            storePopUp.SetActive(true);
-        }
+        territoryClick(23, "PhuketThailand", "70700000000000000");
     }
     public void CairoEgyptClick()
     {
-        if (BigInteger.Parse(PlayerPrefs.GetString("gamescore")) >= BigInteger.Parse(PlayerPrefs.GetString("territoriesPrice24")))
-        {
-            BigInteger score = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("territoriesPrice24"));
-            PlayerPrefs.SetString("gamescore", score.ToString());
-            if (PlayerPrefs.GetString("gamescore").Length <= 6)
-            {
-                gameScoreLabel.text = "$ " + PlayerPrefs.GetString("gamescore");
-            }
-            else
-            {
-                gameScoreLabel.text = "$ " + Calculations(PlayerPrefs.GetString("gamescore"));
-            }
-            BigInteger level = BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel24")) + BigInteger.Parse("1");
-            PlayerPrefs.SetString("territoriesLevel24", level.ToString());
-            string converlevel = ((BigInteger.Parse("10")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel24"))).ToString();
-            string[] test = new string[converlevel.Length];
-            for (int i = 0; i < converlevel.Length; i++)
-            {
-                test[i] = converlevel[i].ToString();
-            }
-            territoriesLevel[24].text = "V " + test[0] + "." + test[1] + "";
-
-            //analytics
-            if (PlayerPrefs.GetInt("T25.earth.lvl_" + PlayerPrefs.GetString("territoriesLevel24")) == 0)
-            {
-                Analytics.CustomEvent("T25.earth.lvl_" + PlayerPrefs.GetString("territoriesLevel24"));
-                PlayerPrefs.SetInt("T25.earth.lvl_" + PlayerPrefs.GetString("territoriesLevel24"), 1);
-            }
-
-            //update territorytotal
-            BigInteger territorytotal = BigInteger.Parse(PlayerPrefs.GetString("territorytotal")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit24"));
-            PlayerPrefs.SetString("territorytotal", territorytotal.ToString());
-            commonlabelterritoryvalues();
-
-            BigInteger benifitamount = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit24")) + BigInteger.Parse("184000000000000000");
-            PlayerPrefs.SetString("territoriesBenifit24", benifitamount.ToString());
-            territoriesBenifit[24].text = Calculations(PlayerPrefs.GetString("territoriesBenifit24"));
-            BigInteger priceamount = BigInteger.Parse(PlayerPrefs.GetString("territoriesPrice24")) * BigInteger.Parse("2");
-            PlayerPrefs.SetString("territoriesPrice24", priceamount.ToString());
-            territoriesPrice[24].text = Calculations(PlayerPrefs.GetString("territoriesPrice24"));
-            if (PlayerPrefs.GetInt("viewforthenewuser") == 1 && PlayerPrefs.GetInt("CairoEgyptFirstComment") == 0)
-            {
-                newGamePopup.SetActive(true);
-                newGamePopupPages[0].SetActive(true);
-                newGamePopupPages[1].SetActive(false);
-                newGamePopupPages[2].SetActive(false);
-                newGamePopupPages[3].SetActive(false);
-                newGamePopupPages[4].SetActive(false);
-                for (int i = 0; i < newGamePopupPageZeroTransperent.Length; i++)
-                {
-                    newGamePopupPageZeroTransperent[i].gameObject.SetActive(false);
-                }
-                newGamePopupPageZeroTransperent[0].gameObject.SetActive(true);
-                newGamePopupLabel[0].text = "プラットフォーム : PC";
-                newGamePopupTitleLabelUIn[0].value = string.Empty;
-                for (int i = 0; i < newGamePopupTitleLabel.Length; i++)
-                {
-                    newGamePopupTitleLabel[i].text = string.Empty;
-                }
-                newGamePopupBool[24] = true;
-                cdt.newGamePopupNoValue = true;
-                cdtc.newGamePopupNoValueComment = true;
-                InvokeRepeating("CairoEgypt", 1.0f, 1.0f);
-                PlayerPrefs.SetInt("CairoEgyptFirstComment", 1);
-            }
-            for (int i = 0; i < 29; i++)
-            {
-                territoriesTransperntBox[i].gameObject.SetActive(false);
-            }
-            territoriesTransperntBox[24].gameObject.SetActive(true);
-            commonTerritories();
-        }
-        else
-        {
-            storePopUp.SetActive(true);
-        }
+        territoryClick(24, "CairoEgypt", "184000000000000000");
     }
     public void CavitePhillipinesClick()
     {
-        if (BigInteger.Parse(PlayerPrefs.GetString("gamescore")) >= BigInteger.Parse(PlayerPrefs.GetString("territoriesPrice25")))
-        {
-            BigInteger score = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("territoriesPrice25"));
-            PlayerPrefs.SetString("gamescore", score.ToString());
-            if (PlayerPrefs.GetString("gamescore").Length <= 6)
-            {
-                gameScoreLabel.text = "$ " + PlayerPrefs.GetString("gamescore");
-            }
-            else
-            {
-                gameScoreLabel.text = "$ " + Calculations(PlayerPrefs.GetString("gamescore"));
-            }
-            BigInteger level = BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel25")) + BigInteger.Parse("1");
-            PlayerPrefs.SetString("territoriesLevel25", level.ToString());
-            string converlevel = ((BigInteger.Parse("10")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel25"))).ToString();
-            string[] test = new string[converlevel.Length];
-            for (int i = 0; i < converlevel.Length; i++)
-            {
-                test[i] = converlevel[i].ToString();
-            }
-            territoriesLevel[25].text = "V " + test[0] + "." + test[1] + "";
-
-            //analytics
-            if (PlayerPrefs.GetInt("T26.earth.lvl_" + PlayerPrefs.GetString("territoriesLevel25")) == 0)
-            {
-                Analytics.CustomEvent("T26.earth.lvl_" + PlayerPrefs.GetString("territoriesLevel25"));
-                PlayerPrefs.SetInt("T26.earth.lvl_" + PlayerPrefs.GetString("territoriesLevel25"), 1);
-            }
-
-            //update territorytotal
-            BigInteger territorytotal = BigInteger.Parse(PlayerPrefs.GetString("territorytotal")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit25"));
-            PlayerPrefs.SetString("territorytotal", territorytotal.ToString());
-            commonlabelterritoryvalues();
-
-            BigInteger benifitamount = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit25")) + BigInteger.Parse("861000000000000000");
-            PlayerPrefs.SetString("territoriesBenifit25", benifitamount.ToString());
-            territoriesBenifit[25].text = Calculations(PlayerPrefs.GetString("territoriesBenifit25"));
-            BigInteger priceamount = BigInteger.Parse(PlayerPrefs.GetString("territoriesPrice25")) * BigInteger.Parse("2");
-            PlayerPrefs.SetString("territoriesPrice25", priceamount.ToString());
-            territoriesPrice[25].text = Calculations(PlayerPrefs.GetString("territoriesPrice25"));
-            if (PlayerPrefs.GetInt("viewforthenewuser") == 1 && PlayerPrefs.GetInt("CavitePhillipinesFirstComment") == 0)
-            {
-                newGamePopup.SetActive(true);
-                newGamePopupPages[0].SetActive(true);
-                newGamePopupPages[1].SetActive(false);
-                newGamePopupPages[2].SetActive(false);
-                newGamePopupPages[3].SetActive(false);
-                newGamePopupPages[4].SetActive(false);
-                for (int i = 0; i < newGamePopupPageZeroTransperent.Length; i++)
-                {
-                    newGamePopupPageZeroTransperent[i].gameObject.SetActive(false);
-                }
-                newGamePopupPageZeroTransperent[0].gameObject.SetActive(true);
-                newGamePopupLabel[0].text = "プラットフォーム : PC";
-                newGamePopupTitleLabelUIn[0].value = string.Empty;
-                for (int i = 0; i < newGamePopupTitleLabel.Length; i++)
-                {
-                    newGamePopupTitleLabel[i].text = string.Empty;
-                }
-                newGamePopupBool[25] = true;
-                cdt.newGamePopupNoValue = true;
-                cdtc.newGamePopupNoValueComment = true;
-                InvokeRepeating("CavitePhillipines", 1.0f, 1.0f);
-                PlayerPrefs.SetInt("CavitePhillipinesFirstComment", 1);
-            }
-            for (int i = 0; i < 29; i++)
-            {
-                territoriesTransperntBox[i].gameObject.SetActive(false);
-            }
-            territoriesTransperntBox[25].gameObject.SetActive(true);
-            commonTerritories();
-        }
-        else
-        {
-            storePopUp.SetActive(true);
-        }
+        territoryClick(25, "CavitePhillipines", "861000000000000000");
     }
     public void CaracasVenezuelaClick()
     {
-        if (BigInteger.Parse(PlayerPrefs.GetString("gamescore")) >= BigInteger.Parse(PlayerPrefs.GetString("territoriesPrice26")))
-        {
-            BigInteger score = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("territoriesPrice26"));
-            PlayerPrefs.SetString("gamescore", score.ToString());
-            if (PlayerPrefs.GetString("gamescore").Length <= 6)
-            {
-                gameScoreLabel.text = "$ " + PlayerPrefs.GetString("gamescore");
-            }
-            else
-            {
-                gameScoreLabel.text = "$ " + Calculations(PlayerPrefs.GetString("gamescore"));
-            }
-            BigInteger level = BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel26")) + BigInteger.Parse("1");
-            PlayerPrefs.SetString("territoriesLevel26", level.ToString());
-            string converlevel = ((BigInteger.Parse("10")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel26"))).ToString();
-            string[] test = new string[converlevel.Length];
-            for (int i = 0; i < converlevel.Length; i++)
-            {
-                test[i] = converlevel[i].ToString();
-            }
-            territoriesLevel[26].text = "V " + test[0] + "." + test[1] + "";
-
-            //analytics
-            if (PlayerPrefs.GetInt("T27.earth.lvl_" + PlayerPrefs.GetString("territoriesLevel26")) == 0)
-            {
-                Analytics.CustomEvent("T27.earth.lvl_" + PlayerPrefs.GetString("territoriesLevel26"));
-                PlayerPrefs.SetInt("T27.earth.lvl_" + PlayerPrefs.GetString("territoriesLevel26"), 1);
-            }
-
-            //update territorytotal
-            BigInteger territorytotal = BigInteger.Parse(PlayerPrefs.GetString("territorytotal")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit26"));
-            PlayerPrefs.SetString("territorytotal", territorytotal.ToString());
-            commonlabelterritoryvalues();
-
-            BigInteger benifitamount = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit26")) + BigInteger.Parse("1100000000000000000");
-            PlayerPrefs.SetString("territoriesBenifit26", benifitamount.ToString());
-            territoriesBenifit[26].text = Calculations(PlayerPrefs.GetString("territoriesBenifit26"));
-            BigInteger priceamount = BigInteger.Parse(PlayerPrefs.GetString("territoriesPrice26")) * BigInteger.Parse("2");
-            PlayerPrefs.SetString("territoriesPrice26", priceamount.ToString());
-            territoriesPrice[26].text = Calculations(PlayerPrefs.GetString("territoriesPrice26"));
-            if (PlayerPrefs.GetInt("viewforthenewuser") == 1 && PlayerPrefs.GetInt("CaracasVenezuelaFirstComment") == 0)
-            {
-                newGamePopup.SetActive(true);
-                newGamePopupPages[0].SetActive(true);
-                newGamePopupPages[1].SetActive(false);
-                newGamePopupPages[2].SetActive(false);
-                newGamePopupPages[3].SetActive(false);
-                newGamePopupPages[4].SetActive(false);
-                for (int i = 0; i < newGamePopupPageZeroTransperent.Length; i++)
-                {
-                    newGamePopupPageZeroTransperent[i].gameObject.SetActive(false);
-                }
-                newGamePopupPageZeroTransperent[0].gameObject.SetActive(true);
-                newGamePopupLabel[0].text = "プラットフォーム : PC";
-                newGamePopupTitleLabelUIn[0].value = string.Empty;
-                for (int i = 0; i < newGamePopupTitleLabel.Length; i++)
-                {
-                    newGamePopupTitleLabel[i].text = string.Empty;
-                }
-                newGamePopupBool[26] = true;
-                cdt.newGamePopupNoValue = true;
-                cdtc.newGamePopupNoValueComment = true;
-                InvokeRepeating("CaracasVenezuela", 1.0f, 1.0f);
-                PlayerPrefs.SetInt("CaracasVenezuelaFirstComment", 1);
-            }
-            for (int i = 0; i < 29; i++)
-            {
-                territoriesTransperntBox[i].gameObject.SetActive(false);
-            }
-            territoriesTransperntBox[26].gameObject.SetActive(true);
-            commonTerritories();
-        }
-        else
-        {
-            storePopUp.SetActive(true);
-        }
+        territoryClick(26, "CaracasVenezuela", "1100000000000000000");
     }
     public void TunisTunisiaClick()
     {
-        if (BigInteger.Parse(PlayerPrefs.GetString("gamescore")) >= BigInteger.Parse(PlayerPrefs.GetString("territoriesPrice27")))
-        {
-            BigInteger score = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("territoriesPrice27"));
-            PlayerPrefs.SetString("gamescore", score.ToString());
-            if (PlayerPrefs.GetString("gamescore").Length <= 6)
-            {
-                gameScoreLabel.text = "$ " + PlayerPrefs.GetString("gamescore");
-            }
-            else
-            {
-                gameScoreLabel.text = "$ " + Calculations(PlayerPrefs.GetString("gamescore"));
-            }
-            BigInteger level = BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel27")) + BigInteger.Parse("1");
-            PlayerPrefs.SetString("territoriesLevel27", level.ToString());
-            string converlevel = ((BigInteger.Parse("10")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel27"))).ToString();
-            string[] test = new string[converlevel.Length];
-            for (int i = 0; i < converlevel.Length; i++)
-            {
-                test[i] = converlevel[i].ToString();
-            }
-            territoriesLevel[27].text = "V " + test[0] + "." + test[1] + "";
-
-            //analytics
-            if (PlayerPrefs.GetInt("T28.earth.lvl_" + PlayerPrefs.GetString("territoriesLevel27")) == 0)
-            {
-                Analytics.CustomEvent("T28.earth.lvl_" + PlayerPrefs.GetString("territoriesLevel27"));
-                PlayerPrefs.SetInt("T28.earth.lvl_" + PlayerPrefs.GetString("territoriesLevel27"), 1);
-            }
-
-            //update territorytotal
-            BigInteger territorytotal = BigInteger.Parse(PlayerPrefs.GetString("territorytotal")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit27"));
-            PlayerPrefs.SetString("territorytotal", territorytotal.ToString());
-            commonlabelterritoryvalues();
-
-            BigInteger benifitamount = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit27")) + BigInteger.Parse("3100000000000000000");
-            PlayerPrefs.SetString("territoriesBenifit27", benifitamount.ToString());
-            territoriesBenifit[27].text = Calculations(PlayerPrefs.GetString("territoriesBenifit27"));
-            BigInteger priceamount = BigInteger.Parse(PlayerPrefs.GetString("territoriesPrice27")) * BigInteger.Parse("2");
-            PlayerPrefs.SetString("territoriesPrice27", priceamount.ToString());
-            territoriesPrice[27].text = Calculations(PlayerPrefs.GetString("territoriesPrice27"));
-            if (PlayerPrefs.GetInt("viewforthenewuser") == 1 && PlayerPrefs.GetInt("TunisTunisiaFirstComment") == 0)
-            {
-                newGamePopup.SetActive(true);
-                newGamePopupPages[0].SetActive(true);
-                newGamePopupPages[1].SetActive(false);
-                newGamePopupPages[2].SetActive(false);
-                newGamePopupPages[3].SetActive(false);
-                newGamePopupPages[4].SetActive(false);
-                for (int i = 0; i < newGamePopupPageZeroTransperent.Length; i++)
-                {
-                    newGamePopupPageZeroTransperent[i].gameObject.SetActive(false);
-                }
-                newGamePopupPageZeroTransperent[0].gameObject.SetActive(true);
-                newGamePopupLabel[0].text = "プラットフォーム : PC";
-                newGamePopupTitleLabelUIn[0].value = string.Empty;
-                for (int i = 0; i < newGamePopupTitleLabel.Length; i++)
-                {
-                    newGamePopupTitleLabel[i].text = string.Empty;
-                }
-                newGamePopupBool[27] = true;
-                cdt.newGamePopupNoValue = true;
-                cdtc.newGamePopupNoValueComment = true;
-                InvokeRepeating("TunisTunisia", 1.0f, 1.0f);
-                PlayerPrefs.SetInt("TunisTunisiaFirstComment", 1);
-            }
-            for (int i = 0; i < 29; i++)
-            {
-                territoriesTransperntBox[i].gameObject.SetActive(false);
-            }
-            territoriesTransperntBox[27].gameObject.SetActive(true);
-            commonTerritories();
-        }
-        else
-        {
-            storePopUp.SetActive(true);
-        }
+        territoryClick(27, "TunisTunisia", "3100000000000000000");
     }
     public void MogadishuSomaliaClick()
     {
-        if (BigInteger.Parse(PlayerPrefs.GetString("gamescore")) >= BigInteger.Parse(PlayerPrefs.GetString("territoriesPrice28")))
+        territoryClick(28, "MogadishuSomalia", "9160000000000000000");
+    }
+    /// <summary>
+    /// Buys the next level of city n, as the handlers of cities 0 to 20 do it: pays its price, raises
+    /// its level, adds its benefit to the per-second total, raises the benefit by benifitStep and
+    /// doubles the price. A new user's first purchase opens the new-game popup and starts the city's
+    /// comment timer, the method named city. Without the money the store popup opens.
+    /// </summary>
+    void territoryClick(int n, string city, string benifitStep)
+    {
+        if (BigInteger.Parse(PlayerPrefs.GetString("gamescore")) >= BigInteger.Parse(PlayerPrefs.GetString("territoriesPrice" + n)))
         {
-            BigInteger score = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("territoriesPrice28"));
+            BigInteger score = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) - BigInteger.Parse(PlayerPrefs.GetString("territoriesPrice" + n));
             PlayerPrefs.SetString("gamescore", score.ToString());
             if (PlayerPrefs.GetString("gamescore").Length <= 6)
             {
@@ -1116,35 +601,35 @@ public partial class GameManager : MonoBehaviour
             {
                 gameScoreLabel.text = "$ " + Calculations(PlayerPrefs.GetString("gamescore"));
             }
-            BigInteger level = BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel28")) + BigInteger.Parse("1");
-            PlayerPrefs.SetString("territoriesLevel28", level.ToString());
-            string converlevel = ((BigInteger.Parse("10")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel28"))).ToString();
+            BigInteger level = BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel" + n)) + BigInteger.Parse("1");
+            PlayerPrefs.SetString("territoriesLevel" + n, level.ToString());
+            string converlevel = ((BigInteger.Parse("10")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesLevel" + n))).ToString();
             string[] test = new string[converlevel.Length];
             for (int i = 0; i < converlevel.Length; i++)
             {
                 test[i] = converlevel[i].ToString();
             }
-            territoriesLevel[28].text = "V " + test[0] + "." + test[1] + "";
+            territoriesLevel[n].text = "V " + test[0] + "." + test[1] + "";
 
             //analytics
-            if (PlayerPrefs.GetInt("T29.earth.lvl_" + PlayerPrefs.GetString("territoriesLevel28")) == 0)
+            if (PlayerPrefs.GetInt("T" + (n + 1) + ".earth.lvl_" + PlayerPrefs.GetString("territoriesLevel" + n)) == 0)
             {
-                Analytics.CustomEvent("T29.earth.lvl_" + PlayerPrefs.GetString("territoriesLevel28"));
-                PlayerPrefs.SetInt("T29.earth.lvl_" + PlayerPrefs.GetString("territoriesLevel28"), 1);
+                Analytics.CustomEvent("T" + (n + 1) + ".earth.lvl_" + PlayerPrefs.GetString("territoriesLevel" + n));
+                PlayerPrefs.SetInt("T" + (n + 1) + ".earth.lvl_" + PlayerPrefs.GetString("territoriesLevel" + n), 1);
             }
 
             //update territorytotal
-            BigInteger territorytotal = BigInteger.Parse(PlayerPrefs.GetString("territorytotal")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit28"));
+            BigInteger territorytotal = BigInteger.Parse(PlayerPrefs.GetString("territorytotal")) + BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + n));
             PlayerPrefs.SetString("territorytotal", territorytotal.ToString());
             commonlabelterritoryvalues();
 
-            BigInteger benifitamount = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit28")) + BigInteger.Parse("9160000000000000000");
-            PlayerPrefs.SetString("territoriesBenifit28", benifitamount.ToString());
-            territoriesBenifit[28].text = Calculations(PlayerPrefs.GetString("territoriesBenifit28"));
-            BigInteger priceamount = BigInteger.Parse(PlayerPrefs.GetString("territoriesPrice28")) * BigInteger.Parse("2");
-            PlayerPrefs.SetString("territoriesPrice28", priceamount.ToString());
-            territoriesPrice[28].text = Calculations(PlayerPrefs.GetString("territoriesPrice28"));
-            if (PlayerPrefs.GetInt("viewforthenewuser") == 1 && PlayerPrefs.GetInt("MogadishuSomaliaFirstComment") == 0)
+            BigInteger benifitamount = BigInteger.Parse(PlayerPrefs.GetString("territoriesBenifit" + n)) + BigInteger.Parse(benifitStep);
+            PlayerPrefs.SetString("territoriesBenifit" + n, benifitamount.ToString());
+            territoriesBenifit[n].text = Calculations(PlayerPrefs.GetString("territoriesBenifit" + n));
+            BigInteger priceamount = BigInteger.Parse(PlayerPrefs.GetString("territoriesPrice" + n)) * BigInteger.Parse("2");
+            PlayerPrefs.SetString("territoriesPrice" + n, priceamount.ToString());
+            territoriesPrice[n].text = Calculations(PlayerPrefs.GetString("territoriesPrice" + n));
+            if (PlayerPrefs.GetInt("viewforthenewuser") == 1 && PlayerPrefs.GetInt(city + "FirstComment") == 0)
             {
                 newGamePopup.SetActive(true);
                 newGamePopupPages[0].SetActive(true);
@@ -1163,17 +648,17 @@ public partial class GameManager : MonoBehaviour
                 {
                     newGamePopupTitleLabel[i].text = string.Empty;
                 }
-                newGamePopupBool[28] = true;
+                newGamePopupBool[n] = true;
                 cdt.newGamePopupNoValue = true;
                 cdtc.newGamePopupNoValueComment = true;
-                InvokeRepeating("MogadishuSomalia", 1.0f, 1.0f);
-                PlayerPrefs.SetInt("MogadishuSomaliaFirstComment", 1);
+                InvokeRepeating(city, 1.0f, 1.0f);
+                PlayerPrefs.SetInt(city + "FirstComment", 1);
             }
             for (int i = 0; i < 29; i++)
             {
                 territoriesTransperntBox[i].gameObject.SetActive(false);
             }
-            territoriesTransperntBox[28].gameObject.SetActive(true);
+            territoriesTransperntBox[n].gameObject.SetActive(true);
             commonTerritories();
         }
         else
