@@ -15,9 +15,11 @@ public class CountDownTimer8 : MonoBehaviour
     public int counterValue = 20000;
 
 
+    GameManager gm;
     // Use this for initialization
     void Start()
     {
+        gm = (GameManager)FindObjectOfType(typeof(GameManager));
         activatetimer = true;
 
     }
@@ -31,6 +33,7 @@ public class CountDownTimer8 : MonoBehaviour
         {
             StopCoroutine("StartCounter");
             PlayerPrefs.SetInt("magicmoneyterrotriestwohours", 0);
+            gm.commonlabelterritoryvalues();
             counterValue=1;
             PlayerPrefs.SetInt("magicterrotriestwohoursmoney", 0);
 

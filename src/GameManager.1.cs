@@ -83,8 +83,8 @@ public partial class GameManager : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Grants the spins that progress has earned. Each level reached past the first (currentlevel2 to
-	/// currentlevel47, counted once each in spinnumbercount0..45) adds a lucky spin; the claim
+	/// Grants the spins that progress has earned. Each level reached past the first (maincurrentlevel2 to
+	/// maincurrentlevel47, counted once each in spinnumbercount0..45) adds a lucky spin; the claim
 	/// screen's close opens the lucky wheel for it. Each subscriber milestone that the running total
 	/// totalterritoryLabel passes (100, then ten times the last, counted once each in
 	/// totalSubMileBonus0..25) adds a bonus spin and shows mileBonusPopup with the milestone; its close
@@ -94,7 +94,7 @@ public partial class GameManager : MonoBehaviour
 	{
 		for (int i = 0; i < 46; i++)
 		{
-			if (PlayerPrefs.GetInt("currentlevel" + (i + 2)) == 1 && PlayerPrefs.GetInt("spinnumbercount" + i) == 0)
+			if (PlayerPrefs.GetInt("maincurrentlevel" + (i + 2)) == 1 && PlayerPrefs.GetInt("spinnumbercount" + i) == 0)
 			{
 				PlayerPrefs.SetInt("spinnumbercount" + i, 1);
 				PlayerPrefs.SetInt("totalspins", PlayerPrefs.GetInt("totalspins") + 1);

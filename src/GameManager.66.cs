@@ -529,7 +529,8 @@ public partial class GameManager : MonoBehaviour
                                 || PlayerPrefs.GetInt("moneyperclickplusthirtyfive") == 1
                                 || PlayerPrefs.GetInt("moneyperclickplusthirty") == 1
                                 || PlayerPrefs.GetInt("moneyperclickplusfifteen") == 1
-                                || PlayerPrefs.GetInt("moneyperclickplusfive") == 1)
+                                || PlayerPrefs.GetInt("moneyperclickplusfive") == 1
+                                || PlayerPrefs.GetInt("moneyperclickplusfiveone") == 1)
                             {
                                 tempmynumber57 = (BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("tatalreput")), BigInteger.Parse(PlayerPrefs.GetInt("moneyperclickvalue").ToString())));
                                 tempmynumber58 = (BigInteger.Divide(tempmynumber57, BigInteger.Parse("100")));

@@ -45,10 +45,10 @@ public partial class GameManager : MonoBehaviour {
 			
 
 
-		// Any one of these five flags enables a bonus of "moneyperclickvalue" percent of
+		// Any one of these six flags enables a bonus of "moneyperclickvalue" percent of
 		// "tatalreput". The flags only gate the bonus; the percentage always comes from
 		// "moneyperclickvalue".
-		if (PlayerPrefs.GetInt("moneyperclickplusfifty") == 1 || PlayerPrefs.GetInt("moneyperclickplusthirtyfive") == 1 || PlayerPrefs.GetInt("moneyperclickplusthirty") == 1 || PlayerPrefs.GetInt("moneyperclickplusfifteen") == 1 || PlayerPrefs.GetInt("moneyperclickplusfive") == 1) 
+		if (PlayerPrefs.GetInt("moneyperclickplusfifty") == 1 || PlayerPrefs.GetInt("moneyperclickplusthirtyfive") == 1 || PlayerPrefs.GetInt("moneyperclickplusthirty") == 1 || PlayerPrefs.GetInt("moneyperclickplusfifteen") == 1 || PlayerPrefs.GetInt("moneyperclickplusfive") == 1 || PlayerPrefs.GetInt("moneyperclickplusfiveone") == 1) 
 		{
 
 			tempmynumber59 = System.Numerics.BigInteger.Multiply(System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("tatalreput")),System.Numerics.BigInteger.Parse(PlayerPrefs.GetInt("moneyperclickvalue").ToString()));

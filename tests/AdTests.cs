@@ -55,6 +55,9 @@ public class AdTests
         Assert.Contains("+ customizePopup", customize);
         Assert.Equal(1, PlayerPrefs.GetInt("tempCustBtn0"));
         Assert.Equal(3600, PlayerPrefs.GetInt("customizewatchadtimer"));
+        // A prop's ad is no level reached: it grants no spin.
+        game.Restart();
+        Assert.Equal(0, PlayerPrefs.GetInt("totalspins"));
     }
 
     [Fact]
@@ -102,6 +105,7 @@ public class AdTests
         game.Do("wait 3");
         Assert.Equal(0, PlayerPrefs.GetInt("magicmoneyterrotriestwohours"));
         Assert.Equal(1, PlayerPrefs.GetInt("magicmoneyterrotries"));
+        Assert.Equal("$ 1K / 秒", game.Label("territoryLabel"));
         Assert.Equal(10000, TenSeconds());
     }
 

@@ -36,15 +36,14 @@ public class LevelTests
     public void ClaimedPropsRaiseTheTapBonusItsLabelShows()
     {
         using var game = Playing();
-        for (int level = 1; level <= 6; level++) PlayerPrefs.SetInt("currentlevel" + level, 1);
-        for (int i = 0; i < 5; i++) PlayerPrefs.SetInt("spinnumbercount" + i, 1);
+        for (int level = 1; level <= 3; level++) PlayerPrefs.SetInt("currentlevel" + level, 1);
         PlayerPrefs.SetString("tatalreput", "100");
         game.Restart();
-        Assert.Equal("$ 100 + 10%", game.Label("terrotoryLabel"));
+        Assert.Equal("$ 100 + 5%", game.Label("terrotoryLabel"));
         Assert.Equal("$ 0 / 秒 + 5%", game.Label("territoryLabel"));
         var before = BigInteger.Parse(PlayerPrefs.GetString("gamescore"));
         game.Do("tap WeedPacket");
-        Assert.Equal(before + 110, BigInteger.Parse(PlayerPrefs.GetString("gamescore")));
+        Assert.Equal(before + 105, BigInteger.Parse(PlayerPrefs.GetString("gamescore")));
     }
 
     [Fact]
