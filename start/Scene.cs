@@ -14,7 +14,10 @@ public static class Scene
             typeof(CountDownTimer5), typeof(CountDownTimer6), typeof(CountDownTimer7), typeof(CountDownTimer8), typeof(CountDownTimer9),
             typeof(CountDownTimer10), typeof(CountDownTimerRoom2), typeof(CountDownTimerComment) })
             new GameObject(timer.Name).AddComponent(timer);
-        new GameObject("Grid").AddComponent<UICenterOnChild>();
+        // The floors, BGS[0..5], are the children of the background scroller that centres them.
+        var grid = new GameObject("Grid");
+        grid.AddComponent<UICenterOnChild>();
+        gm.BGS = Children(grid, "BGS", 6);
 
         gm.weedpacket = new GameObject("WeedPacket");
         gm.weedpacket.AddComponent<BoxCollider>();
@@ -33,7 +36,8 @@ public static class Scene
             gm.activateCommonobjects[i] = item;
         }
 
-        // Popups that carry a script of their own: the script runs while its popup is shown.
+        // Popups that carry a script of their own: the script runs while its popup is shown, and
+        // the frames and dots that its invokes step, even while it is hidden, are its children.
         gm.luckySpinPopup = Hidden("luckySpinPopup");
         var wheel = gm.luckySpinPopup.AddComponent<SpinWheel>();
         wheel.prize = new List<int> { 10, 90, 80, 70, 60, 50, 40, 30, 20 };
@@ -43,9 +47,11 @@ public static class Scene
         bonusWheel.prize = new List<int> { 10, 90, 80, 70, 60, 50, 40, 30, 20 };
         bonusWheel.animationCurves = wheel.animationCurves;
         gm.createNewGamePopUp = Hidden("createNewGamePopUp");
-        gm.createNewGamePopUp.AddComponent<NewGamePopUpScript>();
+        var loading = gm.createNewGamePopUp.AddComponent<NewGamePopUpScript>();
+        loading.spriteAnimationObjects = Children(gm.createNewGamePopUp, "spriteAnimationObjects", 12);
+        loading.femalespriteAnimationObjects = Children(gm.createNewGamePopUp, "femalespriteAnimationObjects", 12);
         gm.storewaitPopUp = Hidden("storewaitPopUp");
-        gm.storewaitPopUp.AddComponent<DotAnimation>();
+        gm.storewaitPopUp.AddComponent<DotAnimation>().labels = Children(gm.storewaitPopUp, "labels", 4);
         gm.pegionObject = Hidden("pegionObject");
         gm.pegionObject.AddComponent<birdArrival>();
         gm.pegionNormal = new GameObject("pegionNormal");
@@ -75,5 +81,17 @@ public static class Scene
         var go = new GameObject(name);
         go.SetActive(false);
         return go;
+    }
+
+    /// <summary>Hidden children of an object, name[0] to name[count - 1], shown on screen only while it is.</summary>
+    static GameObject[] Children(GameObject parent, string name, int count)
+    {
+        var children = new GameObject[count];
+        for (int i = 0; i < count; i++)
+        {
+            children[i] = Hidden($"{name}[{i}]");
+            children[i].transform.parent = parent.transform;
+        }
+        return children;
     }
 }

@@ -7,8 +7,10 @@ public class FirstLaunchTests
     public void AFreshGameClosesItsFirstScreensInTurnAndEndsTheTutorial()
     {
         using var game = new Game();
-        game.Start();
-        Assert.True(game.Shown("ChannelnamePopUp") && game.Shown("tutorial") && game.Shown("tutorialHand"));
+        var launch = game.Start();
+        Assert.Contains("+ tutorial\n", launch);
+        Assert.Contains("+ tutorialHand\n", launch);
+        Assert.Contains("+ ChannelnamePopUp\n", launch);
         Assert.False(game.Shown("bottom"));
 
         game.gm.playerNameLabel.GetComponent<UIInput>().value = "Night Owl";
@@ -28,9 +30,9 @@ public class FirstLaunchTests
         Assert.Equal(1, PlayerPrefs.GetInt("didtutorialfinish"));
 
         var next = game.Restart();
-        Assert.Contains("- tutorial\n", next);
+        Assert.Contains("+ bottom\n", next);
+        Assert.DoesNotContain("+ tutorial\n", next);
         Assert.DoesNotContain("ChannelnamePopUp", next);
-        Assert.True(game.Shown("bottom"));
         Assert.Equal("Night Owl", PlayerPrefs.GetString("playername"));
     }
 

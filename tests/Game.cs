@@ -23,7 +23,6 @@ public sealed class Game : IDisposable
     public string Start()
     {
         gm = Scene.Build();
-        Player.Look();
         Player.Frame();
         return Player.Changes();
     }

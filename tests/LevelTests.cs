@@ -96,8 +96,7 @@ public class LevelTests
         PlayerPrefs.SetString("reputationLevel3", "1");
         game.Restart();
         Assert.True(game.Shown("BGColorBgs[0]"));
-        Player.Find("Grid").GetComponent<UICenterOnChild>().CenterOn(game.gm.BGS[1].transform);
-        game.Do("wait 1");
+        game.Do("press BGS[0]", "drag -720 0", "release", "wait 1");
         Assert.True(game.Shown("AllGameCharactersBubbles[3]"));
         Assert.NotEqual("", game.Label("BubbleObjectLabel[3]"));
         Assert.False(game.Shown("AllGameCharactersBubbles[0]"));

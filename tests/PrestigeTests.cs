@@ -116,14 +116,14 @@ public class PrestigeTests
     public void AWildcardPurchaseIsRefusedByTheStoreAndPaidOnlyWhenTheStorePays()
     {
         using var game = Playing();
-        game.Do("click fbicard5pcsclick");
+        game.Do("click fbicard5pcsclick", "wait 2");
         Assert.Equal(0, PlayerPrefs.GetInt("wildcards"));
         Assert.False(game.Shown("storewaitPopUp"));
         var refuses = Prime31.IAP.store;
         try
         {
             Prime31.IAP.store = productId => null;
-            game.Do("click fbicard20pcsclick");
+            game.Do("click fbicard20pcsclick", "wait 2");
             Assert.Equal(20, PlayerPrefs.GetInt("wildcards"));
             Assert.Equal("X 20", game.Label("wildcardLabel"));
         }

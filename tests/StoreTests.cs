@@ -23,9 +23,13 @@ public class StoreTests
         game.StartPlaying();
         game.Do("click StoreClick");
         Assert.True(game.Shown("store"));
-        foreach (var buy in new[] { "removeAdsClick", "Deal1Click", "Deal2Click", "autoclickerlifeClick",
+        // The store answers later: till then the wait popup shows its dots stepping.
+        Assert.Contains("+ storewaitPopUp", game.Do("click removeAdsClick"));
+        Assert.Contains("+ labels[", game.Do("wait 1"));
+        foreach (var buy in new[] { "Deal1Click", "Deal2Click", "autoclickerlifeClick",
             "doublefarmproductionvideogametycoonClick", "CheatDeathClick", "Restoreclick" })
-            game.Do("click " + buy);
+            game.Do("wait 2", "click " + buy);
+        game.Do("wait 2");
         Assert.False(game.Shown("storewaitPopUp"));
         Assert.True(game.Shown("store"));
         Assert.Equal("200000", PlayerPrefs.GetString("gamescore"));
@@ -41,7 +45,7 @@ public class StoreTests
         game.StartPlaying();
         game.Do("click specialDealPopupClick");
         Prime31.IAP.store = productId => null;
-        try { game.Do("click Deal2Click"); }
+        try { game.Do("click Deal2Click", "wait 2"); }
         finally { Prime31.IAP.store = productId => "the store knows no product " + productId; }
         Assert.Equal("1000200000", PlayerPrefs.GetString("gamescore"));
         Assert.Equal("$ 1B", game.Label("gameScoreLabel"));

@@ -58,8 +58,9 @@ public class TerritoryTests
         var commentTimer = Player.Find("CountDownTimerComment").GetComponent<CountDownTimerComment>();
         Assert.True(timer.newGamePopupNoValue && commentTimer.newGamePopupNoValueComment && game.gm.newGamePopupBool[0]);
 
-        game.Do("click newGamePopupNextClick", "click newGamePopupNextClick", "click newGamePopupNextClick",
-            "click newGamePopupNextClick");
+        string[] pages = { "click newGamePopupNextClick", "click newGamePopupNextClick", "click newGamePopupNextClick",
+            "click newGamePopupNextClick" };
+        game.Do(pages);
         Assert.True(game.Shown("newGamePopupPages[4]"));
         game.Do("click newGamePopupIcon55Click", "click newGamePopupNextClick");
         Assert.False(game.Shown("newGamePopup"));
@@ -89,6 +90,14 @@ public class TerritoryTests
         Assert.False(game.Shown("TerritoryNotifyObjects[0]"));
         game.Do("click territoryCommentPopUPClose");
         Assert.DoesNotContain(true, game.gm.commentsBool);
+
+        // A second city's loading takes its twelve seconds again.
+        game.Do("click SanJoseCostaRicaClick");
+        game.Do(pages);
+        game.Do("click newGamePopupIcon55Click", "click newGamePopupNextClick", "wait 1");
+        Assert.False(game.Shown("btnActive"));
+        game.Do("wait 12");
+        Assert.True(game.Shown("btnActive"));
     }
 
     [Fact]

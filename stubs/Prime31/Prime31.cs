@@ -1,8 +1,9 @@
 // Stand-in for the Prime31 plug-ins: the store (IAP, GoogleIAB) knows no products and refuses every
-// purchase, and restore finds nothing; AdMob banners, Flurry and the Android extras accept the call and
-// do nothing visible.
+// purchase, answering two game seconds later as a store does, and restore finds nothing; AdMob
+// banners, Flurry and the Android extras accept the call and do nothing visible.
 using System;
 using System.Collections.Generic;
+using UnityEngine;
 
 namespace Prime31
 {
@@ -28,7 +29,7 @@ namespace Prime31
         static void Purchase(string productId, Action<bool, string> completion)
         {
             var error = store(productId);
-            completion(error == null, error);
+            Player.Schedule(2, () => completion(error == null, error));
         }
 
         public static void restoreCompletedTransactions(Action<string> completionHandler) { }

@@ -45,6 +45,8 @@ namespace UnityEngine
         public Transform transform { get; }
         public bool activeSelf { get; internal set; } = true;
         public GameObject gameObject => this;
+        /// <summary>On screen: active, and so is each parent.</summary>
+        internal bool activeInHierarchy => activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
 
         public GameObject(string name)
         {

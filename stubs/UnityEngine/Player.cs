@@ -126,7 +126,7 @@ namespace UnityEngine
             }
             foreach (var i in invokes.ToList())
             {
-                if (!invokes.Contains(i) || Time.time < i.due || !i.owner.gameObject.activeSelf) continue;
+                if (!invokes.Contains(i) || Time.time < i.due || !i.owner.gameObject) continue;
                 if (i.rate > 0) i.due += i.rate; else invokes.Remove(i);
                 Send(i.owner, i.method);
             }
@@ -226,20 +226,21 @@ namespace UnityEngine
         static Dictionary<Component, string> texts = new Dictionary<Component, string>();
 
         /// <summary>Remembers what is on screen now, so that Changes() tells only what happens after.</summary>
-        public static void Look()
+        static void Look()
         {
-            shown = objects.ToDictionary(g => g, g => g.activeSelf);
+            shown = objects.ToDictionary(g => g, g => g.activeInHierarchy);
             texts = objects.SelectMany(g => g.components).Where(c => c.shownText != null).ToDictionary(c => c, c => c.shownText);
         }
 
-        /// <summary>What changed on screen since the last look: labels whose text changed, objects shown or hidden.</summary>
+        /// <summary>What changed on screen since the last look: labels whose text changed, objects shown or hidden (with their parents).</summary>
         public static string Changes()
         {
             var lines = new List<string>();
             foreach (var g in objects)
             {
-                if (shown.TryGetValue(g, out bool was) ? was != g.activeSelf : g.activeSelf)
-                    lines.Add((g.activeSelf ? "+ " : "- ") + g.name);
+                bool now = g.activeInHierarchy;
+                if (shown.TryGetValue(g, out bool was) ? was != now : now)
+                    lines.Add((now ? "+ " : "- ") + g.name);
                 foreach (var c in g.components)
                     if (c.shownText is string text && (texts.TryGetValue(c, out var old) ? old != text : text != ""))
                         lines.Add(g.name + " = " + text.Replace("\n", "\\n"));
@@ -320,10 +321,9 @@ namespace UnityEngine
             quitRequested = true;
         }
 
-        /// <summary>The player: the launch's first frame, then one command a line until quit or the end of input.</summary>
+        /// <summary>The player: the launch's first frame and all it shows, then one command a line until quit or the end of input.</summary>
         public static void Run(TextReader input, TextWriter output)
         {
-            Look();
             Frame();
             output.Write(Changes());
             string line;
