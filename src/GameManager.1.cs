@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Collections;
+using System.Collections.Generic;
 using System.Numerics;
 
 public partial class GameManager : MonoBehaviour
@@ -59,7 +60,7 @@ public partial class GameManager : MonoBehaviour
 	void commonLikeDislike()
 	{
 		int city = System.Array.IndexOf(commentsBool, true);
-		if (city < 0 || city >= commentCities.Length)
+		if (city < 0)
 		{
 			return;
 		}
@@ -67,7 +68,7 @@ public partial class GameManager : MonoBehaviour
 		GameObject[][] stars = { Comment0Stars, Comment1Stars, Comment2Stars, Comment3Stars, Comment4Stars, Comment5Stars, Comment6Stars,
 			Comment7Stars, Comment8Stars, Comment9Stars, Comment10Stars, Comment11Stars, Comment12Stars, Comment13Stars, Comment14Stars,
 			Comment15Stars, Comment16Stars, Comment17Stars, Comment18Stars, Comment19Stars };
-		for (int i = 0; i < PlayerPrefs.GetInt(key + "TotalCount") && i < stars.Length; i++)
+		for (int i = 0; i < PlayerPrefs.GetInt(key + "TotalCount"); i++)
 		{
 			commentPlayernameLabel[i].text = PlayerPrefs.GetString(key + "SaveName" + i);
 			commentDescLabel[i].text = PlayerPrefs.GetString(key + "SaveDesp" + i);
@@ -242,9 +243,13 @@ public partial class GameManager : MonoBehaviour
 			return;
 		}
 		floorBubbletime = 0;
-		floor1Once = floor == 0; floor2Once = floor == 1; floor3Once = floor == 2;
-		floor4Once = floor == 3; floor5Once = floor == 4; floor6Once = floor == 5;
-		System.Collections.Generic.List<int> hired = new System.Collections.Generic.List<int>();
+		floor1Once = floor == 0;
+		floor2Once = floor == 1;
+		floor3Once = floor == 2;
+		floor4Once = floor == 3;
+		floor5Once = floor == 4;
+		floor6Once = floor == 5;
+		List<int> hired = new List<int>();
 		int[] firstTier = { 0, 3, 5, 9, 16, 29, 29 };
 		for (int tier = firstTier[floor]; tier < firstTier[floor + 1]; tier++)
 		{
@@ -280,7 +285,14 @@ public partial class GameManager : MonoBehaviour
 			ExecutiveProducerCommentsThinking, CEOCommentsThinking };
 		string[] lines = thinking ? thoughts[who] : normal[who];
 		AllGameCharactersBubbles[who].SetActive(true);
-		(thinking ? thinkingBubbleObjects : normalBubbleObject)[who].SetActive(true);
+		if (thinking)
+		{
+			thinkingBubbleObjects[who].SetActive(true);
+		}
+		else
+		{
+			normalBubbleObject[who].SetActive(true);
+		}
 		BubbleObjectLabel[who].text = lines[Random.Range(0, lines.Length)];
 		floorOneTimeBubble = true;
 	}

@@ -584,7 +584,13 @@ public partial class GameManager : MonoBehaviour {
 			PlayerPrefs.SetInt (earthLevel, 1);
 		}
 		BigInteger price = BigInteger.Parse (PlayerPrefs.GetString ("reputationPrice" + k));
-		PlayerPrefs.SetString ("reputationPrice" + k, step == 0 ? (price * 2).ToString () : step == 1 ? BigInteger.Divide (price * 25, 10).ToString () : "-");
+		if (step == 0) {
+			PlayerPrefs.SetString ("reputationPrice" + k, (price * 2).ToString ());
+		} else if (step == 1) {
+			PlayerPrefs.SetString ("reputationPrice" + k, BigInteger.Divide (price * 25, 10).ToString ());
+		} else {
+			PlayerPrefs.SetString ("reputationPrice" + k, "-");
+		}
 		reputationPrice [k].text = Calculations (PlayerPrefs.GetString ("reputationPrice" + k));
 		PlayerPrefs.SetString ("reputationBenifit" + k, step < 2 ? benifits [step] : "コンプリート");
 		reputationBenifitLabel (k);

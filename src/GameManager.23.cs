@@ -346,7 +346,7 @@ public partial class GameManager : MonoBehaviour {
 		
 	}
 
-	// card12 EliteSalesman: the flow of reputationTierClick, unlocked by source 11.
+	// card12 EliteSalesman: the flow of reputationTierClick, unlocked by card 11.
 	public void EliteSalesmanClick()
 	{
 		reputationTierClick (12, "EliteSalesmanClick", new[] { "2KB", "5KB", "10KB" }, new[] { "1000000000000", "2000000000000", "5000000000000" }, 634f, null);

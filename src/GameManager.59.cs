@@ -262,36 +262,152 @@ public partial class GameManager : MonoBehaviour {
 	
 	#region Territoy Comment popup open
 
-	// A city's comment button: opens its comment view.
-	public void MoscowRussiaCommentClick() { territoryCommentPopUPOpen(0); }
-	public void SanJoseCostaRicaCommentClick() { territoryCommentPopUPOpen(1); }
-	public void LondonUnitedKingdomCommentClick() { territoryCommentPopUPOpen(2); }
-	public void HavanaCubaCommentClick() { territoryCommentPopUPOpen(3); }
-	public void AthensGreeceCommentClick() { territoryCommentPopUPOpen(4); }
-	public void TokyoJapanCommentClick() { territoryCommentPopUPOpen(5); }
-	public void SanFranciscoUSACommentClick() { territoryCommentPopUPOpen(6); }
-	public void VancouverCanadaCommentClick() { territoryCommentPopUPOpen(7); }
-	public void KingstonJamaicaCommentClick() { territoryCommentPopUPOpen(8); }
-	public void DublinIrelandCommentClick() { territoryCommentPopUPOpen(9); }
-	public void BronxNewYorkCommentClick() { territoryCommentPopUPOpen(10); }
-	public void NewDelhiIndiaCommentClick() { territoryCommentPopUPOpen(11); }
-	public void BerlinGermanyCommentClick() { territoryCommentPopUPOpen(12); }
-	public void BaliIndonesiaCommentClick() { territoryCommentPopUPOpen(13); }
-	public void ChristianiaDenmarkCommentClick() { territoryCommentPopUPOpen(14); }
-	public void TarijaBoliviaCommentClick() { territoryCommentPopUPOpen(15); }
-	public void HelsinkiFinlandCommentClick() { territoryCommentPopUPOpen(16); }
-	public void DhakaBangladeshCommentClick() { territoryCommentPopUPOpen(17); }
-	public void RomeItalyCommentClick() { territoryCommentPopUPOpen(18); }
-	public void TijuanaMexicoCommentClick() { territoryCommentPopUPOpen(19); }
-	public void KathmanduNepalCommentClick() { territoryCommentPopUPOpen(20); }
-	public void KarachiPakistanCommentClick() { territoryCommentPopUPOpen(21); }
-	public void GranadaSpainCommentClick() { territoryCommentPopUPOpen(22); }
-	public void PhuketThailandCommentClick() { territoryCommentPopUPOpen(23); }
-	public void CairoEgyptCommentClick() { territoryCommentPopUPOpen(24); }
-	public void CavitePhillipinesCommentClick() { territoryCommentPopUPOpen(25); }
-	public void CaracasVenezuelaCommentClick() { territoryCommentPopUPOpen(26); }
-	public void TunisTunisiaCommentClick() { territoryCommentPopUPOpen(27); }
-	public void MogadishuSomaliaCommentClick() { territoryCommentPopUPOpen(28); }
+	// Each city's comment button opens its comment view.
+
+	public void MoscowRussiaCommentClick()
+	{
+		territoryCommentPopUPOpen(0);
+	}
+
+	public void SanJoseCostaRicaCommentClick()
+	{
+		territoryCommentPopUPOpen(1);
+	}
+
+	public void LondonUnitedKingdomCommentClick()
+	{
+		territoryCommentPopUPOpen(2);
+	}
+
+	public void HavanaCubaCommentClick()
+	{
+		territoryCommentPopUPOpen(3);
+	}
+
+	public void AthensGreeceCommentClick()
+	{
+		territoryCommentPopUPOpen(4);
+	}
+
+	public void TokyoJapanCommentClick()
+	{
+		territoryCommentPopUPOpen(5);
+	}
+
+	public void SanFranciscoUSACommentClick()
+	{
+		territoryCommentPopUPOpen(6);
+	}
+
+	public void VancouverCanadaCommentClick()
+	{
+		territoryCommentPopUPOpen(7);
+	}
+
+	public void KingstonJamaicaCommentClick()
+	{
+		territoryCommentPopUPOpen(8);
+	}
+
+	public void DublinIrelandCommentClick()
+	{
+		territoryCommentPopUPOpen(9);
+	}
+
+	public void BronxNewYorkCommentClick()
+	{
+		territoryCommentPopUPOpen(10);
+	}
+
+	public void NewDelhiIndiaCommentClick()
+	{
+		territoryCommentPopUPOpen(11);
+	}
+
+	public void BerlinGermanyCommentClick()
+	{
+		territoryCommentPopUPOpen(12);
+	}
+
+	public void BaliIndonesiaCommentClick()
+	{
+		territoryCommentPopUPOpen(13);
+	}
+
+	public void ChristianiaDenmarkCommentClick()
+	{
+		territoryCommentPopUPOpen(14);
+	}
+
+	public void TarijaBoliviaCommentClick()
+	{
+		territoryCommentPopUPOpen(15);
+	}
+
+	public void HelsinkiFinlandCommentClick()
+	{
+		territoryCommentPopUPOpen(16);
+	}
+
+	public void DhakaBangladeshCommentClick()
+	{
+		territoryCommentPopUPOpen(17);
+	}
+
+	public void RomeItalyCommentClick()
+	{
+		territoryCommentPopUPOpen(18);
+	}
+
+	public void TijuanaMexicoCommentClick()
+	{
+		territoryCommentPopUPOpen(19);
+	}
+
+	public void KathmanduNepalCommentClick()
+	{
+		territoryCommentPopUPOpen(20);
+	}
+
+	public void KarachiPakistanCommentClick()
+	{
+		territoryCommentPopUPOpen(21);
+	}
+
+	public void GranadaSpainCommentClick()
+	{
+		territoryCommentPopUPOpen(22);
+	}
+
+	public void PhuketThailandCommentClick()
+	{
+		territoryCommentPopUPOpen(23);
+	}
+
+	public void CairoEgyptCommentClick()
+	{
+		territoryCommentPopUPOpen(24);
+	}
+
+	public void CavitePhillipinesCommentClick()
+	{
+		territoryCommentPopUPOpen(25);
+	}
+
+	public void CaracasVenezuelaCommentClick()
+	{
+		territoryCommentPopUPOpen(26);
+	}
+
+	public void TunisTunisiaCommentClick()
+	{
+		territoryCommentPopUPOpen(27);
+	}
+
+	public void MogadishuSomaliaCommentClick()
+	{
+		territoryCommentPopUPOpen(28);
+	}
 
 	/// <summary>
 	/// Opens the city's comment view. With no comment to like, the empty view shows. Otherwise one
@@ -351,8 +467,9 @@ public partial class GameManager : MonoBehaviour {
 			CommentPopUpactiveTabs[i].SetActive(false);
 		}
 		
-		// Clears the city selection used by the like handlers, whatever the scene's array holds.
-		for(int j=0;j<commentsBool.Length;j++)
+		// Clears the city selection used by commentLike19Click. commentsBool needs at least 30
+		// entries, one more than that handler tests.
+		for(int j=0;j<30;j++)
 		{
 			commentsBool[j] = false;
 		}

@@ -79,7 +79,7 @@ public partial class GameManager : MonoBehaviour
 
 			pegionObjectTimer++;
 			// Counts calls rather than seconds; the bird shows on the 26th qualifying call and
-			// stays shown, as the counter is not reset here.
+			// stays shown until birdArrival hides it after its flight and restarts the count.
 			if (pegionObjectTimer > 25) {
 
 				pegionObject.SetActive (true);

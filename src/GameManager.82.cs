@@ -100,7 +100,11 @@ public partial class GameManager : MonoBehaviour {
 	/// </summary>
 	public void newGamePopupNextClick()
 	{
-		int page = System.Array.FindIndex(newGamePopupPages, p => p.activeSelf);
+		int page = 0;
+		while (!newGamePopupPages[page].activeSelf)
+		{
+			page++;
+		}
 		if (page < 4)
 		{
 			newGamePopupPages[page].SetActive(false);

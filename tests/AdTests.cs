@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Numerics;
 using UnityEngine;
 using Xunit;
@@ -8,26 +7,13 @@ public class AdTests
 {
     static BigInteger Money() => BigInteger.Parse(PlayerPrefs.GetString("gamescore"));
 
-    /// <summary>A game past its first launch with the money given and the magic ball's next reward the one given (1-8).</summary>
-    static Game Playing(string money, int nextReward)
+    /// <summary>A game past its first launch with 100000 in money and the magic ball's next reward the one given (1-8).</summary>
+    static Game Playing(int nextReward)
     {
-        var game = new Game();
-        game.StartPlaying();
-        PlayerPrefs.SetInt("tutorialHand", 1);
-        PlayerPrefs.SetString("gamescore", money);
+        var game = Game.Playing("100000");
         PlayerPrefs.SetInt("magicautoclickonce", nextReward - 1);
         PlayerPrefs.SetInt("magicautoclick", nextReward - 1);
         return game;
-    }
-
-    /// <summary>Runs the commands and hands back what they printed (the ads shown) along with the screen changes.</summary>
-    static string Watching(Game game, params string[] commands)
-    {
-        var printed = new StringWriter();
-        var stdout = Console.Out;
-        Console.SetOut(printed);
-        try { return game.Do(commands) + printed; }
-        finally { Console.SetOut(stdout); }
     }
 
     static T Timer<T>() where T : Component => Player.Find(typeof(T).Name).GetComponent<T>();
@@ -35,22 +21,22 @@ public class AdTests
     [Fact]
     public void AdsPayThroughAppLovinAndThroughUnityAdsWhileNoneIsPreloaded()
     {
-        using var game = Playing("100000", 5);
-        var first = Watching(game, "click MagicBallClick", "click magicBallVideoClick");
+        using var game = Playing(5);
+        var first = game.Watching("click MagicBallClick", "click magicBallVideoClick");
         Assert.Contains("ad shown: AppLovin interstitial", first);
         Assert.Contains("gameScoreLabel = $ 130000", first);
         Assert.Contains("watchAdpopupLabel = 稼いだ金額 30K", first);
 
         // The farm's ad comes at once, before AppLovin has the next one: Unity Ads plays it.
         PlayerPrefs.SetString("earnedvalue", "500");
-        var farm = Watching(game, "click watchAdpopupClose", "click magicBallVideoFarmClick");
+        var farm = game.Watching("click watchAdpopupClose", "click magicBallVideoFarmClick");
         Assert.Contains("ad shown: doublefarm", farm);
         Assert.Contains("gameScoreLabel = $ 131000", farm);
         Assert.Equal("0", PlayerPrefs.GetString("earnedvalue"));
 
         // Thirty seconds on AppLovin has one again, for the customize ad.
         game.Do("click watchAdpopupClose", "wait 30");
-        var customize = Watching(game, "click CustomizeVideoClick");
+        var customize = game.Watching("click CustomizeVideoClick");
         Assert.Contains("ad shown: AppLovin interstitial", customize);
         Assert.Contains("+ customizePopup", customize);
         Assert.Equal(1, PlayerPrefs.GetInt("tempCustBtn0"));
@@ -63,7 +49,7 @@ public class AdTests
     [Fact]
     public void TheBufferAndTheLockAfterTheEighthAdRefuseTheNextAd()
     {
-        using var game = Playing("100000", 6);
+        using var game = Playing(6);
         game.Do("click MagicBallClick", "click magicBallVideoClick", "click watchAdpopupClose");
         Assert.Equal("110000", PlayerPrefs.GetString("gamescore"));
         Assert.False(game.Shown("magicBallIcon"));
@@ -80,7 +66,7 @@ public class AdTests
         Assert.Equal("154000", PlayerPrefs.GetString("gamescore"));
         Assert.Equal(1, PlayerPrefs.GetInt("magicballshow"));
         Assert.Equal(0, PlayerPrefs.GetInt("magicautoclickonce"));
-        var refused = Watching(game, "click magicBallVideoClick");
+        var refused = game.Watching("click magicBallVideoClick");
         Assert.DoesNotContain("ad shown", refused);
         Assert.Equal("154000", PlayerPrefs.GetString("gamescore"));
     }
@@ -88,7 +74,7 @@ public class AdTests
     [Fact]
     public void ThePerSecondBoostEndsWhenItsTimerRunsOut()
     {
-        using var game = Playing("100000", 2);
+        using var game = Playing(2);
         PlayerPrefs.SetString("territorytotal", "1000");
         var reward = game.Do("click MagicBallClick", "click magicBallVideoClick");
         Assert.Contains("territoryLabel = $ 1K / 秒 + 25%", reward);
@@ -112,7 +98,7 @@ public class AdTests
     [Fact]
     public void ABoostTimerResumedAfterTimeAwayIsShortenedByIt()
     {
-        using var game = Playing("100000", 3);
+        using var game = Playing(3);
         var reward = game.Do("click MagicBallClick", "click magicBallVideoClick");
         Assert.Contains("terrotoryLabel = $ 1 + 25%", reward);
 
@@ -130,7 +116,7 @@ public class AdTests
     [Fact]
     public void TheMagicBallAutoClickerTapsForItsThirtySecondsAndStops()
     {
-        using var game = Playing("100000", 1);
+        using var game = Playing(1);
         Assert.Contains("+ autoclickerPopUpAuto", game.Do("click MagicBallClick", "click magicBallVideoClick"));
         Assert.Contains("+ autoclickertime", game.Do("click autoclickerOkayAutoClick"));
 
@@ -149,7 +135,7 @@ public class AdTests
     [Fact]
     public void TheLifetimeAutoClickerTapsWhileSwitchedOn()
     {
-        using var game = Playing("100000", 1);
+        using var game = Playing(1);
         PlayerPrefs.SetInt("autoclickerlifeonce", 1);
         Assert.Contains("+ autoClickLifeOn", game.Do("click autoClickerOffClick"));
         var start = Money();

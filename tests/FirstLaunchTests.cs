@@ -20,8 +20,6 @@ public class FirstLaunchTests
 
         Assert.DoesNotContain("gameScoreLabel", game.Do("tap WeedPacket"));
         game.Do("click tutorialClose");
-        // The first milestone's popup also opens at launch; it is the milestone work's to close.
-        game.gm.mileBonusPopup.SetActive(false);
         var taps = game.Do("tap WeedPacket", "tap WeedPacket", "tap WeedPacket");
         Assert.Contains("- tutorialHand\n+ tutorial1\n", taps);
 

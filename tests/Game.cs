@@ -40,6 +40,15 @@ public sealed class Game : IDisposable
         Do("click selectGenderPopUpClose");
     }
 
+    /// <summary>A new game past its first launch (StartPlaying), with the money given if any.</summary>
+    public static Game Playing(string money = null)
+    {
+        var game = new Game();
+        game.StartPlaying();
+        if (money != null) PlayerPrefs.SetString("gamescore", money);
+        return game;
+    }
+
     /// <summary>Quits and starts again on the same save.</summary>
     public string Restart()
     {
@@ -52,6 +61,16 @@ public sealed class Game : IDisposable
         var output = "";
         foreach (var c in commands) output += Player.Command(c);
         return output;
+    }
+
+    /// <summary>Runs the commands and hands back their screen changes followed by what they printed (ads shown, addresses opened).</summary>
+    public string Watching(params string[] commands)
+    {
+        var printed = new StringWriter();
+        var stdout = Console.Out;
+        Console.SetOut(printed);
+        try { return Do(commands) + printed; }
+        finally { Console.SetOut(stdout); }
     }
 
     public string Label(string name) => Player.Find(name).GetComponent<UILabel>().text;

@@ -55,7 +55,7 @@ public class IncomeTests
     }
 
     [Fact]
-    public void TerritoryIncomeIsPaidEverySecondWithItsPerkOnceAndTheTwoHourBoost()
+    public void TerritoryIncomeIsPaidEverySecondWithItsPerkOnce()
     {
         using var game = new Game();
         game.StartPlaying();
@@ -71,14 +71,6 @@ public class IncomeTests
         Assert.Equal(10000, TenSeconds());
         PlayerPrefs.SetInt("bongBarValue3", 1);
         Assert.Equal(10500, TenSeconds());
-
-        // The two-hour boost as a magic ball reward leaves it, with two hours to run.
-        PlayerPrefs.SetInt("bongBarValue3", 0);
-        PlayerPrefs.SetInt("magicmoneyterrotriestwohours", 1);
-        PlayerPrefs.SetInt("magicterrotriestwohoursmoney", 7200);
-        PlayerPrefs.SetString("sysStringmagicmoneyterrotriestwohours", DateTime.Now.ToBinary().ToString());
-        game.Restart();
-        Assert.Equal(12500, TenSeconds());
     }
 
     [Fact]

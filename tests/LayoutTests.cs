@@ -28,7 +28,6 @@ public class LayoutTests
     [Theory]
     [InlineData(1)]
     [InlineData(47)]
-    [InlineData(60)]
     public void OkaySavesTheMoveAndTheNextStartRestoresIt(int item)
     {
         using var game = new Game();

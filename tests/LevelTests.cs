@@ -4,19 +4,10 @@ using Xunit;
 
 public class LevelTests
 {
-    static Game Playing()
-    {
-        var game = new Game();
-        game.StartPlaying();
-        PlayerPrefs.SetInt("tutorialHand", 1);
-        PlayerPrefs.SetInt("specialdealofferonetime", 1);
-        return game;
-    }
-
     [Fact]
     public void ALevelUpOpensTheClaimScreenOnceAndItsSpinOpensTheLuckyWheelOnClose()
     {
-        using var game = Playing();
+        using var game = Game.Playing();
         Assert.False(game.Shown("mileBonusPopup"));
         PlayerPrefs.SetString("levelindicate", "9999");
         game.Do("tap WeedPacket");
@@ -35,8 +26,9 @@ public class LevelTests
     [Fact]
     public void ClaimedPropsRaiseTheTapBonusItsLabelShows()
     {
-        using var game = Playing();
+        using var game = Game.Playing();
         for (int level = 1; level <= 3; level++) PlayerPrefs.SetInt("currentlevel" + level, 1);
+        PlayerPrefs.SetInt("specialdealofferonetime", 1);
         PlayerPrefs.SetString("tatalreput", "100");
         game.Restart();
         Assert.Equal("$ 100 + 5%", game.Label("terrotoryLabel"));
@@ -49,7 +41,7 @@ public class LevelTests
     [Fact]
     public void ASubscriberMilestoneGrantsOneBonusSpinWithItsPopup()
     {
-        using var game = Playing();
+        using var game = Game.Playing();
         PlayerPrefs.SetString("totalterritoryLabel", "99");
         PlayerPrefs.SetString("territorytotal", "5");
         game.Do("wait 1", "tap WeedPacket");
@@ -65,7 +57,7 @@ public class LevelTests
     [Fact]
     public void ASpinPaysOneOfItsPrizesAndUsesUpTheSpin()
     {
-        using var game = Playing();
+        using var game = Game.Playing();
         PlayerPrefs.SetInt("totalspins", 1);
         game.Restart();
         Assert.True(game.Shown("luckySpinPopup"));
@@ -83,7 +75,7 @@ public class LevelTests
     [Fact]
     public void WithNoSpinsLeftNeitherWheelOpens()
     {
-        using var game = Playing();
+        using var game = Game.Playing();
         game.Do("click ClaimRewardClick", "click customizePopupClose", "click mileBonusPopupClose");
         Assert.False(game.Shown("luckySpinPopup"));
         Assert.False(game.Shown("luckySpinBonusPopup"));
@@ -92,7 +84,7 @@ public class LevelTests
     [Fact]
     public void TheCentredBackgroundPicksTheFloorWhoseStaffSpeakAndTheColoursTurn()
     {
-        using var game = Playing();
+        using var game = Game.Playing();
         PlayerPrefs.SetString("reputationLevel3", "1");
         game.Restart();
         Assert.True(game.Shown("BGColorBgs[0]"));

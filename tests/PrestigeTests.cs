@@ -4,18 +4,10 @@ using Xunit;
 
 public class PrestigeTests
 {
-    static Game Playing()
-    {
-        var game = new Game();
-        game.StartPlaying();
-        PlayerPrefs.SetInt("tutorialHand", 1);
-        return game;
-    }
-
     [Fact]
     public void APerkBoughtSpendsItsBongsAndItsEffectShows()
     {
-        using var game = Playing();
+        using var game = Game.Playing();
         PlayerPrefs.SetInt("totalbongs", 20);
         game.Do("click PersitageClick");
         Assert.Equal("20", game.Label("bongTotalValueLabel"));
@@ -37,7 +29,7 @@ public class PrestigeTests
     [Fact]
     public void APerkWithoutTheBongsOpensNoConfirmation()
     {
-        using var game = Playing();
+        using var game = Game.Playing();
         PlayerPrefs.SetInt("totalbongs", 4);
         game.Do("click PersitageClick");
         Assert.Equal("+ PrestigeTransperntBox[0]\n", game.Do("click FriendsWithTheBoss"));
@@ -48,7 +40,7 @@ public class PrestigeTests
     [Fact]
     public void ARestartAtAReachedTierResetsTheGameAndPaysItsBongsAndCash()
     {
-        using var game = Playing();
+        using var game = Game.Playing();
         game.Do("click StudentClick");
         var bongs = PlayerPrefs.GetInt("totalbongs");
         var level = PlayerPrefs.GetInt("prestigelevel");
@@ -86,7 +78,7 @@ public class PrestigeTests
     [Fact]
     public void ARaidCardIsPaidInMoneyOrInWildcardsAsItsLabelSays()
     {
-        using var game = Playing();
+        using var game = Game.Playing();
         PlayerPrefs.SetString("gamescore", "1000000");
         RaidDrawing(game, "1");
         Assert.Contains("クレジット -700K", game.Label("redLabel"));
@@ -115,7 +107,7 @@ public class PrestigeTests
     [Fact]
     public void AWildcardPurchaseIsRefusedByTheStoreAndPaidOnlyWhenTheStorePays()
     {
-        using var game = Playing();
+        using var game = Game.Playing();
         game.Do("click fbicard5pcsclick", "wait 2");
         Assert.Equal(0, PlayerPrefs.GetInt("wildcards"));
         Assert.False(game.Shown("storewaitPopUp"));

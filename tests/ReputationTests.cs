@@ -9,20 +9,11 @@ public class ReputationTests
         "EliteGrower", "Hustler", "Enterprenur", "Veteran", "WeedConnoisseur", "HighRoller", "Professional", "MainstreamSeller",
         "DrugTrafficker", "DopePeddler", "FullTimeSupplier", "Kingpin", "DrugLord", "DrugBaron" };
 
-    static Game Playing(string money)
-    {
-        var game = new Game();
-        game.StartPlaying();
-        game.Do("click ReputationClick");
-        PlayerPrefs.SetString("gamescore", money);
-        PlayerPrefs.SetInt("tutorialHand", 1);
-        return game;
-    }
-
     [Fact]
     public void AHirePaysThePriceAndRaisesLevelPriceAndPerTapValue()
     {
-        using var game = Playing("200000");
+        using var game = Game.Playing("200000");
+        game.Do("click ReputationClick");
         Assert.True(game.Shown("Reputation"));
         var shown = game.Do("click StudentClick");
         Assert.Contains("gameScoreLabel = $ 199600", shown);
@@ -34,7 +25,8 @@ public class ReputationTests
     [Fact]
     public void EveryTierIsHiredInItsChainThroughTier28()
     {
-        using var game = Playing("1" + new string('0', 40));
+        using var game = Game.Playing("1" + new string('0', 40));
+        game.Do("click ReputationClick");
         // A locked tier does nothing, whatever the money.
         Assert.Equal("", game.Do("click ThrusterClick"));
         for (int k = 0; k < Tiers.Length; k++)
@@ -69,7 +61,8 @@ public class ReputationTests
     [Fact]
     public void AHireWithoutTheMoneyOpensTheStoreAndChangesNothing()
     {
-        using var game = Playing("399");
+        using var game = Game.Playing("399");
+        game.Do("click ReputationClick");
         var shown = game.Do("click StudentClick");
         Assert.Equal("+ storePopUp\n", shown);
         Assert.Equal("399", PlayerPrefs.GetString("gamescore"));
@@ -79,7 +72,8 @@ public class ReputationTests
     [Fact]
     public void AFinishedTierShowsItsCompletedTextWithoutThePrestigeBonus()
     {
-        using var game = Playing("1000000");
+        using var game = Game.Playing("1000000");
+        game.Do("click ReputationClick");
         PlayerPrefs.SetInt("bongBarValue0", 1);
         game.Do("click StudentClick", "click StudentClick");
         Assert.Equal("コンプリート", game.Label("reputationBenifit[0]"));
@@ -91,7 +85,8 @@ public class ReputationTests
     [Fact]
     public void ARenamedEmployeeKeepsTheNameAfterARestartAndAnEmptyNameIsNotSaved()
     {
-        using var game = Playing("200000");
+        using var game = Game.Playing("200000");
+        game.Do("click ReputationClick");
         game.Do("click employeeInfoEdit2Click", "type reputationPpoUpNames[1] Sam Lee", "click employeeInfoEdit2Close");
         Assert.Equal("Sam Lee", game.Label("reputationMainNames[1]"));
         game.Restart();

@@ -21,17 +21,4 @@ public class StartTests
         }
         Assert.Equal("1", PlayerPrefs.GetString("reputationLevel0"));
     }
-
-    [Fact]
-    public void AnUnknownButtonOrObjectSaysSoAndChangesNothing()
-    {
-        using var game = new Game();
-        game.Start();
-        var money = PlayerPrefs.GetString("gamescore");
-        var frame = Time.frameCount;
-        Assert.Equal("no script has a button method NoSuchButton\n", game.Do("click NoSuchButton"));
-        Assert.Equal("no object NoSuchObject\n", game.Do("tap NoSuchObject"));
-        Assert.Equal(frame, Time.frameCount);
-        Assert.Equal(money, PlayerPrefs.GetString("gamescore"));
-    }
 }

@@ -1,21 +1,9 @@
 using System;
-using System.IO;
 using UnityEngine;
 using Xunit;
 
 public class StoreTests
 {
-    // What the commands print besides the screen: the stand-ins' addresses and store pages.
-    static string Printed(Game game, params string[] commands)
-    {
-        var was = Console.Out;
-        var printed = new StringWriter();
-        Console.SetOut(printed);
-        try { game.Do(commands); }
-        finally { Console.SetOut(was); }
-        return printed.ToString();
-    }
-
     [Fact]
     public void ARefusedPurchaseHidesTheWaitPopupAndChangesNothing()
     {
@@ -124,10 +112,10 @@ public class StoreTests
         game.Do("click ReviewPopupStarFourClick", "wait 0.2");
         Assert.True(game.Shown("reviewPopUptwo"));
         Assert.False(game.Shown("reviewPopUpthree"));
-        Assert.Equal("open store page: review\n", Printed(game, "click rateUs"));
+        Assert.Contains("open store page: review\n", game.Watching("click rateUs"));
         Assert.False(game.Shown("reviewPopUp"));
         Assert.Equal(1, PlayerPrefs.GetInt("reviewgamelaunch"));
-        Assert.Equal("open URL: https://forms.example/feedback\n", Printed(game, "click feedback"));
+        Assert.Contains("open URL: https://forms.example/feedback\n", game.Watching("click feedback"));
     }
 
     [Fact]

@@ -11,11 +11,7 @@ public static class AppLovin
     public static void SetSdkKey(string key) { }
     public static void SetUnityAdListener(string objectName) => listener = objectName;
 
-    public static void InitializeSdk()
-    {
-        preloaded = true;
-        listener = null;
-    }
+    public static void InitializeSdk() => preloaded = true;
 
     public static bool IsPreloadedInterstitialVideo() => preloaded;
 

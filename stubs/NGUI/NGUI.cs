@@ -84,6 +84,5 @@ public class TweenAlpha : UITweener
 
 public class UI2DSpriteAnimation : MonoBehaviour
 {
-    public bool isPlaying { get; private set; }
-    public void Play() => isPlaying = true;
+    public void Play() { }
 }

@@ -7,11 +7,7 @@ using UnityEngine;
 
 namespace Prime31
 {
-    public class IAPProduct
-    {
-        public string productId;
-        public string price;
-    }
+    public class IAPProduct { }
 
     public static class IAP
     {

@@ -63,7 +63,6 @@ namespace UnityEngine
             int.TryParse(Environment.GetEnvironmentVariable("UNITY_RANDOM_SEED"), out int seed) ? new System.Random(seed) : new System.Random();
         /// <summary>The upper bound is excluded.</summary>
         public static int Range(int min, int max) => max <= min ? min : generator.Next(min, max);
-        public static float Range(float min, float max) => min + (float)generator.NextDouble() * (max - min);
     }
 
     public enum KeyCode { Escape }

@@ -151,13 +151,11 @@ namespace UnityEngine
             Player.invokes.Add(new Player.Invocation(this, methodName, Time.time + time, repeatRate));
         public void CancelInvoke(string methodName) => Player.invokes.RemoveAll(i => i.owner == this && i.method == methodName);
         public void CancelInvoke() => Player.invokes.RemoveAll(i => i.owner == this);
-        public bool IsInvoking(string methodName) => Player.invokes.Any(i => i.owner == this && i.method == methodName);
 
         public Coroutine StartCoroutine(IEnumerator routine) => Player.StartCoroutine(this, routine, null);
         public Coroutine StartCoroutine(string methodName) =>
             Player.StartCoroutine(this, (IEnumerator)Player.Send(this, methodName), methodName);
         public void StopCoroutine(string methodName) => Player.StopCoroutines(this, methodName);
-        public void StopAllCoroutines() => Player.StopCoroutines(this, null);
     }
 
     public sealed class Coroutine
@@ -235,7 +233,6 @@ namespace UnityEngine
     /// <summary>Plays nothing: there is no sound device.</summary>
     public class AudioSource : Behaviour
     {
-        public bool mute { get; set; }
         public void Play() { }
         public void Stop() { }
         public void PlayOneShot(AudioClip clip) { }
