@@ -22,6 +22,8 @@ public class CountDownTimer : MonoBehaviour
 
     public bool newGamePopupNoValue = false;
 
+    private bool resumeFromAway = true;
+
     // Use this for initialization
     void Start()
     {      activatetimer = true;
@@ -55,13 +57,15 @@ public class CountDownTimer : MonoBehaviour
         if (isGamePause)
         {
             GoToMinimize();
+            resumeFromAway = true;
         }
     }
 
     void OnApplicationFocus(bool isGameFocus)
     {
-        if (isGameFocus)
+        if (isGameFocus && resumeFromAway)
         {
+            resumeFromAway = false;
             GoToMaximize();
         }
     }

@@ -84,6 +84,11 @@ public class IncomeTests
         PlayerPrefs.SetString("sysString", DateTime.Now.AddSeconds(-3630).ToBinary().ToString());
         game.Do("resume");
         Assert.Equal("6000", PlayerPrefs.GetString("earnedvalue"));
+        // An hour in play, then the focus lost and regained without a pause, credits nothing.
+        PlayerPrefs.SetString("sysString", DateTime.Now.AddSeconds(-3630).ToBinary().ToString());
+        Player.Broadcast("OnApplicationFocus", false);
+        Player.Broadcast("OnApplicationFocus", true);
+        Assert.Equal("6000", PlayerPrefs.GetString("earnedvalue"));
         Assert.Contains("farmTotalCapacity = $ 6K / 100K", game.Do("click FarmClick"));
     }
 }
