@@ -110,6 +110,7 @@ public class CountDownTimer1 : MonoBehaviour
         counterValue--;
 
         PlayerPrefs.SetInt("watchadtimerbuffer", counterValue);
+        PlayerPrefs.SetString("sysStringwatchadbuffer", DateTime.Now.ToBinary().ToString());
         StartCoroutine("StartCounter");
 
     }

@@ -89,6 +89,7 @@ public class CountDownTimer4 : MonoBehaviour
         counterValue--;
 
         PlayerPrefs.SetInt("customizewatchadtimer", counterValue);
+        PlayerPrefs.SetString("sysStringcustomizewatchad", DateTime.Now.ToBinary().ToString());
         StartCoroutine("StartCounter");
 
     }

@@ -81,6 +81,7 @@ public class CountDownTimer5 : MonoBehaviour
 
 
         PlayerPrefs.SetInt("autoactivateclicker", counterValue);
+        PlayerPrefs.SetString("sysStringautoclickeractivate", DateTime.Now.ToBinary().ToString());
         StartCoroutine("StartCounter");
 
     }

@@ -80,6 +80,7 @@ public class CountDownTimer6 : MonoBehaviour
 
 
         PlayerPrefs.SetInt("magicterrotriesmoney", counterValue);
+        PlayerPrefs.SetString("sysStringmagicmoneyterrotries", DateTime.Now.ToBinary().ToString());
         StartCoroutine("StartCounter");
 
     }

@@ -79,6 +79,7 @@ public class CountDownTimer7 : MonoBehaviour
 
 
         PlayerPrefs.SetInt("magicperclickmoney", counterValue);
+        PlayerPrefs.SetString("sysStringmagicmoneyperclick", DateTime.Now.ToBinary().ToString());
         StartCoroutine("StartCounter");
 
     }

@@ -81,6 +81,7 @@ public class CountDownTimer8 : MonoBehaviour
 
 
         PlayerPrefs.SetInt("magicterrotriestwohoursmoney", counterValue);
+        PlayerPrefs.SetString("sysStringmagicmoneyterrotriestwohours", DateTime.Now.ToBinary().ToString());
         StartCoroutine("StartCounter");
 
     }

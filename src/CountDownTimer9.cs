@@ -81,6 +81,7 @@ public class CountDownTimer9 : MonoBehaviour
 
 
         PlayerPrefs.SetInt("magicperclicktwohoursmoney", counterValue);
+        PlayerPrefs.SetString("sysStringmagicmoneyperclicktwohours", DateTime.Now.ToBinary().ToString());
         StartCoroutine("StartCounter");
 
     }

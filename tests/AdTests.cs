@@ -102,6 +102,13 @@ public class AdTests
         var reward = game.Do("click MagicBallClick", "click magicBallVideoClick");
         Assert.Contains("terrotoryLabel = $ 1 + 25%", reward);
 
+        // An hour in play, then the focus lost and regained without a pause, takes nothing off.
+        PlayerPrefs.SetString("sysStringmagicmoneyperclicktwohours", DateTime.Now.AddHours(-1).ToBinary().ToString());
+        game.Do("wait 2");
+        Player.Broadcast("OnApplicationFocus", false);
+        Player.Broadcast("OnApplicationFocus", true);
+        Assert.InRange(PlayerPrefs.GetInt("magicperclicktwohoursmoney"), 7190, 7200);
+
         game.Do("pause");
         PlayerPrefs.SetString("sysStringmagicmoneyperclicktwohours", DateTime.Now.AddSeconds(-7198).ToBinary().ToString());
         game.Do("resume");
