@@ -11,6 +11,7 @@ public class CountDownTimer10 : MonoBehaviour
     private DateTime currentDate;
     private DateTime oldDate;
     private int value;
+    private bool isMinimized = true;
     public bool activatetimer;
 
 
@@ -60,15 +61,17 @@ public class CountDownTimer10 : MonoBehaviour
         if (isGamePause)
         {
             GoToMinimize();
+            isMinimized = true;
         }
 
     }
 
     void OnApplicationFocus(bool isGameFocus)
     {
-        if (isGameFocus)
+        if (isGameFocus && isMinimized)
         {
             GoToMaximize();
+            isMinimized = false;
         }
 
     }
