@@ -14,6 +14,7 @@ public class CountDownTimer3 : MonoBehaviour
     private int value;
     public bool activatetimer;
     public UILabel storeVideoLabel;
+    private bool wasPaused = true;
 
     private GameManager gm;
 
@@ -89,6 +90,7 @@ public class CountDownTimer3 : MonoBehaviour
     {
         if (isGamePause)
         {
+            wasPaused = true;
             GoToMinimize();
         }
 
@@ -96,8 +98,9 @@ public class CountDownTimer3 : MonoBehaviour
 
     void OnApplicationFocus(bool isGameFocus)
     {
-        if (isGameFocus)
+        if (isGameFocus && wasPaused)
         {
+            wasPaused = false;
             GoToMaximize();
         }
 
