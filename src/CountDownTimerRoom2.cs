@@ -77,13 +77,14 @@ public class CountDownTimerRoom2 : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Each run waits a second, counts down, saves the count, then starts a fresh copy of itself;
+	/// Each run waits a second, counts down, saves the count and time, then starts a fresh copy of itself;
 	/// StopCoroutine with this name ends the chain.
 	/// </summary>
 	IEnumerator StartCounter(){
 		yield return new WaitForSeconds(1.0f);
 		counterValue--;
 		PlayerPrefs.SetInt("specialfoodtimer",counterValue);
+		PlayerPrefs.SetString("sysStringSpecialfood", System.DateTime.Now.ToBinary().ToString());
 		StartCoroutine("StartCounter");
 	}
 	
