@@ -438,8 +438,8 @@ void Start () {
 			// update is skipped then.
 			if (target1 != null) {
 				target1.transform.position = newPosition;
-				// Saves target1's local coordinates into slot 60 only while that slot is selected;
-				// other objects dragged through target1 are moved but not saved.
+				// Saves target1's local coordinates into slot 60 while that slot is selected, as it
+				// always is during a drag; edit mode leaves only this item's collider on to be hit.
 				if (gm.tempmovableBool [60]) {
 					gm.tempmovableX [60] = target1.transform.localPosition.x;
 					gm.tempmovableY [60] = target1.transform.localPosition.y;
