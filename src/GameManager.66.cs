@@ -211,7 +211,7 @@ public partial class GameManager : MonoBehaviour
             PlayerPrefs.SetInt("feedbackform.earth", 1);
 
         }
-        for (int i = 0; i < 8; i++)
+        for (int i = 0; i < rankingTransperntBox.Length; i++)
         {
             rankingTransperntBox[i].gameObject.SetActive(false);
         }

@@ -52,9 +52,8 @@ public partial class GameManager : MonoBehaviour {
 		// flag back.
 		PlayerPrefs.SetInt("tutorialPopUpClick",1);
 
-		// Every ranking box is hidden first so that only index 1 stays visible afterwards. The
-		// array must hold at least 8 entries or this loop throws.
-		for(int i=0;i<8;i++)
+		// Every ranking box is hidden first so that only index 1 stays visible afterwards.
+		for(int i=0;i<rankingTransperntBox.Length;i++)
 		{
 			rankingTransperntBox[i].gameObject.SetActive(false);
 		}
