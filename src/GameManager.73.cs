@@ -127,7 +127,7 @@ public partial class GameManager : MonoBehaviour
 			System.Numerics.BigInteger total2 = System.Numerics.BigInteger.Divide (total1, System.Numerics.BigInteger.Parse ("100"));
 
 			redLabel.text = "[FFFF00]罰金を支払う[-] \n\nクレジット -" + Calculations (secondvalue.ToString ()) + "\n\n毎秒の稼ぎ -" + Calculations (value2.ToString ()) + "\n\nダウンロード総数   -" + Calculations (total2.ToString ()) + " DL ";
-			greenLabel.text  = "ワイルドカードx4を支払う";
+			greenLabel.text  = "ワイルドカードx3を支払う";
 			wildcardLabel.text = "X " + PlayerPrefs.GetInt ("wildcards");
 			PlayerPrefs.SetInt ("trackfbi5", 1);
 
@@ -245,8 +245,8 @@ public partial class GameManager : MonoBehaviour
 		if (fbiCardvalue == 5) {
 
 
-			if (PlayerPrefs.GetInt ("wildcards") >= 4) {
-				int value = PlayerPrefs.GetInt ("wildcards") - 4;
+			if (PlayerPrefs.GetInt ("wildcards") >= 3) {
+				int value = PlayerPrefs.GetInt ("wildcards") - 3;
 
 				PlayerPrefs.SetInt ("wildcards", value);
 

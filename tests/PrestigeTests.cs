@@ -90,9 +90,9 @@ public class PrestigeTests
 
         PlayerPrefs.SetInt("wildcards", 4);
         RaidDrawing(game, "5");
-        Assert.Equal("ワイルドカードx4を支払う", game.Label("greenLabel"));
+        Assert.Equal("ワイルドカードx3を支払う", game.Label("greenLabel"));
         game.Do("click fbicardGreenBtnclick");
-        Assert.Equal("X 0", game.Label("wildcardLabel"));
+        Assert.Equal("X 1", game.Label("wildcardLabel"));
         Assert.True(game.Shown("fbiGreen"));
         Assert.Equal("300000", PlayerPrefs.GetString("gamescore"));
         game.Do("click greenOkayClick");
