@@ -436,11 +436,13 @@ public partial class GameManager : MonoBehaviour
                 else if (PlayerPrefs.GetInt("magicautoclickonce") == 4)
                 {
                     // Doubling the balance multiplies gamescore by 2 and starts a 24-hour lockout
-                    // through magicdoublebalanceAd. For example, 1234 becomes 2468. FBIscore is
-                    // not touched in this branch.
+                    // through magicdoublebalanceAd. For example, 1234 becomes 2468. FBIscore gains
+                    // the old balance, as with every other cash reward.
                     if (PlayerPrefs.GetInt("magicdoublebalanceAd") == 0)
                     {
                         BigInteger t = BigInteger.Parse("2") * BigInteger.Parse(PlayerPrefs.GetString("gamescore"));
+                        tempmynumber65 = BigInteger.Parse(PlayerPrefs.GetString("FBIscore")) + BigInteger.Parse(PlayerPrefs.GetString("gamescore"));
+                        PlayerPrefs.SetString("FBIscore", tempmynumber65.ToString());
                         PlayerPrefs.SetString("gamescore", t.ToString());
                         if (PlayerPrefs.GetString("gamescore").Length <= 6)
                         {

@@ -192,6 +192,8 @@ public partial class GameManager : MonoBehaviour
                         // The balance is multiplied by exactly 2: 5000 becomes 10000, and 0 stays
                         // 0.
                         BigInteger tempNumber = BigInteger.Parse("2") * BigInteger.Parse(PlayerPrefs.GetString("gamescore"));
+                        tempmynumber65 = BigInteger.Parse(PlayerPrefs.GetString("FBIscore")) + BigInteger.Parse(PlayerPrefs.GetString("gamescore"));
+                        PlayerPrefs.SetString("FBIscore", tempmynumber65.ToString());
                         PlayerPrefs.SetString("gamescore", tempNumber.ToString());
                         if (PlayerPrefs.GetString("gamescore").Length <= 6) {
                             gameScoreLabel.text = "$ " + PlayerPrefs.GetString("gamescore");
