@@ -196,7 +196,7 @@ public partial class GameManager : MonoBehaviour {
 		}
 		else if(PlayerPrefs.GetInt("operationCapacityplusthirty")==1)
 		{
-			if(PlayerPrefs.GetInt("bongBarValue1")==4){farmTotalCapacity.text = "$ "+Calculations(PlayerPrefs.GetString ("earnedvalue"))+" / "+Calculations(PlayerPrefs.GetString ("totalcapacity"))+" + 55 % ";}
+			if(PlayerPrefs.GetInt("bongBarValue1")==4){farmTotalCapacity.text = "$ "+Calculations(PlayerPrefs.GetString ("earnedvalue"))+" / "+Calculations(PlayerPrefs.GetString ("totalcapacity"))+" + 50 % ";}
 			else if(PlayerPrefs.GetInt("bongBarValue1")==3){farmTotalCapacity.text = "$ "+Calculations(PlayerPrefs.GetString ("earnedvalue"))+" / "+Calculations(PlayerPrefs.GetString ("totalcapacity"))+" + 45 % ";}
 			else if(PlayerPrefs.GetInt("bongBarValue1")==2){farmTotalCapacity.text = "$ "+Calculations(PlayerPrefs.GetString ("earnedvalue"))+" / "+Calculations(PlayerPrefs.GetString ("totalcapacity"))+" + 40 % ";}
 			else if(PlayerPrefs.GetInt("bongBarValue1")==1){farmTotalCapacity.text = "$ "+Calculations(PlayerPrefs.GetString ("earnedvalue"))+" / "+Calculations(PlayerPrefs.GetString ("totalcapacity"))+" + 35 % ";}
