@@ -158,7 +158,7 @@ public class SpinWheel : MonoBehaviour
 
     /// <summary>
     /// time is the value before the double-speed step in the loop, and maxAngle is the absolute
-    /// travel before the current angle is removed. Sets spinning for the whole animation and pays
+    /// travel before the current angle is added. Sets spinning for the whole animation and pays
     /// out once at the end.
     /// </summary>
     IEnumerator SpinTheWheel(float time, float maxAngle)
@@ -168,14 +168,14 @@ public class SpinWheel : MonoBehaviour
         float timer = 0.0f;
 
         //we call when the wheel is stopped for example transform.eulerAngles.z is 40 in stop mode then next time we spin wheel the transform.eulerAngles.z will be 40
-        // so we have to subtract that angle from our new maxAngle like @maxAngle -= startAngle;
+        // so we have to add that angle to our new maxAngle like @maxAngle += startAngle;
         float startAngle = transform.eulerAngles.z;
         // eulerAngles.z comes back in the 0 to 360 range, and the wheel is driven with negative
-        // angles. Subtracting the start here and adding it back in the loop makes the wheel always
+        // angles. Adding the start here and taking it off again in the loop makes the wheel always
         // end at -(360 * randomTime + itemNumber * anglePerItem), whatever angle it started from.
         // Example: randomTime 2, itemNumber 3, step 40 gives maxAngle 840. A start of 40 leaves
-        // 800 to travel, and the wheel ends at -840, which reads back as 240.
-        maxAngle -= startAngle;
+        // 880 to travel, and the wheel ends at -840, which reads back as 240.
+        maxAngle += startAngle;
 
         // getting random animation from inspector to be more wuality
         int animationCurveNumber = UnityEngine.Random.Range(0, animationCurves.Count);
@@ -188,7 +188,7 @@ public class SpinWheel : MonoBehaviour
             float angle = maxAngle * animationCurves[animationCurveNumber].Evaluate(timer / time);
             // Negated so that a larger maxAngle turns the wheel further in the same direction. The
             // start angle is added back so frame one begins where the wheel stopped.
-            transform.eulerAngles = new Vector3(0.0f, 0.0f, -(angle + startAngle));
+            transform.eulerAngles = new Vector3(0.0f, 0.0f, startAngle - angle);
             // Time advances at double speed, so a spin lasts time / 2 seconds. With time = 5 *
             // randomTime, that is 2.5, 5 or 7.5 seconds.
             timer += Time.deltaTime * 2;
@@ -198,7 +198,7 @@ public class SpinWheel : MonoBehaviour
 
         // Snaps to the exact target, because the last loop frame stops at whatever fraction the
         // curve reached before timer passed time.
-        transform.eulerAngles = new Vector3(0.0f, 0.0f, -maxAngle - startAngle);
+        transform.eulerAngles = new Vector3(0.0f, 0.0f, -maxAngle + startAngle);
         // Cleared before the payout, so spinning alone no longer blocks a new spin. Until the
         // popup turns active a second later, the swapped buttons are the only thing holding the
         // player back.
