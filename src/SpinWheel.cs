@@ -375,11 +375,10 @@ public class SpinWheel : MonoBehaviour
                 }
                 totalEarnedValue.text = "稼いだ金額 20B";
             }
-            // StartCoroutine runs waitforspinObject at once up to its first yield, so Play and
-            // PlayOneShot have already been called when the Stop on the next line runs. Changing
-            // this order changes which sound is left playing.
-            StartCoroutine(waitforspinObject(1));
+            // StartCoroutine runs waitforspinObject at once up to its first yield, so the Stop
+            // comes first, or it would cut off the cheer that Play and PlayOneShot start.
             gm.audio.Stop();
+            StartCoroutine(waitforspinObject(1));
         }
         else if (PlayerPrefs.GetInt("currentlevel28") == 1 || PlayerPrefs.GetInt("currentlevel29") == 1 || PlayerPrefs.GetInt("currentlevel30") == 1
             || PlayerPrefs.GetInt("currentlevel31") == 1 || PlayerPrefs.GetInt("currentlevel32") == 1 || PlayerPrefs.GetInt("currentlevel33") == 1
@@ -532,8 +531,8 @@ public class SpinWheel : MonoBehaviour
                 }
                 totalEarnedValue.text = "稼いだ金額 2B";
             }
-            StartCoroutine(waitforspinObject(1));
             gm.audio.Stop();
+            StartCoroutine(waitforspinObject(1));
         }
         else if (PlayerPrefs.GetInt("currentlevel12") == 1 || PlayerPrefs.GetInt("currentlevel13") == 1 || PlayerPrefs.GetInt("currentlevel14") == 1
             || PlayerPrefs.GetInt("currentlevel15") == 1 || PlayerPrefs.GetInt("currentlevel16") == 1 || PlayerPrefs.GetInt("currentlevel17") == 1
@@ -696,8 +695,8 @@ public class SpinWheel : MonoBehaviour
                 }
                 totalEarnedValue.text = "稼いだ金額 2M";
             }
-            StartCoroutine(waitforspinObject(1));
             gm.audio.Stop();
+            StartCoroutine(waitforspinObject(1));
         }
         else if (PlayerPrefs.GetInt("currentlevel6") == 1 || PlayerPrefs.GetInt("currentlevel7") == 1 || PlayerPrefs.GetInt("currentlevel8") == 1
             || PlayerPrefs.GetInt("currentlevel9") == 1 || PlayerPrefs.GetInt("currentlevel10") == 1 || PlayerPrefs.GetInt("currentlevel11") == 1)
@@ -857,8 +856,8 @@ public class SpinWheel : MonoBehaviour
                 }
                 totalEarnedValue.text = "稼いだ金額 200K";
             }
-            StartCoroutine(waitforspinObject(1));
             gm.audio.Stop();
+            StartCoroutine(waitforspinObject(1));
         }
         else
         {
@@ -1017,9 +1016,9 @@ public class SpinWheel : MonoBehaviour
                 totalEarnedValue.text = "稼いだ金額 2K";
             }
             
-            StartCoroutine(waitforspinObject(1));
-            
             gm.audio.Stop();
+            
+            StartCoroutine(waitforspinObject(1));
         }
     }
 

@@ -208,7 +208,7 @@ public class SpinWheelSubBonus : MonoBehaviour
 
         float timer = 0.0f;
 
-        float startAngle = transform.eulerAngles.z;
+        float startAngle = -transform.eulerAngles.z;
 
         // Subtracting the current angle makes the final rotation below land on -(original
         // maxAngle) no matter where the previous spin stopped. Which slot ends up on top therefore
@@ -460,8 +460,8 @@ public class SpinWheelSubBonus : MonoBehaviour
 
             }
             // The popup is opened one second later by waitforspinObject.
-            StartCoroutine(waitforspinObject(1));
             gm.audio.Stop();
+            StartCoroutine(waitforspinObject(1));
 
         }
         else if (System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("totalterritoryLabel")) >= System.Numerics.BigInteger.Parse("10000") && System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("totalterritoryLabel")) < System.Numerics.BigInteger.Parse("100000"))
@@ -662,8 +662,8 @@ public class SpinWheelSubBonus : MonoBehaviour
                 totalEarnedValue.text = "稼いだ金額 20K";
 
             }
-            StartCoroutine(waitforspinObject(1));
             gm.audio.Stop();
+            StartCoroutine(waitforspinObject(1));
         }
         else if (System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("totalterritoryLabel")) >= System.Numerics.BigInteger.Parse("100000") && System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("totalterritoryLabel")) < System.Numerics.BigInteger.Parse("1000000000"))
         {
@@ -862,9 +862,9 @@ public class SpinWheelSubBonus : MonoBehaviour
                 totalEarnedValue.text = "稼いだ金額 200K";
 
             }
-            StartCoroutine(waitforspinObject(1));
-
             gm.audio.Stop();
+
+            StartCoroutine(waitforspinObject(1));
         }
         else if (System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("totalterritoryLabel")) >= System.Numerics.BigInteger.Parse("1000000000") && System.Numerics.BigInteger.Parse(PlayerPrefs.GetString("totalterritoryLabel")) < System.Numerics.BigInteger.Parse("1000000000000000000000000"))
         {
@@ -1063,9 +1063,9 @@ public class SpinWheelSubBonus : MonoBehaviour
                 totalEarnedValue.text = "稼いだ金額 2M";
 
             }
-            StartCoroutine(waitforspinObject(1));
-
             gm.audio.Stop();
+
+            StartCoroutine(waitforspinObject(1));
         }
     }
 
