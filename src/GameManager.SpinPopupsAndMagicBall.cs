@@ -308,7 +308,7 @@ public partial class GameManager : MonoBehaviour
                         // duration in seconds. This lets the remaining time be worked out from the
                         // stored values, not only from the in-memory timer.
                         PlayerPrefs.SetString("sysStringautoclickeractivate", DateTime.Now.ToBinary().ToString());
-                        PlayerPrefs.SetInt("autoactivateclicker", (int)86400);
+                        PlayerPrefs.SetInt("autoactivateclicker", 86400);
                     }
                     else if (SystemInfo.systemMemorySize < 1100) {
                         // The cash reward adds the share to both gamescore and FBIscore. For
@@ -369,9 +369,9 @@ public partial class GameManager : MonoBehaviour
                         cdt8.activatetimer = true;
                         commonlabelterritoryvalues();
                         PlayerPrefs.SetString("sysStringmagicmoneyterrotries", DateTime.Now.ToBinary().ToString());
-                        PlayerPrefs.SetInt("magicterrotriesmoney", (int)86400);
+                        PlayerPrefs.SetInt("magicterrotriesmoney", 86400);
                         PlayerPrefs.SetString("sysStringmagicmoneyterrotriestwohours", DateTime.Now.ToBinary().ToString());
-                        PlayerPrefs.SetInt("magicterrotriestwohoursmoney", (int)7200);
+                        PlayerPrefs.SetInt("magicterrotriestwohoursmoney", 7200);
                     }
                     else
                     {
@@ -409,8 +409,8 @@ public partial class GameManager : MonoBehaviour
                         PlayerPrefs.SetInt("magicperclicktwohoursmoney", 0);
                         PlayerPrefs.SetString("sysStringmagicmoneyperclick", DateTime.Now.ToBinary().ToString());
                         PlayerPrefs.SetString("sysStringmagicmoneyperclicktwohours", DateTime.Now.ToBinary().ToString());
-                        PlayerPrefs.SetInt("magicperclickmoney", (int)86400);
-                        PlayerPrefs.SetInt("magicperclicktwohoursmoney", (int)7200);
+                        PlayerPrefs.SetInt("magicperclickmoney", 86400);
+                        PlayerPrefs.SetInt("magicperclicktwohoursmoney", 7200);
                     }
                     else
                     {
@@ -456,7 +456,7 @@ public partial class GameManager : MonoBehaviour
                         cdt10.counterValue = 86400;
                         cdt10.activatetimer = true;
                         PlayerPrefs.SetString("sysStringmagicdoublebalance", DateTime.Now.ToBinary().ToString());
-                        PlayerPrefs.SetInt("magicdoublebalance", (int)86400);
+                        PlayerPrefs.SetInt("magicdoublebalance", 86400);
                     }
                     else
                     {
@@ -572,14 +572,14 @@ public partial class GameManager : MonoBehaviour
                     PlayerPrefs.SetInt("magicautoclick", 0);
                     PlayerPrefs.SetInt("magicautoclickonce", 0);
                     PlayerPrefs.SetString("sysStringwatchad", DateTime.Now.ToBinary().ToString());
-                    PlayerPrefs.SetInt("watchadtimer", (int)300);
+                    PlayerPrefs.SetInt("watchadtimer", 300);
                 }
                 else
                 {
                     cdt1.counterValue = 300;
                     cdt1.activatetimer = true;
                     PlayerPrefs.SetString("sysStringwatchadbuffer", DateTime.Now.ToBinary().ToString());
-                    PlayerPrefs.SetInt("watchadtimerbuffer", (int)300);
+                    PlayerPrefs.SetInt("watchadtimerbuffer", 300);
                     PlayerPrefs.SetInt("magicballshowadbuffer", 1);
                 }
                 // adBufferTimer is reset for both Finished and Skipped results. A skipped view
