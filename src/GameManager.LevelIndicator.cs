@@ -49,8 +49,8 @@ public partial class GameManager : MonoBehaviour
 		{
 
 			tempindicatevalue = (numerics.BigInteger.Multiply((numerics.BigInteger.Parse(PlayerPrefs.GetString("levelindicate"))), (numerics.BigInteger.Parse("375"))));
-			// From stage 3 on, each divisor is four times the one before: 70000 * 4 = 280000. The
-			// same amount of progress therefore draws a quarter as wide at each new stage.
+			// From stage 3 on, each divisor is the score at which the next level begins (see
+			// CommonlevelCalucation), four times the one before here: 70000 * 4 = 280000.
 			tempindicatevalue1 = numerics.BigInteger.Divide(tempindicatevalue, (numerics.BigInteger.Parse("280000")));
 			levelIndicator.transform.localScale = new Vector3((int.Parse(tempindicatevalue1.ToString())), 1, 1);
 
@@ -59,8 +59,8 @@ public partial class GameManager : MonoBehaviour
 		{
 
 			tempindicatevalue = (numerics.BigInteger.Multiply((numerics.BigInteger.Parse(PlayerPrefs.GetString("levelindicate"))), (numerics.BigInteger.Parse("375"))));
-			// 280000 * 4 = 1120000. If a stage's divisor is edited, the later literals keep their
-			// old values, so the factor-of-four chain has to be kept by hand.
+			// 280000 * 4 = 1120000. If a level's threshold is edited, its divisor here has to be
+			// edited by hand to match.
 			tempindicatevalue1 = numerics.BigInteger.Divide(tempindicatevalue, (numerics.BigInteger.Parse("1120000")));
 			levelIndicator.transform.localScale = new Vector3((int.Parse(tempindicatevalue1.ToString())), 1, 1);
 
@@ -400,7 +400,8 @@ public partial class GameManager : MonoBehaviour
 		{
 
 			tempindicatevalue = (numerics.BigInteger.Multiply((numerics.BigInteger.Parse(PlayerPrefs.GetString("levelindicate"))), (numerics.BigInteger.Parse("375"))));
-			// Stage 46 divisor is 21896510164230154810734673920000, which is 70000 * 4^44.
+			// Stage 46 divisor is 21896510164230154810734673920000, the score at which level 47
+			// begins.
 			tempindicatevalue1 = numerics.BigInteger.Divide(tempindicatevalue, (numerics.BigInteger.Parse("21896510164230154810734673920000")));
 			levelIndicator.transform.localScale = new Vector3((int.Parse(tempindicatevalue1.ToString())), 1, 1);
 		}
