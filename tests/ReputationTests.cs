@@ -33,7 +33,7 @@ public class ReputationTests
         {
             if (k == 5)
             {
-                // The former gap: tier 5's own handler, its price doubled, then times 2.5, then "-".
+                // Tier 5 has its own handler: its price doubled, then times 2.5, then "-".
                 Assert.Equal("1.08B", game.Label("reputationPrice[5]"));
                 game.Do("click ThrusterClick");
                 Assert.Equal("2.16B", game.Label("reputationPrice[5]"));
