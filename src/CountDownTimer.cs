@@ -22,7 +22,7 @@ public class CountDownTimer : MonoBehaviour
 
     public bool newGamePopupNoValue = false;
 
-    private bool resumeFromAway = true;
+    private bool wasPaused = true;
 
     // Use this for initialization
     void Start()
@@ -56,16 +56,16 @@ public class CountDownTimer : MonoBehaviour
     {
         if (isGamePause)
         {
+            wasPaused = true;
             GoToMinimize();
-            resumeFromAway = true;
         }
     }
 
     void OnApplicationFocus(bool isGameFocus)
     {
-        if (isGameFocus && resumeFromAway)
+        if (isGameFocus && wasPaused)
         {
-            resumeFromAway = false;
+            wasPaused = false;
             GoToMaximize();
         }
     }

@@ -11,7 +11,7 @@ public class CountDownTimer10 : MonoBehaviour
     private DateTime currentDate;
     private DateTime oldDate;
     private int value;
-    private bool isMinimized = true;
+    private bool wasPaused = true;
     public bool activatetimer;
 
 
@@ -60,18 +60,18 @@ public class CountDownTimer10 : MonoBehaviour
     {
         if (isGamePause)
         {
+            wasPaused = true;
             GoToMinimize();
-            isMinimized = true;
         }
 
     }
 
     void OnApplicationFocus(bool isGameFocus)
     {
-        if (isGameFocus && isMinimized)
+        if (isGameFocus && wasPaused)
         {
+            wasPaused = false;
             GoToMaximize();
-            isMinimized = false;
         }
 
     }
