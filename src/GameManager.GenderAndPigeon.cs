@@ -237,9 +237,9 @@ public partial class GameManager : MonoBehaviour
 		tempindicatefun= BigInteger.Parse(PlayerPrefs.GetString ("territorytotal"))+BigInteger.Parse(PlayerPrefs.GetString ("levelindicate"))+tempmynumbertemp3+tempmynumber62+tempmynumbertemptemp2; 
 		PlayerPrefs.SetString ("levelindicate", tempindicatefun.ToString ());
 
-		// Level recalculation is only scheduled while territory income is zero. The flag keeps a
-		// second coroutine from starting before the 19-second wait ends.
-		if (!waittolevelupdatebool && (BigInteger.Parse(PlayerPrefs.GetString ("territorytotal"))==0)) {
+		// Level recalculation is only scheduled while territory income raises levelindicate. The
+		// flag keeps a second coroutine from starting before the 19-second wait ends.
+		if (!waittolevelupdatebool && (BigInteger.Parse(PlayerPrefs.GetString ("territorytotal"))>0)) {
 
 			StartCoroutine (waittolevelupdate ());
 			waittolevelupdatebool = true;

@@ -71,6 +71,8 @@ public class IncomeTests
         Assert.Equal(10000, TenSeconds());
         PlayerPrefs.SetInt("bongBarValue3", 1);
         Assert.Equal(10500, TenSeconds());
+        // The income also counts toward the level, which rises without a tap.
+        Assert.Equal("2", game.Label("gameLevelLabel"));
     }
 
     [Fact]
